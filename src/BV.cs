@@ -1,0 +1,172 @@
+using System.Collections.Generic;
+namespace A {
+  /// <summary>
+  /// Level session: loads level data, then builds the world, input, statistics, collisions and HUD
+  /// controller.
+  /// </summary>
+  public sealed class BV : MC {
+    QP context;
+    CU level;
+    SU hud;
+    PS input;
+    VR levelInfo;
+    QU controller;
+    PJ screen;
+    UR world;
+    QF clock;
+    DV statistics;
+    BS collisions;
+    IV achievementTracker;
+    List<GV> achievements;
+    JV session;
+    OI<QT> loader;
+    public BV(QP context) 
+    {
+      this.context=context;
+    }
+    public void QE(VR info, List<GV> achievementList) 
+    {
+      levelInfo=info;
+      achievements=achievementList;
+      clock=context.uk.A();
+      session=new JV(clock);
+      level=new CU(context.uk,info);
+      PH host=context.uk.H();
+      screen=PJ.QE(host,FG.DG.B);
+      hud=new SU(screen,info.yc.C);
+      QE(info.yc);
+    }
+    public void QE(MS landscape) 
+    {
+      // The path is built from the level number; the loader events fire once, then unsubscribe
+      // themselves.
+      string path="levels/level"+levelInfo.B;
+      YW loaderHost=context.uk.YC();
+      loader=loaderHost.A(path,landscape.zs);
+      AttachLoader(loaderHost);
+      MC events=loaderHost.A();
+      events.CB<MF>("stop",OnLoadCompleted);
+      events.CB<MF>("start",OnLoadStarted);
+    }
+    void AttachLoader(YW loaderHost) 
+    {
+      level.A(loaderHost);
+    }
+    void Release(MC events)
+    {
+      events.QE();
+    }
+    void OnLoadStarted(object sender, MF args) 
+    {
+      Release((MC)sender);
+      QE<MF>(sender,args);
+    }
+    void OnLoadCompleted(object sender, MF args) 
+    {
+      fe.A("loading completed");
+      Release((MC)sender);
+      QT levelData=loader.B();
+      world=new UR(levelData.A(),clock,levelInfo);
+      // The input source depends on a platform capability check.
+      if(context.uk.C().E())
+      {
+        input=new RS(context.uk.E());
+      }
+      else
+      {
+        input=new OS(context.uk.G());
+      }
+      statistics=new DV(clock);
+      collisions=new BS(world,statistics);
+      collisions.CB<AS>("collide",OnCollide);
+      KU labels=levelData.A();
+      if(labels!=null)
+      {
+        labels.A(collisions);
+      }
+      level.A(world,levelData.A());
+      controller=new QU(this,hud);
+      screen.QE().pp=controller;
+      achievementTracker=new IV(this, achievements);
+      // The loader is dropped once its data has been consumed.
+      loader=null;
+      QE<MF>(sender,args);
+    }
+    public CU Level
+    {
+      get{return level;}
+    }
+    public PS Input
+    {
+      get{return input;}
+    }
+    public UR World
+    {
+      get{return world;}
+    }
+    public QF Clock
+    {
+      get{return clock;}
+    }
+    public DV Statistics
+    {
+      get{return statistics;}
+    }
+    public BS Collisions
+    {
+      get{return collisions;}
+    }
+    public JE Resources
+    {
+      get{return context.A();}
+    }
+    public I Platform
+    {
+      get{return context.uk;}
+    }
+    public SU Hud
+    {
+      get{return hud;}
+    }
+    public QU Controller
+    {
+      get{return controller;}
+    }
+    public JV Session
+    {
+      get{return session;}
+    }
+    public void PD() 
+    {
+      clock=context.uk.A();
+      world.PD();
+      collisions.PD();
+      input.PD();
+      session.B();
+    }
+    /// <summary>
+    /// Tears down owned objects; properties return null afterwards.
+    /// </summary>
+    public void axf() 
+    {
+      world.MB();
+      world=null;
+      collisions.MB();
+      collisions=null;
+      achievementTracker.MB();
+      achievementTracker=null;
+      input.MB();
+      input=null;
+      hud=null;
+      levelInfo=null;
+      clock=null;
+      statistics=null;
+      achievements=null;
+      session=null;
+    }
+    void OnCollide(object sender, AS args) 
+    {
+      Statistics.QE(args.A());
+    }
+  }
+}

@@ -1,0 +1,207 @@
+using UnityEngine;
+
+namespace A {
+    /// <summary>
+    /// Result panel: fills scores, level info, goal, stars and name, then picks a heading for the
+    /// level state.
+    /// </summary>
+    public sealed class BW : ZV {
+        private YN.XN view;
+
+        private BV context;
+
+        private AW formatter;
+
+        private VW level;
+
+        private LV nextGoal;
+
+        private JE strings;
+
+        private XV listener;
+
+        private WV owner;
+
+        private string text;
+
+        // Constructors
+
+        internal BW(YN.XN view, BV context, WV owner, VW level) {
+            view.A(this);
+            this.owner = owner;
+            this.listener = owner.B();
+            JE strings = context.QE();
+            this.view = view;
+            EE texts = strings.TB();
+            this.formatter = new AW(strings);
+            this.context = context;
+            this.strings = strings;
+            this.level = level;
+            this.nextGoal = new LV(this.level, strings);
+            // Goal marks and stars all read the stored record, which is why the run's score must
+            // be saved before this panel is built.
+            this.ShowBestScore();
+            this.ShowCurrentScore();
+            this.ShowLevelInfo();
+            this.ShowNextGoal();
+            this.ShowExtra();
+            this.ShowStars();
+            this.SetupPlayerName();
+            // Progress is refreshed before UpdateNextButton reads unlock state.
+            ME.A<LR>().QE();
+            string key;
+            string suffix = string.Empty;
+            // With no following level there is no next button to gate; the button is always
+            // enabled and the end heading is used.
+            if(this.level.QE() != null) {
+                if(this.level.QE()) {
+                    if(this.level.RE()) {
+                        key = FBB.A(18512);
+                    } else {
+                        key = FBB.A(18533);
+                        // The suffix shows the following group's number counted from one, hence
+                        // the plus one.
+                        suffix = FBB.A(275) + (this.level.QE().alu.QE() + 1);
+                    }
+                } else if(this.level.QE().QE()) {
+                    key = FBB.A(18574);
+                } else {
+                    key = FBB.A(18617);
+                    suffix = FBB.A(275) + this.level.QE().QE();
+                }
+                view.B(key);
+                this.UpdateNextButton();
+            } else {
+                key = FBB.A(18660);
+                view.C(true);
+            }
+            // The heading set above is replaced with the localised text plus suffix.
+            view.B(texts.A(key) + suffix);
+        }
+
+
+        private void SetupPlayerName() {
+            // The name field is only filled where the level allows it.
+            bool enabled = this.level.QE();
+            this.view.A(enabled);
+            if(enabled) {
+                this.RefreshPlayerName();
+            }
+        }
+
+        private void RefreshPlayerName() {
+            MQ profile = ME.A<MQ>();
+            string name = profile.Z();
+            this.view.C(name);
+        }
+
+        private void UpdateNextButton() {
+            LR progress = ME.A<LR>();
+            bool unlocked = false;
+            if(this.level.QE() != null) {
+                LR.KR state = progress.QE(this.level.QE());
+                unlocked = state == LR.KR.B;
+            }
+            // With no following level the button is left enabled; otherwise only an unlocked state
+            // enables it.
+            this.view.C(this.level.QE() == null ? true : unlocked);
+        }
+
+        private void ShowCurrentScore() {
+            QW current = this.context.QE().RE();
+            // Shows this run's score; the best score row comes from the stored record.
+            this.view.kc.A(FBB.A(13274), this.formatter.A(current.RE()));
+        }
+
+        private void ShowBestScore() {
+            this.view.kc.A(FBB.A(9170), this.formatter.A(BestScore().RE()));
+        }
+
+        private void ShowNextGoal() {
+            // Passing the best score keeps the goal consistent with marks and stars, which also
+            // use the record.
+            this.view.kc.A(FBB.A(9871), this.nextGoal.A(BestScore().RE()));
+            this.ShowGoalMarks();
+            // The goal row is hidden once all thresholds are reached.
+            this.view.B(!this.AllGoalsReached());
+        }
+
+        private static QW BestScore() {
+            QQ record = CurrentRecord();
+            return record.A();
+        }
+
+        private static QQ CurrentRecord() {
+            VW current = ME.A<ZW>().currentLevel;
+            QQ record = ME.A<VQ>().GD(current);
+            return record;
+        }
+
+        private void ShowExtra() {
+            EE texts = this.Texts();
+            // Empty text when there is no extra value, so no stray label shows.
+            this.view.A(!this.HasExtra() ? string.Empty : texts.A(FBB.A(18375)) + FBB.A(275) + this.ExtraText());
+        }
+
+        private bool AllGoalsReached() {
+            QQ record = CurrentRecord();
+            // True only when the record reaches every threshold of this level.
+            return this.level.QE(record.A()) == this.level.QE().Length;
+        }
+
+
+        private bool HasExtra() {
+            return  this.context.QE().UE();
+        }
+
+
+        private string ExtraText() {
+            return this.context.QE().TE() + FBB.A(18422);
+        }
+
+        private EE Texts() {
+            return this.context.QE().TB();
+        }
+
+        public void A() {
+            this.listener.ZD();
+        }
+
+        public void B() {
+            this.listener.AE();
+        }
+
+        public void C() {
+            this.listener.BE();
+        }
+
+        public void D() {
+            this.owner.A();
+        }
+
+        public void E(string name) {
+            MQ profile = ME.A<MQ>();
+            profile.BD(name);
+            // Reads the name back from the profile so the panel shows what was actually stored.
+            this.RefreshPlayerName();
+        }
+
+        private void ShowLevelInfo() {
+            this.view.kc.A(FBB.A(18427), this.Texts().A(FBB.A(18456)) + FBB.A(275) + this.level.alu.QE());
+            this.view.kc.A(FBB.A(13531), this.Texts().A(FBB.A(18489)) + FBB.A(275) + this.level.QE());
+        }
+
+        private void ShowGoalMarks() {
+            QQ record = CurrentRecord();
+            int reached = this.level.QE(record.A());
+            // The reached count indexes a four-row table, so it must stay between zero and three.
+            this.view.B(MV.aja[reached]);
+        }
+
+        private void ShowStars() {
+            QQ record = CurrentRecord();
+            int reached = this.level.QE(record.A());
+            this.view.A(OV.ajc[reached]);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace A{
+
+/// <summary>
+/// Handler for the "interfaceList" request: answers with a count, then two values per live registry
+/// entry.
+/// </summary>
+internal sealed class CB : Y {
+	
+	public const string A = "interfaceList";
+	private const string AnswerName = "interfaceListAnswer";
+	
+	public void M(BinaryReader reader, KB connection, U registry) {
+		MB answer = Z.A(connection, FBB.A(1610));
+		List<U.T> entries = this.CollectEntries(FBB.A(1649), registry);
+		answer.A(entries.Count);
+		
+		foreach(U.T entry in entries){
+			answer.A(entry.cm);
+			answer.A(entry.cn);
+		}
+
+		answer.A();
+	}
+
+	/// <summary>
+	/// Only references still alive when checked are listed, so the count can be lower than the
+	/// number of references returned.
+	/// </summary>
+	private List<U.T> CollectEntries(string typeName, U registry){
+		Type type = Type.GetType(typeName);
+		List<System.WeakReference> references = S.A().ats(type);
+		List<U.T> entries = new List<U.T>();
+
+		foreach(System.WeakReference reference in references){
+			if(reference.IsAlive){
+				object target = reference.Target;
+				// The registry entry is looked up or made from the reference, keyed with the
+				// target's runtime type name.
+				U.T entry = registry.A(reference, target.GetType().Name);
+				entries.Add(entry);
+			}
+		}
+
+		return entries;
+	}
+}
+
+}

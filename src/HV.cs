@@ -1,0 +1,17 @@
+namespace A {
+  /// <summary>
+  /// Event carrying the passed achievement.
+  /// </summary>
+  public sealed class HV : OC {
+    public const string aio="achievementPassed";
+    GV achievement;
+    public HV(GV achievement) : base("achievementPassed") 
+    {
+      this.achievement=achievement;
+    }
+    public GV A() 
+    {
+      return achievement;
+    }
+  }
+}

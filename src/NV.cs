@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace A {
+    public sealed class NV {
+        private VW level;
+
+        // Constructors
+
+        public NV(VW level) {
+            this.level = level;
+        }
+
+        public List<bool> A() {
+            // One flag per threshold of this level, true for those the stored record reaches, e.g.
+            // two reached of three gives true, true, false.
+            List<bool> flags = new List<bool>();
+            VW current = ME.A<ZW>().currentLevel;
+            QQ record = ME.A<VQ>().GD(current);
+            // Counts thresholds on the current level, not necessarily the one passed to the
+            // constructor.
+            int reached = current.QE(record.A());
+            for(int i = 0; i < level.QE().Length; i++) {
+                flags.Add(i < reached);
+            }
+            return flags;
+        }
+    }
+}

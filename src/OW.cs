@@ -1,0 +1,75 @@
+using UnityEngine;
+
+namespace A {
+    /// <summary>
+    /// Countdown before resuming: shows a 1.5 s timer with the game paused, then goes to the next
+    /// step.
+    /// </summary>
+    public sealed class OW : AF, EV {
+        private FV flow;
+
+        private BV context;
+
+        private EV next;
+
+        private UU display;
+
+        private SS timer;
+
+        private BK countdown;
+
+        private const float CountdownSeconds = 1.5f;
+
+
+        // Constructors
+
+        public OW(FV flow, BV context, UU display, EV next) {
+            this.timer = new SS(OW.CountdownSeconds);
+            this.flow = flow;
+            this.context = context;
+            this.next = next;
+            this.display = display;
+            this.countdown = this.context.QE().A().countDown;
+        }
+
+
+        public void R() {
+            this.countdown.RE();
+            this.context.QE().A(false);
+            // When the check fails the countdown is skipped and play resumes at once.
+            if(!this.context.QE().aws()) {
+                this.flow.AC(this.next);
+            }
+        }
+
+
+        public void I() {
+            this.context.QE().CE();
+            // Leaving hides and resets the countdown and unpauses, whether the timer ended or was
+            // skipped.
+            this.countdown.visible = false;
+            this.context.QE().A(true);
+            this.countdown.QE();
+            this.MB();
+        }
+
+        public void MB() {
+            this.flow = null;
+            this.context = null;
+            this.next = null;
+            this.display = null;
+            this.timer = null;
+        }
+
+        public void BB() {
+            this.context.QE().A();
+            this.context.QE().A((RF) this.context.QE(), false);
+            this.context.QE().BB(this.context.QE());
+            this.display.A(this.timer.A());
+            // The timer runs on the context clock, advanced just above with the paused flag.
+            if(this.timer.A((RF) this.context.QE())) {
+                this.flow.AC(this.next);
+            }
+        }
+    }
+}

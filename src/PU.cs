@@ -1,0 +1,12 @@
+namespace A {
+  /// <summary>
+  /// Event naming the HUD interactions.
+  /// </summary>
+  public sealed class PU : OC {
+    public const string A="teleportIconClicked";
+    public const string B="pauseButtonClicked";
+    public const string C="helpZoneClicked";
+    public PU(string name) : base(name) 
+    {}
+  }
+}

@@ -1,0 +1,62 @@
+using UnityEngine;
+
+namespace A {
+    /// <summary>
+    /// Ends a run: stops timing, rounds and stores the score, flags suspicious runs, submits, and
+    /// moves to the result screen.
+    /// </summary>
+    public sealed class UV : AD, AF, EV {
+        private FV flow;
+
+        private BV context;
+
+        private AF next;
+
+        // Constructors
+
+        public UV(FV flow, BV context) {
+            this.flow = flow;
+            this.context = context;
+        }
+
+        public void R() {
+            // Closes the timing window before axq reads it; calling it twice without a new start
+            // throws.
+            this.context.QE().C();
+            QW result = QW.QE(this.context.QE().JD());
+            VW level = ME.A<ZW>().currentLevel;
+            QQ record = ME.A<VQ>().GD(level);
+            // Updates the record before reading the best back, so best already includes this run.
+            record.A(result);
+            QW best = record.A();
+            this.context.QE().QE(result);
+            // Flagged runs are only logged here; the record and submission still go ahead.
+            bool suspicious = this.context.QE().axq();
+            if(suspicious) {
+                fe.A(FBB.A(18253));
+            }
+            TW scores = TW.A();
+            VQ records = ME.A<VQ>();
+            records.FD(record);
+            bool online = JR.awa().awc();
+            this.context.QE().QE(result.QE(), online);
+            // Switching last means every save and submission above finishes before the result
+            // screen appears.
+            this.flow.AC(new YV(this.flow, this.context));
+        }
+
+        public void I() {
+            this.flow.QE<CV>(new CV(FBB.A(18282)));
+            this.MB();
+        }
+
+        public void MB() {
+            this.flow = null;
+            this.context = null;
+            this.next = null;
+        }
+
+        public void BB() {
+        }
+    }
+}
