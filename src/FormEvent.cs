@@ -1,6 +1,5 @@
 namespace A
 {
-    using MV;
 
     public sealed class FormEvent : OC
     {

@@ -78,7 +78,7 @@ namespace A
 
 		private void ApplyFrame(IT frame)
 		{
-			this.texture.set_transformation(this.CreateTransformation(frame));
+			this.texture.transformation = this.CreateTransformation(frame);
 			this.texture.A().HB(this.CreateUvTransformation(frame));
 		}
 

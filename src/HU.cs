@@ -139,7 +139,7 @@ namespace A {
       transform=global::A.B.M(transform,global::A.B.ag(angleY));
       transform=global::A.B.M(transform,global::A.B.C(angleX));
       transform=global::A.B.M(transform,global::A.B.G(0,0,-aeo));
-      mesh.set_transformation(transform);
+      mesh.transformation = transform;
     }
     void UpdateTexture() 
     {

@@ -149,7 +149,7 @@ namespace A {
 
 		string Z();
 
-		float AB();
+		float AB { get; }
 	}
 
 	public interface DT {

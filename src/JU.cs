@@ -145,7 +145,7 @@ namespace A {
       B transform=global::A.B.ag(BaseRotation);
       transform=global::A.B.M(transform,global::A.B.C(offset*TiltScale));
       transform.F(new E(offset*OffsetScale,position.bi,position.bj));
-      camera.set_transformation(transform);
+      camera.transformation = transform;
     }
   }
 }

@@ -64,7 +64,7 @@ namespace A
 			bool hasAnimation = reader.ReadBoolean();
 			if (hasAnimation)
 			{
-				ys.animation = ReadAnimation(reader, mesh.get_transformation().F());
+				ys.animation = ReadAnimation(reader, mesh.transformation.F());
 			}
 			bool hasExtraData = reader.ReadBoolean();
 			if (hasExtraData)
@@ -108,7 +108,7 @@ namespace A
 			C rotation = J.atq(reader);
 			B matrix = global::A.B.C(global::A.B.A(rotation));
 			matrix.F(position);
-			mesh.set_transformation(matrix);
+			mesh.transformation = matrix;
 		}
 
 		/// <summary>

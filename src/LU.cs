@@ -47,5 +47,9 @@ namespace A {
     {
       visual=((GI)element);
     }
+    public MG D() 
+    {
+      return new LU(layer);
+    }
   }
 }

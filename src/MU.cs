@@ -29,5 +29,9 @@ namespace A {
     {
       visual=element;
     }
+    public MG D() 
+    {
+      return new MU(offset);
+    }
   }
 }

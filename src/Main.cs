@@ -227,7 +227,7 @@ public sealed class Main : MonoBehaviour {
         if (Application.isEditor) {
             // In the editor the frame is cleared to magenta first, so any area left undrawn stands
             // out.
-            GL.Clear(true, true, new Color(1.0f, 0f, 1.0f));
+            UnityEngine.GL.Clear(true, true, new Color(1.0f, 0f, 1.0f));
         }
 
         try {

@@ -37,7 +37,7 @@ namespace A
 			this.time += delta;
 			if (this.animation != null)
 			{
-				this.texture.set_transformation(this.animation.A(this.time));
+				this.texture.transformation = this.animation.A(this.time);
 			}
 		}
 

@@ -1,0 +1,12 @@
+namespace A {
+  /// <summary>
+  /// Base object that carries its own logger, named after its type.
+  /// </summary>
+  public abstract class AD {
+    protected BD fe;
+    protected AD() 
+    {
+      fe=CD.A(GetType());
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace A {
+  /// <summary>
+  /// Marker of the services registered with ME.
+  /// </summary>
+  public interface LE {
+  }
+}
