@@ -1,0 +1,54 @@
+namespace A
+{
+	/// <summary>
+	/// Rotation keys at ascending times. Between two keys the rotation is slerped; before the first
+	/// key and after the last one it holds that key.
+	/// </summary>
+	public sealed class MD
+	{
+		private float[] times;
+
+		private C[] values;
+
+		public MD(float[] times, C[] values)
+		{
+			this.times = times;
+			this.values = values;
+		}
+
+		public C A(float time)
+		{
+			int i = 0;
+			while (i < this.times.Length - 1 && this.times[i + 1] <= time)
+			{
+				i++;
+			}
+			if (i == this.times.Length - 1 || time <= this.times[i])
+			{
+				return this.values[i];
+			}
+			return MD.Slerp(this.values[i], this.values[i + 1], (time - this.times[i]) / (this.times[i + 1] - this.times[i]));
+		}
+
+		/// <summary>
+		/// Takes the shorter way round; nearly equal rotations are blended linearly.
+		/// </summary>
+		private static C Slerp(C a, C b, float t)
+		{
+			float dot = a.ao * b.ao + a.ap * b.ap + a.aq * b.aq + a.ar * b.ar;
+			float sign = dot < 0f ? -1f : 1f;
+			dot *= sign;
+			float wa = 1f - t;
+			float wb = t;
+			if (dot < 0.9995f)
+			{
+				double angle = System.Math.Acos(dot);
+				double sin = System.Math.Sin(angle);
+				wa = (float)(System.Math.Sin((1f - t) * angle) / sin);
+				wb = (float)(System.Math.Sin(t * angle) / sin);
+			}
+			wb *= sign;
+			return new C(a.ao * wa + b.ao * wb, a.ap * wa + b.ap * wb, a.aq * wa + b.aq * wb, a.ar * wa + b.ar * wb);
+		}
+	}
+}

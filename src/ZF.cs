@@ -1,0 +1,10 @@
+namespace A
+{
+	/// <summary>
+	/// Layout frame handed to the placements: jc is its size.
+	/// </summary>
+	public sealed class ZF
+	{
+		public JI jc;
+	}
+}
