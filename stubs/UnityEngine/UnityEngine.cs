@@ -41,13 +41,6 @@ namespace UnityEngine {
         }
     }
 
-    /// <summary>Mesh data handed to the renderer.</summary>
-    public sealed class Mesh : Object {
-    }
-
-    /// <summary>Material data handed to the renderer.</summary>
-    public class Material : Object {
-    }
 
     public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
 

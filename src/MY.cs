@@ -1,0 +1,87 @@
+namespace A
+{
+	/// <summary>
+	/// Platform setup: from the configuration, the screen size and the texture set's resource
+	/// folder it gives the clock, the resources, the device information, the renderer, the input
+	/// providers and the interface context, each made once.
+	/// </summary>
+	public class MY : I
+	{
+		private KI screenSize;
+
+		private QF clock = new QZ();
+
+		private YZ resources;
+
+		private H device;
+
+		private SZ renderer = new SZ();
+
+		private TC touchpad = new ZZ();
+
+		private SC keys = new LZ();
+
+		private PC accelerometer = new KZ();
+
+		private PH host;
+
+		public MY(string configuration, KI deviceSize, string assetPath)
+		{
+			this.screenSize = deviceSize;
+			this.resources = new YZ(configuration, new BE(assetPath));
+			this.device = new RZ(deviceSize);
+		}
+
+		public QF A()
+		{
+			return this.clock;
+		}
+
+		public JE B()
+		{
+			return this.resources;
+		}
+
+		public H C()
+		{
+			return this.device;
+		}
+
+		public ZD D()
+		{
+			return this.renderer;
+		}
+
+		public TC E()
+		{
+			return this.touchpad;
+		}
+
+		public SC F()
+		{
+			return this.keys;
+		}
+
+		public PC G()
+		{
+			return this.accelerometer;
+		}
+
+		public PH H()
+		{
+			if (this.host == null)
+			{
+				this.host = new PH(new XZ(this.resources.UB()), this.screenSize, this.renderer);
+			}
+			return this.host;
+		}
+
+		/// <summary>
+		/// Lets go of the loaded texts.
+		/// </summary>
+		public void I()
+		{
+			this.resources.VB();
+		}
+	}
+}

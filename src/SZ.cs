@@ -1,0 +1,69 @@
+namespace A
+{
+	/// <summary>
+	/// The renderer: hands meshes and materials to the host's Graphics through the current camera,
+	/// and draws the interface's images and texts at screen rectangles (pixels, origin at the top
+	/// left).
+	/// </summary>
+	public sealed class SZ : ZD
+	{
+		private XD builder = new TZ();
+
+		public VZ camera;
+
+		public SZ()
+		{
+			this.camera = new VZ(this, PD.A);
+		}
+
+		public XD A()
+		{
+			return this.builder;
+		}
+
+		public OD B(PD mode)
+		{
+			return new VZ(this, mode);
+		}
+
+		public void C(WD shape, B transform)
+		{
+			this.C(shape, transform, this.camera);
+		}
+
+		/// <summary>
+		/// The shape's own transformation applies first, then the given one.
+		/// </summary>
+		public void C(WD shape, B transform, OD state)
+		{
+			PZ piece = (PZ)shape;
+			UnityEngine.Rect rect;
+			if (((VZ)state).A(piece.K().vertices, global::A.B.M(shape.transformation, transform), out rect))
+			{
+				UnityEngine.Graphics.DrawMesh(piece.K(), piece.L(), rect);
+			}
+		}
+
+		public void D(QD color)
+		{
+			UnityEngine.GL.Clear(true, true, new UnityEngine.Color(color.gw, color.C, color.D, color.E));
+		}
+
+		/// <summary>
+		/// An image: the texture (null for none) over the rectangle, tinted by color.
+		/// </summary>
+		public void E(SD texture, float x, float y, float width, float height, QD color)
+		{
+			UnityEngine.Texture shown = texture == null ? null : ((WZ)texture).material.mainTexture;
+			UnityEngine.Graphics.DrawTexture(new UnityEngine.Rect(x, y, width, height), shown, new UnityEngine.Color(color.gw, color.C, color.D, color.E));
+		}
+
+		/// <summary>
+		/// A text in the font at the size, within the rectangle.
+		/// </summary>
+		public void F(string text, HH font, int size, float x, float y, float width, float height, QD color)
+		{
+			UnityEngine.Graphics.DrawText(new UnityEngine.Rect(x, y, width, height), text, font.name + " " + size, new UnityEngine.Color(color.gw, color.C, color.D, color.E));
+		}
+	}
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+
+namespace A
+{
+	/// <summary>
+	/// The interface's library: textures of the texture set and fonts, by name, each loaded once.
+	/// </summary>
+	public sealed class XZ : AG
+	{
+		private BE options;
+
+		private Dictionary<string, SD> textures = new Dictionary<string, SD>();
+
+		private Dictionary<string, HH> fonts = new Dictionary<string, HH>();
+
+		public XZ(BE options)
+		{
+			this.options = options;
+		}
+
+		public SD A(string name)
+		{
+			SD texture;
+			if (!this.textures.TryGetValue(name, out texture))
+			{
+				texture = new WZ(VD.auu(name), this.options);
+				this.textures.Add(name, texture);
+			}
+			return texture;
+		}
+
+		public HH B(string name)
+		{
+			HH font;
+			if (!this.fonts.TryGetValue(name, out font))
+			{
+				font = new HH(name);
+				this.fonts.Add(name, font);
+			}
+			return font;
+		}
+	}
+}
