@@ -1,0 +1,22 @@
+using System;
+
+namespace A {
+    /// <summary>
+    /// Tells the native side that the game is alive, at most once every 60000 ms and only when PE
+    /// steps it.
+    /// </summary>
+    public sealed class JF : NE {
+        private const int KeepAliveInterval = 60000;
+        private const string KeepAliveCall = "keepAlive";
+        private int lastSent;
+
+        public void BB() {
+            int now = Environment.TickCount;
+            // As in AC, the int difference stays right when TickCount wraps around.
+            if(now - this.lastSent > JF.KeepAliveInterval) {
+                ME.A<MAB>().Q(JF.KeepAliveCall, new string[0]);
+                this.lastSent = now;
+            }
+        }
+    }
+}

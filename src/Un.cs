@@ -1,0 +1,8 @@
+namespace A {
+    /// <summary>
+    /// Number formats: XA shows a distance as whole metres (YU).
+    /// </summary>
+    public static class Un {
+        public static string XA = "0";
+    }
+}
