@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+
+namespace A {
+    /// <summary>
+    /// Named calls to and from the native side: Q sends one through the caller; a call coming in
+    /// through the registrar reaches, on the frame (OE), the handlers added for its name with NE.
+    /// OE removes a handler.
+    /// </summary>
+    public sealed class FAB : MAB, GAB {
+        private readonly LAB caller;
+
+        private readonly Dictionary<string, List<HAB>> handlers = new Dictionary<string, List<HAB>>();
+
+        public FAB(LAB caller, KAB registrar) {
+            this.caller = caller;
+            registrar.PE(this);
+        }
+
+        public void Q(string name, string[] args) {
+            this.caller.Q(name, args);
+        }
+
+        public void NE(string name, HAB handler) {
+            List<HAB> named;
+            if(!this.handlers.TryGetValue(name, out named)) {
+                named = new List<HAB>();
+                this.handlers.Add(name, named);
+            }
+            named.Add(handler);
+        }
+
+        public void OE(string name, HAB handler) {
+            List<HAB> named;
+            if(this.handlers.TryGetValue(name, out named)) {
+                named.Remove(handler);
+            }
+        }
+
+        public void ME(string name, string[] args) {
+            global::A.ME.A<OE>().A(() => {
+                List<HAB> named;
+                if(this.handlers.TryGetValue(name, out named)) {
+                    foreach(HAB handler in named.ToArray()) {
+                        handler.JE(name, args);
+                    }
+                }
+            });
+        }
+    }
+}
