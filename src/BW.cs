@@ -54,7 +54,7 @@ namespace A {
             // With no following level there is no next button to gate; the button is always
             // enabled and the end heading is used.
             if(this.level.QE() != null) {
-                if(this.level.QE()) {
+                if(this.level.IsFinal) {
                     if(this.level.RE()) {
                         key = FBB.A(18512);
                     } else {
@@ -63,11 +63,11 @@ namespace A {
                         // the plus one.
                         suffix = FBB.A(275) + (this.level.QE().alu.QE() + 1);
                     }
-                } else if(this.level.QE().QE()) {
+                } else if(this.level.QE().IsFinal) {
                     key = FBB.A(18574);
                 } else {
                     key = FBB.A(18617);
-                    suffix = FBB.A(275) + this.level.QE().QE();
+                    suffix = FBB.A(275) + this.level.QE().Name;
                 }
                 view.B(key);
                 this.UpdateNextButton();
@@ -82,7 +82,7 @@ namespace A {
 
         private void SetupPlayerName() {
             // The name field is only filled where the level allows it.
-            bool enabled = this.level.QE();
+            bool enabled = this.level.IsFinal;
             this.view.A(enabled);
             if(enabled) {
                 this.RefreshPlayerName();
@@ -146,7 +146,7 @@ namespace A {
         private bool AllGoalsReached() {
             QQ record = CurrentRecord();
             // True only when the record reaches every threshold of this level.
-            return this.level.QE(record.A()) == this.level.QE().Length;
+            return this.level.QE(record.A()) == this.level.Thresholds.Length;
         }
 
 
@@ -188,7 +188,7 @@ namespace A {
 
         private void ShowLevelInfo() {
             this.view.kc.A(FBB.A(18427), this.Texts().A(FBB.A(18456)) + FBB.A(275) + this.level.alu.QE());
-            this.view.kc.A(FBB.A(13531), this.Texts().A(FBB.A(18489)) + FBB.A(275) + this.level.QE());
+            this.view.kc.A(FBB.A(13531), this.Texts().A(FBB.A(18489)) + FBB.A(275) + this.level.Name);
         }
 
         private void ShowGoalMarks() {

@@ -29,8 +29,8 @@ namespace A {
             // The index is how many thresholds the better of record and score reaches, so it
             // points at the first unreached one.
             int index = level.QE(QW.QE(record.A(), score));
-            if(index < level.QE().Length) {
-                return level.QE()[index];
+            if(index < level.Thresholds.Length) {
+                return level.Thresholds[index];
             }
             // Zero is only returned when all thresholds are reached, and then A does not show it.
             return 0f;
@@ -43,7 +43,7 @@ namespace A {
 
         private bool HasNextThreshold(QW score) {
             QQ record = CurrentRecord();
-            return !(level.QE().Length == this.level.QE(QW.QE(record.A(), score)));
+            return !(level.Thresholds.Length == this.level.QE(QW.QE(record.A(), score)));
         }
     }
 }

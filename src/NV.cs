@@ -20,7 +20,7 @@ namespace A {
             // Counts thresholds on the current level, not necessarily the one passed to the
             // constructor.
             int reached = current.QE(record.A());
-            for(int i = 0; i < level.QE().Length; i++) {
+            for(int i = 0; i < level.Thresholds.Length; i++) {
                 flags.Add(i < reached);
             }
             return flags;

@@ -635,10 +635,10 @@ public sealed class PL : BG
             // zero stars; any other state, or at least one star earned, uses the small look. The
             // look not chosen is hidden, but the chosen one is never set visible here, so it
             // relies on its own setup having left it visible.
-            this.bigButton.QE(stars, state, a.QE(), this.OnButtonClicked);
+            this.bigButton.QE(stars, state, a.Name, this.OnButtonClicked);
         } else {
             this.bigButton.visible        = false;
-            this.smallButton.QE(stars, state, a.QE(), this.OnButtonClicked);
+            this.smallButton.QE(stars, state, a.Name, this.OnButtonClicked);
         }
     }
 

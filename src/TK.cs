@@ -113,7 +113,7 @@ namespace A
                 // The final level unlocks only in phase B; every other phase keeps the lock shown.
                 bool finishAtLeastOnce = tournamentPhase == LR.KR.B;
                 this.main.sheetPanel.finalButton.QE(this.currentLevel.QE(levelProgress.A()), finishAtLeastOnce);
-                this.main.sheetPanel.tournamentBackground.QE(a.QE());
+                this.main.sheetPanel.tournamentBackground.QE(a.Background);
             }
         }
     }

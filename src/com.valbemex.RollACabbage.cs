@@ -1131,7 +1131,7 @@ namespace A
                 VW selected=pages[0];
                 foreach(VW candidate in pages)
                 {
-                    if(candidate.QE()==WP.ux)
+                    if(candidate.Id==WP.ux)
                     {
                         selected=candidate;
                         break;

@@ -1,0 +1,29 @@
+namespace A {
+    /// <summary>
+    /// Record of a level: the best score so far, zero before any run.
+    /// </summary>
+    public sealed class QQ {
+        private VW level;
+
+        private QW best = QW.alj;
+
+        public QQ(VW level) {
+            this.level = level;
+        }
+
+        public VW Level {
+            get { return level; }
+        }
+
+        public QW A() {
+            return best;
+        }
+
+        /// <summary>
+        /// Keeps the better of the score and the record.
+        /// </summary>
+        public void A(QW score) {
+            best = QW.QE(score, best);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace A {
+    /// <summary>
+    /// Pack entry of a group: the levels before the final one (B), the final level (alx), the
+    /// group's name, position and backgrounds.
+    /// </summary>
+    public sealed class WW {
+        private XW group;
+
+        public ReadOnlyCollection<VW> B;
+
+        public VW alx;
+
+        public WW(XW group, List<VW> levels) {
+            this.group = group;
+            this.alx = levels.Find(level => level.IsFinal);
+            this.B = levels.FindAll(level => !level.IsFinal).AsReadOnly();
+        }
+
+        public string LB() {
+            return group.A;
+        }
+
+        public int QE() {
+            return group.QE();
+        }
+
+        /// <summary>
+        /// Background of the pack's level page.
+        /// </summary>
+        public string RE() {
+            return group.ama.A;
+        }
+
+        /// <summary>
+        /// Background of the pack's level sheet.
+        /// </summary>
+        public string Background {
+            get { return group.ama.B; }
+        }
+    }
+}
