@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+
+namespace A{
+
+/// <summary>
+/// Weak references to tracked instances; an instance is listed under its own type and every base
+/// type.
+/// </summary>
+public sealed class XC {
+	
+	private List<WeakReference> instances = new List<WeakReference>();
+	
+	public void A(object instance) {
+		lock(this.instances){
+			this.instances.Add(new WeakReference(instance));
+		}
+	}
+
+	public List<WeakReference> ats(Type type) {
+		List<WeakReference> found = new List<WeakReference>();
+		lock(this.instances){
+			this.instances.RemoveAll(reference => !reference.IsAlive);
+			foreach(WeakReference reference in this.instances){
+				for(Type kind = reference.Target?.GetType(); kind != null; kind = kind.BaseType){
+					if(kind == type){
+						found.Add(reference);
+						break;
+					}
+				}
+			}
+		}
+		return found;
+	}
+}
+
+}
