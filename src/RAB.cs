@@ -4,11 +4,11 @@ namespace A {
     /// messages in the form of the native bridges (name and arguments joined by '|').
     /// </summary>
     public sealed class RAB : AD, JAB, LAB, KAB, IAB {
-        private readonly __HookRegistry registry;
+        private readonly JC registry;
 
         private GAB handler;
 
-        public RAB(__HookRegistry registry) {
+        public RAB(JC registry) {
             this.registry = registry;
         }
 

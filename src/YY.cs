@@ -6,9 +6,9 @@ namespace A {
     /// opens the same text prompt as GZ.
     /// </summary>
     public sealed class YY : EZ {
-        private readonly __HookRegistry registry;
+        private readonly JC registry;
 
-        public YY(__HookRegistry registry) {
+        public YY(JC registry) {
             this.registry = registry;
         }
 
