@@ -61,11 +61,11 @@ namespace A
 		}
 
 		/// <summary>
-		/// The resource folder of the sounds.
+		/// The native audio object that plays the sounds.
 		/// </summary>
 		public object ayg()
 		{
-			return "sounds";
+			return new Native.AudioOut();
 		}
 
 		/// <summary>
