@@ -45,6 +45,11 @@ namespace A {
           handler(sender, e);
       }
     }
+    internal bool Listens(string name) 
+    {
+      lock (listeners)
+        return listeners.ContainsKey(name) && listeners[name].Count>0;
+    }
     public void QE() 
     {
       lock (listeners)

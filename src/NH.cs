@@ -3,6 +3,8 @@ namespace A {
   /// Pointer event on an element.
   /// </summary>
   public class NH : OC {
+    /// <summary>Drag event: how far the pointer moved up since the press.</summary>
+    public float dragDistance;
     public NH(string type) : base(type) 
     {}
   }

@@ -1,10 +1,16 @@
 namespace A
 {
 	/// <summary>
-	/// Layout frame handed to the placements: jc is its size.
+	/// Layout frame handed to the placements: jb is its top left corner on the screen, jc its size.
 	/// </summary>
 	public sealed class ZF
 	{
+		public D jb;
 		public JI jc;
+		public ZF(D corner, JI size)
+		{
+			this.jb = corner;
+			this.jc = size;
+		}
 	}
 }

@@ -1,0 +1,49 @@
+namespace A
+{
+	/// <summary>
+	/// Image: the part uv (0..1 corners) of the texture named textureName, drawn over the frame.
+	/// </summary>
+	public sealed class GI : EI
+	{
+		public string textureName;
+		public AE uv;
+
+		public GI()
+		{
+		}
+
+		public GI(string textureName, AE uv)
+		{
+			this.textureName = textureName;
+			this.uv = uv;
+		}
+
+		public void A(KG layout, ZF frame, QD color, XF style)
+		{
+			layout.A(this, frame, color, null);
+		}
+
+		public void B(AG library)
+		{
+			library.A(textureName);
+		}
+
+		/// <summary>
+		/// Pixel size of the image part; nothing when there is no such texture.
+		/// </summary>
+		public JI C(AG library)
+		{
+			SD texture = library.A(textureName);
+			if (texture == null)
+			{
+				return new JI(0, 0);
+			}
+			return new JI((int)(texture.JB() * (uv.B.at - uv.hc.at)), (int)(texture.KB() * (uv.B.au - uv.hc.au)));
+		}
+
+		public EI D()
+		{
+			return new GI(textureName, uv);
+		}
+	}
+}

@@ -1,0 +1,52 @@
+namespace A
+{
+	/// <summary>
+	/// UI context of the screens: resolves textures and fonts through the library it is given,
+	/// tells the screen size, and registers the pages a screen embeds while it is built.
+	/// </summary>
+	public class PH : QH, AG
+	{
+		private readonly AG library;
+		private readonly KI size;
+		private readonly TF resolution;
+		internal FG building;
+
+		public PH(AG library, KI size, TF resolution)
+		{
+			this.library = library;
+			this.size = size;
+			this.resolution = resolution;
+		}
+
+		public SD A(string name)
+		{
+			return library.A(name);
+		}
+
+		public HH B(string name)
+		{
+			return library.B(name);
+		}
+
+		public TF C()
+		{
+			return resolution;
+		}
+
+		public void D(GG content)
+		{
+			if (building != null)
+			{
+				building.jy.A(content);
+			}
+		}
+
+		/// <summary>
+		/// Screen size in pixels.
+		/// </summary>
+		public KI auy()
+		{
+			return size;
+		}
+	}
+}

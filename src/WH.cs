@@ -1,0 +1,19 @@
+namespace A
+{
+	/// <summary>
+	/// Wipe: over nt seconds the element slides by the offset nv (a VH), in (nu) or out.
+	/// </summary>
+	public sealed class WH
+	{
+		public float nt;
+		public bool nu;
+		public object nv;
+
+		public WH(float duration, bool flag, VH offset)
+		{
+			nt = duration;
+			nu = flag;
+			nv = offset;
+		}
+	}
+}
