@@ -6,7 +6,7 @@ namespace A {
     /// level state.
     /// </summary>
     public sealed class BW : ZV {
-        private YN.XN view;
+        private GameOverScreen.ControllerImpl view;
 
         private BV context;
 
@@ -26,8 +26,8 @@ namespace A {
 
         // Constructors
 
-        internal BW(YN.XN view, BV context, WV owner, VW level) {
-            view.A(this);
+        internal BW(GameOverScreen.ControllerImpl view, BV context, WV owner, VW level) {
+            view.SetVUFlow(this);
             this.owner = owner;
             this.listener = owner.B();
             JE strings = context.QE();
@@ -69,21 +69,21 @@ namespace A {
                     key = FBB.A(18617);
                     suffix = FBB.A(275) + this.level.QE().QE();
                 }
-                view.B(key);
+                view.SetCurrentGoal(key);
                 this.UpdateNextButton();
             } else {
                 key = FBB.A(18660);
-                view.C(true);
+                view.SetSkipBtnLock(true);
             }
             // The heading set above is replaced with the localised text plus suffix.
-            view.B(texts.A(key) + suffix);
+            view.SetCurrentGoal(texts.A(key) + suffix);
         }
 
 
         private void SetupPlayerName() {
             // The name field is only filled where the level allows it.
             bool enabled = this.level.QE();
-            this.view.A(enabled);
+            this.view.SetGateDataVisibility(enabled);
             if(enabled) {
                 this.RefreshPlayerName();
             }
@@ -92,7 +92,7 @@ namespace A {
         private void RefreshPlayerName() {
             MQ profile = ME.A<MQ>();
             string name = profile.Z();
-            this.view.C(name);
+            this.view.LatestUnlockedGateChange(name);
         }
 
         private void UpdateNextButton() {
@@ -104,7 +104,7 @@ namespace A {
             }
             // With no following level the button is left enabled; otherwise only an unlocked state
             // enables it.
-            this.view.C(this.level.QE() == null ? true : unlocked);
+            this.view.SetSkipBtnLock(this.level.QE() == null ? true : unlocked);
         }
 
         private void ShowCurrentScore() {
@@ -123,7 +123,7 @@ namespace A {
             this.view.kc.A(FBB.A(9871), this.nextGoal.A(BestScore().RE()));
             this.ShowGoalMarks();
             // The goal row is hidden once all thresholds are reached.
-            this.view.B(!this.AllGoalsReached());
+            this.view.SetGoalDataVisibility(!this.AllGoalsReached());
         }
 
         private static QW BestScore() {
@@ -140,7 +140,7 @@ namespace A {
         private void ShowExtra() {
             EE texts = this.Texts();
             // Empty text when there is no extra value, so no stray label shows.
-            this.view.A(!this.HasExtra() ? string.Empty : texts.A(FBB.A(18375)) + FBB.A(275) + this.ExtraText());
+            this.view.SetLatestUnlockedGate(!this.HasExtra() ? string.Empty : texts.A(FBB.A(18375)) + FBB.A(275) + this.ExtraText());
         }
 
         private bool AllGoalsReached() {
@@ -195,13 +195,13 @@ namespace A {
             QQ record = CurrentRecord();
             int reached = this.level.QE(record.A());
             // The reached count indexes a four-row table, so it must stay between zero and three.
-            this.view.B(MV.aja[reached]);
+            this.view.SetAchievedGoalDataShown(MV.aja[reached]);
         }
 
         private void ShowStars() {
             QQ record = CurrentRecord();
             int reached = this.level.QE(record.A());
-            this.view.A(OV.ajc[reached]);
+            this.view.SetAchievedGoalData(OV.ajc[reached]);
         }
     }
 }

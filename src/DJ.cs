@@ -76,8 +76,8 @@ namespace A {
             /// </summary>
             public void A() {
                 this.main.rankingScreenInstance.visible = true;
-                this.main.rankingScreenInstance.A.main.rankingScreen.QE((System.Action)null);
-                this.main.scorePanelInstance.A.main.gameOverScreen.RE(null);
+                this.main.rankingScreenInstance.A.main.rankingScreen.Drop((System.Action)null);
+                this.main.scorePanelInstance.A.main.gameOverScreen.Hide(null);
             }
             
             /// <summary>
@@ -85,8 +85,8 @@ namespace A {
             /// while it animates out.
             /// </summary>
             public void B() {
-                this.main.rankingScreenInstance.A.main.rankingScreen.RE(new System.Action(this.HideRankingScreen));
-                this.main.scorePanelInstance.A.main.gameOverScreen.QE((System.Action)null);
+                this.main.rankingScreenInstance.A.main.rankingScreen.Disapper(new System.Action(this.HideRankingScreen));
+                this.main.scorePanelInstance.A.main.gameOverScreen.Show((System.Action)null);
             }
             
             private void HideRankingScreen() {

@@ -6,7 +6,7 @@ namespace A {
     /// </summary>
     public sealed class FJ : BG {
         
-        public MN.LN A;
+        public RankingPresentation.Root A;
         
         public FJ(GG content) : 
                 base(content) {
@@ -34,7 +34,7 @@ namespace A {
                         0f});
             // Builds the nested page with no owner, wraps it so it draws here, then registers it
             // with the context.
-            this.A = MN.QE(null, context);
+            this.A = RankingPresentation.MakeRoot(null, context);
             this.HC(new RG(this.A, FBB.A(8509)));
             context.D(this.A);
             this.QE<WF>(new WF(FBB.A(8340)));

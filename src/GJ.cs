@@ -7,7 +7,7 @@ namespace A {
     /// </summary>
     public sealed class GJ : BG {
         
-        public YN.XN A;
+        public GameOverScreen.ControllerImpl A;
         
         public GJ(GG content) : 
                 base(content) {
@@ -34,7 +34,7 @@ namespace A {
                         0f});
             // Same pattern as the ranking panel: build the nested page, embed it, then register it
             // with the context.
-            this.A = YN.QE(null, context);
+            this.A = GameOverScreen.CreateController(null, context);
             this.HC(new RG(this.A, FBB.A(8561)));
             context.D(this.A);
             this.QE<WF>(new WF(FBB.A(8340)));

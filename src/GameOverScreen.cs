@@ -455,9 +455,9 @@ public override BG NC(QH dataLinkGroup) {
                 // Two handlers are registered for "onCompleted". One starts the exit to the menu
                 // and the other hides the "canvas" overlay, so both run on the same completion
                 // event.
-                this.CB<NH>(@"onCompleted", new EventHandler<NH>(this.OnCompleted));
-                this.CB<MH>(@"onUnlockComplete", new EventHandler<MH>(this.OnUnlockComplete));
-                this.CB<NH>(@"onCompleted", new EventHandler<NH>(this.HideCanvas));
+                this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.OnCompleted));
+                this.CB<MH>(FBB.A(6022), new EventHandler<MH>(this.OnUnlockComplete));
+                this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.HideCanvas));
                 this.QE<WF>(new WF(@"end"));
     return this;
 }
@@ -584,8 +584,8 @@ public override BG NC(QH dataLinkGroup) {
     this.QE = new SH(elementVisual, new TH(0.5f, 0.5f, 0, 0), new TH(0.5f, 0.5f, 0, 0));
     // Completing the unlocked image leaves through the hide animation and then runs vuFlow.C. The
     // overlay canvas is hidden by the second handler.
-    this.CB<NH>(@"onCompleted", new EventHandler<NH>(this.OnCompleted));
-                this.CB<NH>(@"onCompleted", new EventHandler<NH>(this.HideCanvas));
+    this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.OnCompleted));
+                this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.HideCanvas));
     this.QE<WF>(new WF(@"end"));
     return this;
 }
@@ -636,8 +636,8 @@ public override BG NC(QH dataLinkGroup) {
     this.HC(new PG());
     
                 this.GC().A(this.CreateLabel(dataLinkGroup));
-                this.CB<NH>(@"onCompleted", new EventHandler<NH>(this.OnCompleted));
-                this.CB<NH>(@"onCompleted", new EventHandler<NH>(this.HideCanvas));
+                this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.OnCompleted));
+                this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.HideCanvas));
                 this.QE<WF>(new WF(@"end"));
     return this;
 }
@@ -938,7 +938,7 @@ public override BG NC(QH dataLinkGroup) {
                 starFull.NC(dataLinkGroup);
                 this.GC().A(starFull);
 
-                this.CB<WF>(@"update", new EventHandler<WF>(this.OnUpdate));
+                this.CB<WF>(FBB.A(5789), new EventHandler<WF>(this.OnUpdate));
                 this.QE<WF>(new WF(@"end"));
     return this;
 }

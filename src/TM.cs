@@ -83,7 +83,7 @@ namespace A
 		{
 			levelSelectionPanel.A.main.sheetPanel.RE(null);
 			rankingScreenInstance.visible = true;
-			rankingScreenInstance.A.main.rankingScreen.QE(null);
+			rankingScreenInstance.A.main.rankingScreen.Drop(null);
 		}
 		
 		/// <summary>
@@ -92,7 +92,7 @@ namespace A
 		/// </summary>
 		public void RE()
 		{
-			rankingScreenInstance.A.main.rankingScreen.RE(HideRankingScreen);
+			rankingScreenInstance.A.main.rankingScreen.Disapper(HideRankingScreen);
 			levelSelectionPanel.A.main.sheetPanel.QE(null);
 		}
 		

@@ -5,7 +5,7 @@ namespace A
 	/// </summary>
 	public sealed class WM : BG
 	{
-		public MN.LN A;
+		public RankingPresentation.Root A;
 		public WM(GG a) : base(a)
 		{
 		}
@@ -23,7 +23,7 @@ namespace A
 			color = new QD(1.0f, 1.0f, 1.0f, 1.0f);
 			elementVisual = AI.ob;
 			QE = new UH(new float[]{0.0f, 0.0f, 1.0f, 1.0f}, new float[]{0.0f, 0.0f, 0.0f, 0.0f});
-			A = MN.QE(null, a);
+			A = RankingPresentation.MakeRoot(null, a);
 			HC(new RG(A, FBB.A(8509)));
 			a.D(A);
 			QE(new WF(FBB.A(8340)));

@@ -46,7 +46,7 @@ namespace A
 			/// </summary>
 			public void A(System.Action a)
 			{
-				main.pauseScreen.QE(a);
+				main.pauseScreen.Hide(a);
 			}
 		}
 		

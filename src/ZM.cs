@@ -1,11 +1,11 @@
 namespace A
 {
 	/// <summary>
-	/// Root element of the pause page. It holds the AN screen.
+	/// Root element of the pause page. It holds the PauseMain screen.
 	/// </summary>
 	public sealed class ZM : BG
 	{
-		private AN pauseScreenValue;
+		private PauseMain pauseScreenValue;
 		public ZM(GG a) : base(a)
 		{
 		}
@@ -14,7 +14,7 @@ namespace A
 		{
 		}
 		
-		public AN pauseScreen
+		public PauseMain pauseScreen
 		{
 			get
 			{
@@ -37,7 +37,7 @@ namespace A
 			QE = new UH(new float[]{0.0f, 0.0f, 1.0f, 1.0f}, new float[]{0.0f, 0.0f, 0.0f, 0.0f});
 			HC(new PG());
 			// pauseScreen is set before it is added, so XM.A can reach it.
-			pauseScreen = new AN(interfacePageContent);
+			pauseScreen = new PauseMain(interfacePageContent);
 			pauseScreen.NC(a);
 			GC().A(pauseScreen);
 			QE(new WF(FBB.A(8340)));

@@ -348,9 +348,9 @@ namespace A
             return this;
         }
         
-        private YN.XN GetPage()
+        private GameOverScreen.ControllerImpl GetPage()
         {
-            return (YN.XN)interfacePageContent;
+            return (GameOverScreen.ControllerImpl)interfacePageContent;
         }
 
         public void QE(object sender, WF args)
@@ -517,9 +517,9 @@ namespace A
             return this;
         }
 
-        private YN.XN GetPage()
+        private GameOverScreen.ControllerImpl GetPage()
         {
-            return (YN.XN)interfacePageContent;
+            return (GameOverScreen.ControllerImpl)interfacePageContent;
         }
 
         public void QE(object sender, WF args)
@@ -660,14 +660,14 @@ namespace A
             return caption;
         }
         
-        private YN.XN GetPage()
+        private GameOverScreen.ControllerImpl GetPage()
         {
-            return (YN.XN)interfacePageContent;
+            return (GameOverScreen.ControllerImpl)interfacePageContent;
         }
 
         public void QE(object sender, NH args)
         {
-            GetPage().A();
+            GetPage().MinigameHintWasTriggered();
         }
     }
 
@@ -714,16 +714,16 @@ namespace A
             return this;
         }
 
-        private YN.XN GetPage()
+        private GameOverScreen.ControllerImpl GetPage()
         {
-            return (YN.XN)interfacePageContent;
+            return (GameOverScreen.ControllerImpl)interfacePageContent;
         }
 
         public void QE(object sender, NH args)
         {
             // Forwards the current text value to the page. The cast assumes the stored value is a
             // string or null.
-            GetPage().D((string)KC().A(FBB.A(12752)));
+            GetPage().GoalUnlocked((string)KC().A(FBB.A(12752)));
         }
     }
 

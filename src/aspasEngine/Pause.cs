@@ -1,346 +1,346 @@
 using System;
 using System.Collections.Generic;
 
-namespace aspasEngine {
+namespace A {
 
-    public sealed class PauseMain : Destination {
+    public sealed class PauseMain : BG {
         public PausePanel pausePanel { get; private set; }
 
-        public WipeHub apperance { get; private set; }
-        public WipeHub disapperance { get; private set; }
+        public WH apperance { get; private set; }
+        public WH disapperance { get; private set; }
 
         public PauseMain() {}
-        public PauseMain(Scene a) : base(a) {}
+        public PauseMain(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 2;
-            name = ResourceNames.Get(12053);
+            name = FBB.A(12053);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = Visual.none;
-            geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
-            this.Do(new Responser());
+            color = new QD(1f, 1f, 1f, 1f);
+            elementVisual = AI.ob;
+            QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
+            this.HC(new PG());
 
             pausePanel = new PausePanel(interfacePageContent);
-            pausePanel.Makeup(open);
-            this.visual().Add(pausePanel);
+            pausePanel.NC(open);
+            this.GC().A(pausePanel);
 
-            // Appearance and disappearance use the same WipeWay and 0.3 duration; they differ only
+            // Appearance and disappearance use the same VH and 0.3 duration; they differ only
             // in the boolean flag.
-            apperance = new WipeHub(0.3f, true, new WipeWay(0, -1, 0, 0));
-            this.Ziel(apperance);
-            disapperance = new WipeHub(0.3f, false, new WipeWay(0, -1, 0, 0));
-            this.Ziel(disapperance);
+            apperance = new WH(0.3f, true, new VH(0, -1, 0, 0));
+            this.RE(apperance);
+            disapperance = new WH(0.3f, false, new VH(0, -1, 0, 0));
+            this.RE(disapperance);
 
             // Each event with this name replays the appearance wipe via WhenKeyDowned.
-            this.Listen<TickAL>(ResourceNames.Get(8340), this.WhenKeyDowned);
+            this.CB<WF>(FBB.A(8340), this.WhenKeyDowned);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
 
-        private PlayPresentation.Root main()
+        private YM.XM main()
         {
-            return (PlayPresentation.Root) this.interfacePageContent;
+            return (YM.XM) this.interfacePageContent;
         }
 
-        public void WhenKeyDowned(object sender, TickAL aParams) {
-            this.Migrate(apperance);
+        public void WhenKeyDowned(object sender, WF aParams) {
+            this.QE(apperance);
         }
 
         /// <summary>
         /// Plays the disappearance wipe, then calls whenEnd.
         /// </summary>
         public void Hide(Action whenEnd) {
-            this.Migrate(disapperance, whenEnd);
+            this.QE(disapperance, whenEnd);
         }
     }
 
-    public sealed class PausePanel : Destination {
+    public sealed class PausePanel : BG {
         public ResumeButton resumeButton { get; private set; }
         public RestartButton restartButton { get; private set; }
         public BackToMenuButton backButton { get; private set; }
 
         public PausePanel() {}
-        public PausePanel(Scene a) : base(a) {}
+        public PausePanel(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 3;
-            name = ResourceNames.Get(12076);
+            name = FBB.A(12076);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = new Rectangular(ResourceNames.Get(12097), new ARect(new APoint(0, 0), new APoint(1, 1)));
-            geometry = new RelativeGeometry(elementVisual, new VLineDimension(0.5f, 0, 0, 0), new VLineDimension(0.5f, 0, 0, 0));
-            this.Do(new Responser());
+            color = new QD(1f, 1f, 1f, 1f);
+            elementVisual = new GI(FBB.A(12097), new AE(new D(0, 0), new D(1, 1)));
+            QE = new SH(elementVisual, new TH(0.5f, 0, 0, 0), new TH(0.5f, 0, 0, 0));
+            this.HC(new PG());
 
             resumeButton = new ResumeButton(interfacePageContent);
-            resumeButton.Makeup(open);
-            this.visual().Add(resumeButton);
+            resumeButton.NC(open);
+            this.GC().A(resumeButton);
 
             restartButton = new RestartButton(interfacePageContent);
-            restartButton.Makeup(open);
-            this.visual().Add(restartButton);
+            restartButton.NC(open);
+            this.GC().A(restartButton);
 
             backButton = new BackToMenuButton(interfacePageContent);
-            backButton.Makeup(open);
-            this.visual().Add(backButton);
+            backButton.NC(open);
+            this.GC().A(backButton);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
     }
 
-    public sealed class BackToMenuButton : Destination {
+    public sealed class BackToMenuButton : BG {
         public BackToMenuZone reactiveZone { get; private set; }
         public BackToMenuText backToMenuText { get; private set; }
 
         public BackToMenuButton() {}
-        public BackToMenuButton(Scene a) : base(a) {}
+        public BackToMenuButton(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 10;
-            name = ResourceNames.Get(11871);
+            name = FBB.A(11871);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = Visual.none;
+            color = new QD(1f, 1f, 1f, 1f);
+            elementVisual = AI.ob;
             // The three buttons take stacked vertical bands: resume 0.54–0.67, restart 0.68–0.82
             // and back 0.83–0.98. These bands must stay separate so their zones do not overlap.
-            geometry = new Geometry(new float[] {0, 0.83f, 1, 0.98f}, new float[4]);
-            this.Do(new Responser());
+            QE = new UH(new float[] {0, 0.83f, 1, 0.98f}, new float[4]);
+            this.HC(new PG());
 
             reactiveZone = new BackToMenuZone(interfacePageContent);
-            reactiveZone.Makeup(open);
-            this.visual().Add(reactiveZone);
+            reactiveZone.NC(open);
+            this.GC().A(reactiveZone);
 
             backToMenuText = new BackToMenuText(interfacePageContent);
-            backToMenuText.Makeup(open);
-            this.visual().Add(backToMenuText);
+            backToMenuText.NC(open);
+            this.GC().A(backToMenuText);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
     }
 
-    public sealed class BackToMenuText : Destination {
+    public sealed class BackToMenuText : BG {
         public BackToMenuText() {}
-        public BackToMenuText(Scene a) : base(a) {}
+        public BackToMenuText(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 12;
-            name = ResourceNames.Get(12130);
+            name = FBB.A(12130);
             visible = true;
             clipChildren = false;
-            color = new RGBA(0.2509804f, 0.46666667f, 0.19607843f, 1f);
-            elementVisual = new TextLabel(ResourceNames.Get(12159), new TextPlug(TextPlug.HorizontalAlign.HCENTER, TextPlug.VerticalAlign.TOP), ResourceNames.Get(8416), 30, null);
-            geometry = new Geometry(new float[] {0, 0.1f, 1, 1}, new float[4]);
+            color = new QD(0.2509804f, 0.46666667f, 0.19607843f, 1f);
+            elementVisual = new DI(FBB.A(12159), new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.TOP), FBB.A(8416), 30, null);
+            QE = new UH(new float[] {0, 0.1f, 1, 1}, new float[4]);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
     }
 
-    public sealed class BackToMenuZone : Destination {
+    public sealed class BackToMenuZone : BG {
         public BackToMenuZone() {}
-        public BackToMenuZone(Scene a) : base(a) {}
+        public BackToMenuZone(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 11;
-            name = ResourceNames.Get(10078);
+            name = FBB.A(10078);
             visible = true;
             clipChildren = false;
             // Alpha 0 keeps the zone invisible while it still covers the whole button as its hit
             // area.
-            color = new RGBA(1f, 1f, 1f, 0f);
-            elementVisual = new Rectangular(ResourceNames.Get(8349), new ARect(new APoint(0, 0), new APoint(1, 1)));
-            geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
+            color = new QD(1f, 1f, 1f, 0f);
+            elementVisual = new GI(FBB.A(8349), new AE(new D(0, 0), new D(1, 1)));
+            QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
 
             // Click and release handlers share one event name, so both fire together. The first
             // closes the pause with BackToMenu; the second sets the switch to false.
-            this.Listen<PointerAL>(ResourceNames.Get(6043), this.WhenClicked);
-            this.Listen<PointerAL>(ResourceNames.Get(6043), this.WhenReleased);
+            this.CB<NH>(FBB.A(6043), this.WhenClicked);
+            this.CB<NH>(FBB.A(6043), this.WhenReleased);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
 
-        private PlayPresentation.Root main()
+        private YM.XM main()
         {
-            return (PlayPresentation.Root) this.interfacePageContent;
+            return (YM.XM) this.interfacePageContent;
         }
 
         /// <summary>
         /// BackToMenu is handed to ClosePause rather than called directly.
         /// </summary>
-        public void WhenClicked(object sender, PointerAL aParams) {
-            this.main().ClosePause(this.main().game.BackToMenu);
+        public void WhenClicked(object sender, NH aParams) {
+            this.main().A(this.main().sg.EE);
         }
 
-        public void WhenReleased(object sender, PointerAL aParams) {
-            StateBoard board = Services.Find<StateBoard>();
-            board.Switch(ResourceNames.Get(10103)).Set(false);
+        public void WhenReleased(object sender, NH aParams) {
+            YE board = ME.A<YE>();
+            board.ZB(FBB.A(10103)).A(false);
         }
     }
 
-    public sealed class RestartButton : Destination {
+    public sealed class RestartButton : BG {
         public RestartZone reactiveZone { get; private set; }
         public RestartText restartText { get; private set; }
 
         public RestartButton() {}
-        public RestartButton(Scene a) : base(a) {}
+        public RestartButton(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 7;
-            name = ResourceNames.Get(12198);
+            name = FBB.A(12198);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 0.9529412f);
-            elementVisual = Visual.none;
-            geometry = new Geometry(new float[] {0, 0.68f, 1, 0.82f}, new float[4]);
-            this.Do(new Responser());
+            color = new QD(1f, 1f, 1f, 0.9529412f);
+            elementVisual = AI.ob;
+            QE = new UH(new float[] {0, 0.68f, 1, 0.82f}, new float[4]);
+            this.HC(new PG());
 
             reactiveZone = new RestartZone(interfacePageContent);
-            reactiveZone.Makeup(open);
-            this.visual().Add(reactiveZone);
+            reactiveZone.NC(open);
+            this.GC().A(reactiveZone);
 
             restartText = new RestartText(interfacePageContent);
-            restartText.Makeup(open);
-            this.visual().Add(restartText);
+            restartText.NC(open);
+            this.GC().A(restartText);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
     }
 
-    public sealed class RestartZone : Destination {
+    public sealed class RestartZone : BG {
         public RestartZone() {}
-        public RestartZone(Scene a) : base(a) {}
+        public RestartZone(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 8;
-            name = ResourceNames.Get(10078);
+            name = FBB.A(10078);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 0f);
-            elementVisual = new Rectangular(ResourceNames.Get(8349), new ARect(new APoint(0, 0), new APoint(1, 1)));
-            geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
+            color = new QD(1f, 1f, 1f, 0f);
+            elementVisual = new GI(FBB.A(8349), new AE(new D(0, 0), new D(1, 1)));
+            QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
 
             // As with the other zones, click and release are registered on the same event name.
-            this.Listen<PointerAL>(ResourceNames.Get(6043), this.WhenClicked);
-            this.Listen<PointerAL>(ResourceNames.Get(6043), this.WhenReleased);
+            this.CB<NH>(FBB.A(6043), this.WhenClicked);
+            this.CB<NH>(FBB.A(6043), this.WhenReleased);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
 
-        private PlayPresentation.Root main()
+        private YM.XM main()
         {
-            return (PlayPresentation.Root) this.interfacePageContent;
+            return (YM.XM) this.interfacePageContent;
         }
 
         /// <summary>
         /// Restart is handed to ClosePause rather than called directly.
         /// </summary>
-        public void WhenClicked(object sender, PointerAL aParams) {
-            this.main().ClosePause(this.main().game.Restart);
+        public void WhenClicked(object sender, NH aParams) {
+            this.main().A(this.main().sg.DE);
         }
 
-        public void WhenReleased(object sender, PointerAL aParams) {
-            StateBoard board = Services.Find<StateBoard>();
-            board.Switch(ResourceNames.Get(10103)).Set(false);
+        public void WhenReleased(object sender, NH aParams) {
+            YE board = ME.A<YE>();
+            board.ZB(FBB.A(10103)).A(false);
         }
     }
 
-    public sealed class RestartText : Destination {
+    public sealed class RestartText : BG {
         public RestartText() {}
-        public RestartText(Scene a) : base(a) {}
+        public RestartText(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 9;
-            name = ResourceNames.Get(12225);
+            name = FBB.A(12225);
             visible = true;
             clipChildren = false;
-            color = new RGBA(0.2509804f, 0.46666667f, 0.19607843f, 1f);
-            elementVisual = new TextLabel(ResourceNames.Get(12248), new TextPlug(TextPlug.HorizontalAlign.HCENTER, TextPlug.VerticalAlign.TOP), ResourceNames.Get(8416), 30, null);
-            geometry = new Geometry(new float[] {0, 0.2f, 1, 1}, new float[4]);
+            color = new QD(0.2509804f, 0.46666667f, 0.19607843f, 1f);
+            elementVisual = new DI(FBB.A(12248), new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.TOP), FBB.A(8416), 30, null);
+            QE = new UH(new float[] {0, 0.2f, 1, 1}, new float[4]);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
     }
 
-    public sealed class ResumeButton : Destination {
+    public sealed class ResumeButton : BG {
         public ResumeZone reactiveZone { get; private set; }
         public ResumeText resumeText { get; private set; }
 
         public ResumeButton() {}
-        public ResumeButton(Scene a) : base(a) {}
+        public ResumeButton(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 4;
-            name = ResourceNames.Get(12281);
+            name = FBB.A(12281);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 0.8f);
-            elementVisual = Visual.none;
-            geometry = new Geometry(new float[] {0, 0.54f, 1, 0.67f}, new float[4]);
-            this.Do(new Responser());
+            color = new QD(1f, 1f, 1f, 0.8f);
+            elementVisual = AI.ob;
+            QE = new UH(new float[] {0, 0.54f, 1, 0.67f}, new float[4]);
+            this.HC(new PG());
 
             reactiveZone = new ResumeZone(interfacePageContent);
-            reactiveZone.Makeup(open);
-            this.visual().Add(reactiveZone);
+            reactiveZone.NC(open);
+            this.GC().A(reactiveZone);
 
             resumeText = new ResumeText(interfacePageContent);
-            resumeText.Makeup(open);
-            this.visual().Add(resumeText);
+            resumeText.NC(open);
+            this.GC().A(resumeText);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
     }
 
-    public sealed class ResumeZone : Destination {
+    public sealed class ResumeZone : BG {
         public ResumeZone() {}
-        public ResumeZone(Scene a) : base(a) {}
+        public ResumeZone(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 5;
-            name = ResourceNames.Get(10078);
+            name = FBB.A(10078);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 0f);
-            elementVisual = new Rectangular(ResourceNames.Get(8349), new ARect(new APoint(0, 0), new APoint(1, 1)));
-            geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
+            color = new QD(1f, 1f, 1f, 0f);
+            elementVisual = new GI(FBB.A(8349), new AE(new D(0, 0), new D(1, 1)));
+            QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
 
-            this.Listen<PointerAL>(ResourceNames.Get(6043), this.WhenClicked);
-            this.Listen<KeyAL>(ResourceNames.Get(6022), this.WhenKeyPressed);
-            this.Listen<PointerAL>(ResourceNames.Get(6043), this.WhenReleased);
+            this.CB<NH>(FBB.A(6043), this.WhenClicked);
+            this.CB<MH>(FBB.A(6022), this.WhenKeyPressed);
+            this.CB<NH>(FBB.A(6043), this.WhenReleased);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
 
-        private PlayPresentation.Root main()
+        private YM.XM main()
         {
-            return (PlayPresentation.Root) this.interfacePageContent;
+            return (YM.XM) this.interfacePageContent;
         }
 
         /// <summary>
         /// ClosePause is given the game's resume action to run, rather than calling it directly
         /// here.
         /// </summary>
-        public void WhenClicked(object sender, PointerAL aParams) {
-            this.main().ClosePause(this.main().game.Resume);
+        public void WhenClicked(object sender, NH aParams) {
+            this.main().A(this.main().sg.CE);
         }
 
         /// <summary>
         /// Only the Confirm key resumes. Other keys are ignored.
         /// </summary>
-        public void WhenKeyPressed(object sender, KeyAL aParams) {
-            if (aParams.key == InputKey.Confirm) {
-                this.main().ClosePause(this.main().game.Resume);
+        public void WhenKeyPressed(object sender, MH aParams) {
+            if (aParams.mx == MH.MZ.B) {
+                this.main().A(this.main().sg.CE);
             }
         }
 
@@ -348,55 +348,55 @@ namespace aspasEngine {
         /// Both handlers are registered for the same event name, so this flag reset accompanies
         /// every resume click.
         /// </summary>
-        public void WhenReleased(object sender, PointerAL aParams) {
-            StateBoard board = Services.Find<StateBoard>();
-            board.Switch(ResourceNames.Get(10103)).Set(false);
+        public void WhenReleased(object sender, NH aParams) {
+            YE board = ME.A<YE>();
+            board.ZB(FBB.A(10103)).A(false);
         }
     }
 
-    public sealed class ResumeText : Destination {
+    public sealed class ResumeText : BG {
         public ResumeText() {}
-        public ResumeText(Scene a) : base(a) {}
+        public ResumeText(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 6;
-            name = ResourceNames.Get(12306);
+            name = FBB.A(12306);
             visible = true;
             clipChildren = false;
-            color = new RGBA(0.2509804f, 0.46666667f, 0.19607843f, 1f);
-            elementVisual = new TextLabel(ResourceNames.Get(8708), new TextPlug(TextPlug.HorizontalAlign.HCENTER, TextPlug.VerticalAlign.TOP), ResourceNames.Get(8416), 30, null);
-            geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
+            color = new QD(0.2509804f, 0.46666667f, 0.19607843f, 1f);
+            elementVisual = new DI(FBB.A(8708), new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.TOP), FBB.A(8416), 30, null);
+            QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
     }
 
-    public sealed class RankingPresentation : AbstractPresentation {
-        private RankingPresentation(ViewPort screen, AbstractPresentation.Level level) : base(screen, level) {}
+    public sealed class RankingPresentation : FG {
+        private RankingPresentation(PH screen, FG.DG level) : base(screen, level) {}
 
         /// <summary>
         /// The root is set before Start, so Start runs with the ranking tree in place.
         /// </summary>
-        public static RankingPresentation Make(ViewPort screen, AbstractPresentation.Level level) {
+        public static RankingPresentation Make(PH screen, FG.DG level) {
             RankingPresentation w = new RankingPresentation(screen, level);
-            w.SetRoot(Root.Make(w, screen));
-            w.Start();
+            w.QE(Root.Make(w, screen));
+            w.QC();
             return w;
         }
 
-        public static Root MakeRoot(AbstractPresentation owner, CGSize open) {
+        public static Root MakeRoot(FG owner, QH open) {
             return Root.Make(owner, open);
         }
 
         public Root root {
             get {
-                return (Root) this.scene;
+                return (Root) this.jp;
             }
         }
 
-        public sealed class Root : Scene {
-            public Navigator navigator;
+        public sealed class Root : GG {
+            public HY navigator;
 
             public Ranking main { get; private set; }
 
@@ -405,17 +405,17 @@ namespace aspasEngine {
             /// each appended element.
             /// </summary>
             private Root(string id, long revHint) : base(id, revHint) {
-                this.main = (Ranking) base.FirstElement();
+                this.main = (Ranking) base.A();
             }
 
             /// <summary>
             /// The ranking tree is made up before it is appended, so Append already sees its
             /// finished children.
             /// </summary>
-            public static Root Make(AbstractPresentation owner, CGSize open) {
-                Root w = new Root(ResourceNames.Get(8509), 1323441705000L);
-                Destination z = new Ranking(w);
-                z.Makeup(open);
+            public static Root Make(FG owner, QH open) {
+                Root w = new Root(FBB.A(8509), 1323441705000L);
+                BG z = new Ranking(w);
+                z.NC(open);
                 w.Append(z);
                 return w;
             }
@@ -423,8 +423,8 @@ namespace aspasEngine {
             /// <summary>
             /// Every appended element becomes main, and the cast throws unless it is a Ranking.
             /// </summary>
-            public void Append(Destination a) {
-                base.Append(a);
+            public void Append(BG a) {
+                base.A(a);
                 this.main = (Ranking) a;
             }
 
@@ -433,75 +433,75 @@ namespace aspasEngine {
             /// the call throws a NullReferenceException.
             /// </summary>
             public void GoBack() {
-                navigator.Back();
+                navigator.C();
             }
         }
     }
 
-    public sealed class Ranking : Destination {
+    public sealed class Ranking : BG {
         public RankingScreen rankingScreen { get; private set; }
 
         public Ranking() {}
-        public Ranking(Scene a) : base(a) {}
+        public Ranking(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 1;
-            name = ResourceNames.Get(8331);
+            name = FBB.A(8331);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = Visual.none;
-            geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
+            color = new QD(1f, 1f, 1f, 1f);
+            elementVisual = AI.ob;
+            QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
 
-            this.Do(new Responser());
+            this.HC(new PG());
 
             // Append the RankingScreen to the Ranking
             rankingScreen = new RankingScreen(interfacePageContent);
-            rankingScreen.Makeup(open);
-            this.visual().Add(rankingScreen);
+            rankingScreen.NC(open);
+            this.GC().A(rankingScreen);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
 
             return this;
         }
     }
 
-    public sealed class RankingScreen : Destination {
+    public sealed class RankingScreen : BG {
         // Declare the sheet
         public RankingSheet sheet { get; private set; }
 
         // Panel apperance & disapperance
-        public WipeHub apperance { get; private set; }
-        public WipeHub disapperance { get; private set; }
+        public WH apperance { get; private set; }
+        public WH disapperance { get; private set; }
 
 
         public RankingScreen() {}
-        public RankingScreen(Scene a) : base(a) {}
+        public RankingScreen(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 2;
-            name = ResourceNames.Get(12327);
+            name = FBB.A(12327);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = Visual.none;
-            geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
+            color = new QD(1f, 1f, 1f, 1f);
+            elementVisual = AI.ob;
+            QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
 
-            this.Do(new Responser());
+            this.HC(new PG());
 
             sheet = new RankingSheet(interfacePageContent);
-            sheet.Makeup(open);
-            this.visual().Add(sheet);
+            sheet.NC(open);
+            this.GC().A(sheet);
 
-            // Appearance and disappearance use opposite horizontal WipeWay values.
-            apperance = new WipeHub(0.3f, true, new WipeWay(1, 0, 0, 0));
-            this.Ziel(apperance);
-            disapperance = new WipeHub(0.3f, false, new WipeWay(-1, 0, 0, 0));
-            this.Ziel(disapperance);
+            // Appearance and disappearance use opposite horizontal VH values.
+            apperance = new WH(0.3f, true, new VH(1, 0, 0, 0));
+            this.RE(apperance);
+            disapperance = new WH(0.3f, false, new VH(-1, 0, 0, 0));
+            this.RE(disapperance);
 
-            this.Listen<TickAL>(ResourceNames.Get(8340), this.WhenKeyDowned);
+            this.CB<WF>(FBB.A(8340), this.WhenKeyDowned);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
 
@@ -511,94 +511,94 @@ namespace aspasEngine {
         }
 
 
-        public void WhenKeyDowned(object sender, TickAL aParams) {
-            this.Migrate(apperance);
+        public void WhenKeyDowned(object sender, WF aParams) {
+            this.QE(apperance);
         }
 
         /// <summary>
         /// Replays the appearance wipe, this time with a callback when it ends.
         /// </summary>
         public void Drop(Action whenEnd) {
-            this.Migrate(apperance, whenEnd);
+            this.QE(apperance, whenEnd);
         }
 
         /// <summary>
         /// Plays the disappearance wipe, then calls whenEnd.
         /// </summary>
         public void Disapper(Action whenEnd) {
-            this.Migrate(disapperance, whenEnd);
+            this.QE(disapperance, whenEnd);
         }
 
     }
 
-    public sealed class RankingSheet : Destination {
+    public sealed class RankingSheet : BG {
 
         public ScoreListClipper scoreListClipper { get; private set; }
         public RankingBackButton backButton { get; private set; }
 
         public RankingSheet() {}
-        public RankingSheet(Scene a) : base(a) {}
+        public RankingSheet(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 3;
-            name = ResourceNames.Get(12354);
+            name = FBB.A(12354);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = new Rectangular(ResourceNames.Get(8758), new ARect(new APoint(0, 0), new APoint(1, 1)));
+            color = new QD(1f, 1f, 1f, 1f);
+            elementVisual = new GI(FBB.A(8758), new AE(new D(0, 0), new D(1, 1)));
             // The sheet is placed relative to its own image rather than stretched to the parent.
-            geometry = new RelativeGeometry(elementVisual, new VLineDimension(0.5f, 0.59f, 0, 0), new VLineDimension(0.5f, 0.5f, 0, 0));
-            this.Do(new Responser());
+            QE = new SH(elementVisual, new TH(0.5f, 0.59f, 0, 0), new TH(0.5f, 0.5f, 0, 0));
+            this.HC(new PG());
 
             // Append the ScoreListClipper
             scoreListClipper = new ScoreListClipper(interfacePageContent);
-            scoreListClipper.Makeup(open);
-            this.visual().Add(scoreListClipper);
+            scoreListClipper.NC(open);
+            this.GC().A(scoreListClipper);
 
             backButton = new RankingBackButton(this.interfacePageContent);
-            backButton.Makeup(open);
-            this.visual().Add(backButton);
+            backButton.NC(open);
+            this.GC().A(backButton);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
 
     }
 
-    public sealed class RankingBackButton : Destination {
+    public sealed class RankingBackButton : BG {
         public RankingBackButton() {}
-        public RankingBackButton(Scene a) : base(a) {}
+        public RankingBackButton(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 9;
-            name = ResourceNames.Get(11871);
+            name = FBB.A(11871);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = new Rectangular(ResourceNames.Get(8695), new ARect(new APoint(0, 0), new APoint(1, 1)));
+            color = new QD(1f, 1f, 1f, 1f);
+            elementVisual = new GI(FBB.A(8695), new AE(new D(0, 0), new D(1, 1)));
             // Placed relative to its image near the sheet's right and bottom edges.
-            geometry = new RelativeGeometry(elementVisual, new VLineDimension(0.95f, 1, 0, 0), new VLineDimension(1, 1, 0, 0));
-            this.Do(new Responser());
+            QE = new SH(elementVisual, new TH(0.95f, 1, 0, 0), new TH(1, 1, 0, 0));
+            this.HC(new PG());
 
-            // The label is a plain Destination built here, so no subclass handles it.
-            this.visual().Add(this.MakeLabel(open));
+            // The label is a plain BG built here, so no subclass handles it.
+            this.GC().A(this.MakeLabel(open));
 
-            this.Listen<PointerAL>(ResourceNames.Get(6043), this.WhenClicked);
-            this.Listen<KeyAL>(ResourceNames.Get(6022), this.WhenKeyPressed);
+            this.CB<NH>(FBB.A(6043), this.WhenClicked);
+            this.CB<MH>(FBB.A(6022), this.WhenKeyPressed);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
 
-        private Destination MakeLabel(CGSize open) {
-            Destination label = new Destination(interfacePageContent);
+        private BG MakeLabel(QH open) {
+            BG label = new BG(interfacePageContent);
             label.id = 10;
             label.name = string.Empty;
             label.visible = true;
             label.clipChildren = false;
-            label.color = new RGBA(0.45882353f, 0.09803922f, 0, 1);
-            label.elementVisual = new TextLabel(ResourceNames.Get(11892), new TextPlug(TextPlug.HorizontalAlign.HCENTER, TextPlug.VerticalAlign.VCENTER), ResourceNames.Get(8416), 20, null);
-            label.geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
+            label.color = new QD(0.45882353f, 0.09803922f, 0, 1);
+            label.elementVisual = new DI(FBB.A(11892), new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.VCENTER), FBB.A(8416), 20, null);
+            label.QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
             return label;
         }
 
@@ -611,46 +611,46 @@ namespace aspasEngine {
         /// Pointer and key events both go back. The key handler does not check which key was
         /// pressed.
         /// </summary>
-        public void WhenClicked(object sender, PointerAL aParams) {
+        public void WhenClicked(object sender, NH aParams) {
             this.main().GoBack();
         }
 
         /// <summary>
         /// Any key goes back, unlike ResumeZone, which only reacts to Confirm.
         /// </summary>
-        public void WhenKeyPressed(object sender, KeyAL aParams) {
+        public void WhenKeyPressed(object sender, MH aParams) {
             this.main().GoBack();
         }
     }
 
-    public sealed class ScoreListClipper : Destination {
+    public sealed class ScoreListClipper : BG {
         public ScoreListScroller scoreListScroller { get; private set; }
 
         public ScoreListClipper() {}
-        public ScoreListClipper(Scene a) : base(a) {}
+        public ScoreListClipper(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 4;
-            name = ResourceNames.Get(12365);
+            name = FBB.A(12365);
             visible = true;
             // Clipping here is what hides the parts of the scrolled list outside the 0.1–0.9
             // bounds. WhenChangedValue reads these same bounds to size the view.
             clipChildren = true;
-            color = new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = Visual.none;
-            geometry = new Geometry(new float[] {0.1f, 0.1f, 0.9f, 0.9f}, new float[4]);
-            this.Do(new Responser());
+            color = new QD(1f, 1f, 1f, 1f);
+            elementVisual = AI.ob;
+            QE = new UH(new float[] {0.1f, 0.1f, 0.9f, 0.9f}, new float[4]);
+            this.HC(new PG());
 
             scoreListScroller = new ScoreListScroller(interfacePageContent);
-            scoreListScroller.Makeup(open);
-            this.visual().Add(scoreListScroller);
+            scoreListScroller.NC(open);
+            this.GC().A(scoreListScroller);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
     }
 
-    public sealed class ScoreListScroller : Destination {
+    public sealed class ScoreListScroller : BG {
 
         public PlayerInfoText playerInfoText { get; private set; }
 
@@ -666,35 +666,35 @@ namespace aspasEngine {
         private bool isScrollViewDisabled = true;
 
         public ScoreListScroller() {}
-        public ScoreListScroller(Scene a) : base(a) {}
+        public ScoreListScroller(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 5;
-            name = ResourceNames.Get(12398);
+            name = FBB.A(12398);
             visible = true;
             clipChildren = false;
-            color =  new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = Visual.none;
+            color =  new QD(1f, 1f, 1f, 1f);
+            elementVisual = AI.ob;
 
-            // Create & init the geometry
-            this.geometry = new BackAndForthContainerValueScroller();
-            this.Do(new Responser());
+            // Create & init the QE
+            this.QE = new BackAndForthContainerValueScroller();
+            this.HC(new PG());
 
             // Append the PlayerInfoText
             playerInfoText = new PlayerInfoText(interfacePageContent);
-            playerInfoText.Makeup(open);
-            this.visual().Add(playerInfoText);
+            playerInfoText.NC(open);
+            this.GC().A(playerInfoText);
 
             // Append the ScoreContainer
             scoreContainer = new ScoreContainer(interfacePageContent);
-            scoreContainer.Makeup(open);
-            this.visual().Add(scoreContainer);
+            scoreContainer.NC(open);
+            this.GC().A(scoreContainer);
 
-            this.Listen<TickAL>(ResourceNames.Get(8340), this.WhenChangedGeometry);
+            this.CB<WF>(FBB.A(8340), this.WhenChangedGeometry);
 
-            this.Listen<PointerAL>(ResourceNames.Get(6068), this.WhenDragged);
+            this.CB<NH>(FBB.A(6068), this.WhenDragged);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
 
@@ -702,14 +702,14 @@ namespace aspasEngine {
             return (RankingPresentation.Root) this.interfacePageContent;
         }
 
-        public void WhenChangedGeometry (object sender, TickAL aParams) {
+        public void WhenChangedGeometry (object sender, WF aParams) {
             // A new scroller is made on every call, so any earlier container height and value set
             // on the old one are dropped.
             this.cachedContainerValueScroller = new BackAndForthContainerValueScroller();
-            this.geometry = this.cachedContainerValueScroller;
+            this.QE = this.cachedContainerValueScroller;
         }
 
-        public void WhenDragged (object sender, PointerAL aParams) {
+        public void WhenDragged (object sender, NH aParams) {
             // Drags only move the list while it is taller than the clipper.
             if (!this.isScrollViewDisabled) {
                 this.cachedContainerValueScroller.SetValue(aParams.dragDistance);
@@ -720,12 +720,12 @@ namespace aspasEngine {
         public void WhenChangedValue (string sValue, TimeDisplacementAxis aAxis) {
             // The player info text is stored before the label's height is read, so that reading
             // follows the new text.
-            this.lookupTool().InscribeDic(ResourceNames.Get(12433), sValue);
-            float textHeight = ((TextLabel) this.playerInfoText.elementVisual).height;
+            this.KC().A(FBB.A(12433), sValue);
+            float textHeight = ((DI) this.playerInfoText.elementVisual).height;
 
 
             // When sValue ends with this suffix, one less row is counted.
-            bool endsWithNewline = sValue.EndsWith(ResourceNames.Get(272));
+            bool endsWithNewline = sValue.EndsWith(FBB.A(272));
 
             // Split yields one more piece than there are '\n' characters, so "a\nb" counts as 2
             // rows. With the suffix present, the trailing empty piece is dropped from the count.
@@ -745,11 +745,11 @@ namespace aspasEngine {
             // The clipper's height is worked out from the sheet two levels up, using the clipper's
             // own bounds and offsets. This relies on the parent being a ScoreListClipper and its
             // parent a RankingSheet; any other parent makes these casts throw.
-            float parentParentClipper = ((RankingSheet) this.parent.parent).Size().height;
-            Geometry paClipGeom = (Geometry) ((ScoreListClipper) this.parent).geometry;
+            float parentParentClipper = ((RankingSheet) this.parent.parent).Size().B;
+            UH paClipGeom = (UH) ((ScoreListClipper) this.parent).QE;
             // Example: a sheet height of 500, bounds 0.1 to 0.9 and zero offsets give 500 × 0.8 =
             // 400.
-            float parentClipperHeight = parentParentClipper * (paClipGeom.bounds[3] - paClipGeom.bounds[1]) + paClipGeom.offsets[1] + paClipGeom.offsets[3];
+            float parentClipperHeight = parentParentClipper * (paClipGeom.no[3] - paClipGeom.no[1]) + paClipGeom.np[1] + paClipGeom.np[3];
 
             float playerInfoTextOffset = 0;
 
@@ -774,20 +774,20 @@ namespace aspasEngine {
         }
     }
 
-    public sealed class PlayerInfoText : Destination {
+    public sealed class PlayerInfoText : BG {
         public PlayerInfoText() {}
-        public PlayerInfoText(Scene a) : base(a) {}
+        public PlayerInfoText(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 6;
-            name = ResourceNames.Get(12470);
+            name = FBB.A(12470);
             visible = true;
             clipChildren = false;
-            color = new RGBA(0.45882353f, 0.09803922f, 0, 1);
-            elementVisual = new TextLabel(ResourceNames.Get(12499), new TextPlug(TextPlug.HorizontalAlign.HCENTER, TextPlug.VerticalAlign.TOP), ResourceNames.Get(8416), 20, null);
-            geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
+            color = new QD(0.45882353f, 0.09803922f, 0, 1);
+            elementVisual = new DI(FBB.A(12499), new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.TOP), FBB.A(8416), 20, null);
+            QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
 
@@ -796,35 +796,35 @@ namespace aspasEngine {
         /// call.
         /// </summary>
         public void SetTopOffset(float set) {
-            Geometry geo = (Geometry) this.geometry;
-            geo.offsets[1] = set;
-            geo.offsets[3] += set;
+            UH geo = (UH) this.QE;
+            geo.np[1] = set;
+            geo.np[3] += set;
         }
     }
 
-    public sealed class ScoreContainer : Destination {
+    public sealed class ScoreContainer : BG {
         public RankingScoreLine rankingScoreLine { get; private set; }
 
         public ScoreContainer() {}
-        public ScoreContainer(Scene a) : base(a) {}
+        public ScoreContainer(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 7;
-            name = ResourceNames.Get(12540);
+            name = FBB.A(12540);
             visible = true;
             clipChildren = false;
-            color = new RGBA(1f, 1f, 1f, 1f);
-            elementVisual = Visual.none;
-            geometry = new Geometry(new float[] {0, 0, 1, 1}, new float[4]);
+            color = new QD(1f, 1f, 1f, 1f);
+            elementVisual = AI.ob;
+            QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
 
             // The template row and the key given here must match the key used in GetScoreHeight,
             // or the list never gets its rows.
-            ScalatedList scoreListScaler = new ScalatedList(new RankingScoreLine(interfacePageContent).Makeup(open), ResourceNames.Get(12569), ListOrientation.Vertical, 0);
-            this.Do(scoreListScaler);
+            NG scoreListScaler = new NG(new RankingScoreLine(interfacePageContent).NC(open), FBB.A(12569), OG.C, 0);
+            this.HC(scoreListScaler);
             // Build runs after the list is attached to this element.
-            scoreListScaler.Build(open);
+            scoreListScaler.M(open);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
         
@@ -833,14 +833,14 @@ namespace aspasEngine {
         /// is increased by the value.
         /// </summary>
         public void SetTopOffset(float set) {
-            Geometry geo = (Geometry) this.geometry;
-            geo.offsets[1] = set;
-            geo.offsets[3] += set;
+            UH geo = (UH) this.QE;
+            geo.np[1] = set;
+            geo.np[3] += set;
         }
 		
         /// <summary>
         /// Builds the ranked list from the axis entries, numbered from 1 in entry order. It stores
-        /// the list under the same key the ScalatedList was bound to, then returns the list's total
+        /// the list under the same key the NG was bound to, then returns the list's total
         /// height. A null axis stores an empty list and returns 0.
         /// </summary>
         public float GetScoreHeight(TimeDisplacementAxis aAxis) {
@@ -858,40 +858,40 @@ namespace aspasEngine {
                     i++;
                 }
 
-                // The visual is cast back to the ScalatedList attached in Makeup. This only holds
+                // The visual is cast back to the NG attached in Makeup. This only holds
                 // while Makeup keeps doing so.
-                ScalatedList scoreListScaler = (ScalatedList) this.visual();
-                Element rankingLine = scoreListScaler.Template();
-                ElementSize rankingLineSize = ((Destination) rankingLine).Size();
+                NG scoreListScaler = (NG) this.GC();
+                CG rankingLine = scoreListScaler.M();
+                JI rankingLineSize = ((BG) rankingLine).Size();
                 // Each row counts the template's height plus the list's line height. For example,
                 // 10 entries of height 30 with 5 between give 10 × 35 = 350.
-                pinjemczich = (aAxis.lineListEntries().Count) * (rankingLineSize.height + scoreListScaler.lineHeight);
+                pinjemczich = (aAxis.lineListEntries().Count) * (rankingLineSize.B + scoreListScaler.kz);
             }
 
             // The list is stored even when empty, so a null axis clears any earlier rows.
-            this.lookupTool().InscribeDic(ResourceNames.Get(12569), valueUnit);
+            this.KC().A(FBB.A(12569), valueUnit);
 
             return pinjemczich;
         }
     }
 
-    public sealed class RankingScoreLine : Destination {
+    public sealed class RankingScoreLine : BG {
         public RankingScoreLine() {}
-        public RankingScoreLine(Scene a) : base(a) {}
+        public RankingScoreLine(GG a) : base(a) {}
 
-        public override Destination Makeup(CGSize open) {
+        public override BG NC(QH open) {
             id = 8;
-            name = ResourceNames.Get(12598);
+            name = FBB.A(12598);
             visible = true;
             clipChildren = false;
-            color =  new RGBA(0.45882353f, 0.09803922f, 0, 1);
-            elementVisual = Visual.none;
-            geometry = new Geometry(new float[] {0, 0.3f, 1, 1}, new float[4]);
+            color =  new QD(0.45882353f, 0.09803922f, 0, 1);
+            elementVisual = AI.ob;
+            QE = new UH(new float[] {0, 0.3f, 1, 1}, new float[4]);
 
-            this.Listen<TickAL>(ResourceNames.Get(8340), this.WillDataChange);
-            this.Listen<TickAL>(ResourceNames.Get(5789), this.WhenDataChange);
+            this.CB<WF>(FBB.A(8340), this.WillDataChange);
+            this.CB<WF>(FBB.A(5789), this.WhenDataChange);
 
-            this.Forward(new TickAL(ResourceNames.Get(8340)));
+            this.QE<WF>(new WF(FBB.A(8340)));
             return this;
         }
         
@@ -904,8 +904,8 @@ namespace aspasEngine {
         /// Each tick swaps in a fresh AlignedText, which WhenDataChange then casts to. The cast
         /// fails if this visual is replaced by another type.
         /// </summary>
-        public void WillDataChange(object sender, TickAL aParams) {
-            TextLabel tL = new TextLabel(string.Empty, new TextPlug(TextPlug.HorizontalAlign.HCENTER, TextPlug.VerticalAlign.BOTTOM), ResourceNames.Get(8416), 20, null);
+        public void WillDataChange(object sender, WF aParams) {
+            DI tL = new DI(string.Empty, new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.BOTTOM), FBB.A(8416), 20, null);
             base.elementVisual = new AlignedText(tL);
         }
 
@@ -913,8 +913,8 @@ namespace aspasEngine {
         /// The derived item must be a RankedScore, as stored by ScoreContainer.GetScoreHeight. Any
         /// other item makes the cast throw.
         /// </summary>
-        public void WhenDataChange(object sender, TickAL aParams) {
-            RankedScore personalScoreItem = (RankedScore) this.Derive();
+        public void WhenDataChange(object sender, WF aParams) {
+            RankedScore personalScoreItem = (RankedScore) this.IC();
             ((AlignedText) base.elementVisual).DisplayRank(personalScoreItem);
         }
     }

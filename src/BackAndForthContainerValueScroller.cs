@@ -1,0 +1,46 @@
+namespace A
+{
+	/// <summary>
+	/// Placement of scrolled content: as wide as the parent frame and the container height tall,
+	/// moved up by the value, which stays within the part that does not fit the frame.
+	/// </summary>
+	public sealed class BackAndForthContainerValueScroller : MG
+	{
+		private float containerHeight;
+		private float value;
+		private ZF frame;
+
+		public void SetContainerHeight(float height)
+		{
+			containerHeight = height;
+		}
+
+		public void SetValue(float value)
+		{
+			this.value = value;
+		}
+
+		public void A(float time, ZF frame, AG library)
+		{
+			float shift = System.Math.Max(0f, System.Math.Min(value, containerHeight - frame.jc.B));
+			this.frame = new ZF(new D(frame.jb.at, frame.jb.au - shift), new JI(frame.jc.A, (int)containerHeight));
+		}
+
+		public ZF B()
+		{
+			return frame;
+		}
+
+		public void C(EI visual)
+		{
+		}
+
+		public MG D()
+		{
+			BackAndForthContainerValueScroller copy = new BackAndForthContainerValueScroller();
+			copy.containerHeight = containerHeight;
+			copy.value = value;
+			return copy;
+		}
+	}
+}
