@@ -26,7 +26,7 @@ namespace A {
             pausePanel.NC(open);
             this.GC().A(pausePanel);
 
-            // Appearance and disappearance use the same VH and 0.3 duration; they differ only
+            // Appearance and disappearance use the same WipeWay and 0.3 duration; they differ only
             // in the boolean flag.
             apperance = new WH(0.3f, true, new VH(0, -1, 0, 0));
             this.RE(apperance);
@@ -493,7 +493,7 @@ namespace A {
             sheet.NC(open);
             this.GC().A(sheet);
 
-            // Appearance and disappearance use opposite horizontal VH values.
+            // Appearance and disappearance use opposite horizontal WipeWay values.
             apperance = new WH(0.3f, true, new VH(1, 0, 0, 0));
             this.RE(apperance);
             disapperance = new WH(0.3f, false, new VH(-1, 0, 0, 0));
@@ -580,7 +580,7 @@ namespace A {
             QE = new SH(elementVisual, new TH(0.95f, 1, 0, 0), new TH(1, 1, 0, 0));
             this.HC(new PG());
 
-            // The label is a plain BG built here, so no subclass handles it.
+            // The label is a plain Destination built here, so no subclass handles it.
             this.GC().A(this.MakeLabel(open));
 
             this.CB<NH>(FBB.A(6043), this.WhenClicked);
@@ -676,7 +676,7 @@ namespace A {
             color =  new QD(1f, 1f, 1f, 1f);
             elementVisual = AI.ob;
 
-            // Create & init the QE
+            // Create & init the geometry
             this.QE = new BackAndForthContainerValueScroller();
             this.HC(new PG());
 
@@ -840,7 +840,7 @@ namespace A {
 		
         /// <summary>
         /// Builds the ranked list from the axis entries, numbered from 1 in entry order. It stores
-        /// the list under the same key the NG was bound to, then returns the list's total
+        /// the list under the same key the ScalatedList was bound to, then returns the list's total
         /// height. A null axis stores an empty list and returns 0.
         /// </summary>
         public float GetScoreHeight(TimeDisplacementAxis aAxis) {
@@ -858,7 +858,7 @@ namespace A {
                     i++;
                 }
 
-                // The visual is cast back to the NG attached in Makeup. This only holds
+                // The visual is cast back to the ScalatedList attached in Makeup. This only holds
                 // while Makeup keeps doing so.
                 NG scoreListScaler = (NG) this.GC();
                 CG rankingLine = scoreListScaler.M();
