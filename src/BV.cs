@@ -78,13 +78,13 @@ namespace A {
       }
       statistics=new DV(clock);
       collisions=new BS(world,statistics);
-      collisions.CB<AS>("collide",OnCollide);
-      KU labels=levelData.A();
+      collisions.CB<AS>(AS.ys,OnCollide);
+      KU labels=levelData.C();
       if(labels!=null)
       {
         labels.A(collisions);
       }
-      level.A(world,levelData.A());
+      level.A(world,levelData.B());
       controller=new QU(this,hud);
       screen.QE().pp=controller;
       achievementTracker=new IV(this, achievements);
@@ -166,7 +166,7 @@ namespace A {
     }
     void OnCollide(object sender, AS args) 
     {
-      Statistics.QE(args.A());
+      Statistics.QE(QW.QE(args.A));
     }
   }
 }

@@ -30,7 +30,7 @@ namespace A {
             view.A(this);
             this.owner = owner;
             this.listener = owner.B();
-            JE strings = context.QE();
+            JE strings = context.Resources;
             this.view = view;
             EE texts = strings.TB();
             this.formatter = new AW(strings);
@@ -108,7 +108,7 @@ namespace A {
         }
 
         private void ShowCurrentScore() {
-            QW current = this.context.QE().RE();
+            QW current = this.context.World.Score;
             // Shows this run's score; the best score row comes from the stored record.
             this.view.kc.A(FBB.A(13274), this.formatter.A(current.RE()));
         }
@@ -151,16 +151,16 @@ namespace A {
 
 
         private bool HasExtra() {
-            return  this.context.QE().UE();
+            return  this.context.Collisions.B;
         }
 
 
         private string ExtraText() {
-            return this.context.QE().TE() + FBB.A(18422);
+            return this.context.Collisions.yw + FBB.A(18422);
         }
 
         private EE Texts() {
-            return this.context.QE().TB();
+            return this.context.Resources.TB();
         }
 
         public void A() {

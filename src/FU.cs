@@ -37,7 +37,7 @@ namespace A
 		/// </summary>
 		public bool A(YR yr, D offset)
 		{
-			return GD.J(yr.B() - offset.at) <= 6f;
+			return GD.J(yr.PositionX - offset.at) <= 6f;
 		}
 
 		/// <summary>
@@ -75,7 +75,7 @@ namespace A
 			float num2 = this.objectPosition.bi;
 			float num3 = this.objectPosition.bj - -3000f;
 			float num4 = num * num + num2 * num2 + num3 * num3;
-			float objectRadius = gt.C() * yr.E();
+			float objectRadius = gt.C() * yr.Scale;
 			float num6 = 3000f - objectRadius;
 			float num7 = GD.G(num4 - num6 * num6);
 			float limit = (this.tangentLength + num7) * (this.tangentLength + num7) + objectRadius * objectRadius;
@@ -88,7 +88,7 @@ namespace A
 
 		public void A(YR yr, DU mapState)
 		{
-			D hlp = new D(yr.B(), yr.C());
+			D hlp = new D(yr.PositionX, yr.PositionY);
 			mapState.A(hlp, out this.azimuth, out this.ascension);
 			this.objectPosition = mapState.A(this.azimuth, this.ascension, 0f);
 		}
@@ -97,7 +97,7 @@ namespace A
 		{
 			// Applies the object's own rotation, then ascension, then azimuth, then places it at
 			// objectPosition.
-			B matrix = global::A.B.M(global::A.B.M(global::A.B.D(-yr.D()), global::A.B.ag(-this.ascension)), global::A.B.C(-this.azimuth));
+			B matrix = global::A.B.M(global::A.B.M(global::A.B.D(-yr.Rotation), global::A.B.ag(-this.ascension)), global::A.B.C(-this.azimuth));
 			matrix.F(this.objectPosition);
 			instance.transformation = matrix;
 		}

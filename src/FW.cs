@@ -23,7 +23,7 @@ namespace A {
         }
 
         public void R() {
-            PH root = this.context.QE().H();
+            PH root = this.context.Platform.H();
             JJ view = JJ.QE(root, FG.DG.B);
             this.menu = new EW(view);
             // Registers this step to get the view's resume call.
@@ -44,14 +44,14 @@ namespace A {
 
         public void BB() {
             // False keeps the game clock paused while the menu is open.
-            this.context.QE().A((RF) this.context.QE(), false);
-            this.menu.A(this.context.QE().B());
+            this.context.Level.A((RF) this.context.Clock, false);
+            this.menu.A(this.context.Clock.B());
         }
 
         public void CE() {
             this.flow.QE<CV>(new CV(FBB.A(18722)));
             // Resume goes through the countdown, which then returns to the remembered step.
-            this.flow.AC(new OW(this.flow, this.context, this.context.QE().agf, this.previous));
+            this.flow.AC(new OW(this.flow, this.context, this.context.Controller.agf, this.previous));
         }
     }
 }

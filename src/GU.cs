@@ -81,13 +81,13 @@ namespace A
 			for (int i = first; i < count; i++)
 			{
 				YR yr = objects[i];
-				if (yr.C() > end)
+				if (yr.PositionY > end)
 				{
 					break;
 				}
-				GT gt = this.models[yr.B()];
+				GT gt = this.models[yr.ShapeIndex];
 				// Objects whose B() is 0 are never drawn.
-				bool flag = yr.B() > 0 && this.aligner.A(yr, mapState.mapOffset);
+				bool flag = yr.ShapeIndex > 0 && this.aligner.A(yr, mapState.mapOffset);
 				if (flag)
 				{
 					this.aligner.A(yr, mapState);
@@ -98,7 +98,7 @@ namespace A
 						this.visibleInstances.Add(iu);
 						// Scaling is applied after alignment, so the object's size does not move
 						// its placement.
-						iu.transformation = global::A.B.M(global::A.B.E(yr.E()), iu.transformation);
+						iu.transformation = global::A.B.M(global::A.B.E(yr.Scale), iu.transformation);
 					}
 				}
 			}

@@ -24,14 +24,14 @@ namespace A {
             scores.alo.SE();
             scores.alp.SE();
             this.context.PD();
-            this.context.QE().axh();
-            QW current = this.context.QE().RE();
+            this.context.Statistics.axh();
+            QW current = this.context.World.Score;
             QW best = BestScore();
             // Submits the better of this run and the stored best as a whole number; equal values
             // favour current.
             int value = (int) QW.QE(current, best).QE();
             bool online = this.QE().awc();
-            this.context.QE().QE(value, online);
+            this.context.Collisions.QE(value, online);
             this.flow.QE<CV>(new CV(FBB.A(18745)));
             this.flow.AC(new NW(this.flow, this.context));
         }

@@ -5,7 +5,7 @@ namespace A {
   public sealed class HV : OC {
     public const string aio="achievementPassed";
     GV achievement;
-    public HV(GV achievement) : base("achievementPassed") 
+    public HV(GV achievement) : base(FBB.A(17832)) 
     {
       this.achievement=achievement;
     }

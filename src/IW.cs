@@ -30,7 +30,7 @@ namespace A {
         }
 
         public void BB() {
-            this.context.QE().A((RF) this.context.QE(), false);
+            this.context.Level.A((RF) this.context.Clock, false);
         }
 
     }

@@ -22,7 +22,7 @@ namespace A {
         }
 
         public void R() {
-            PH root = this.context.QE().H();
+            PH root = this.context.Platform.H();
             YM view = YM.QE(root, FG.DG.B);
             this.menu = new LW(view);
             view.QE().sg = this;
@@ -41,13 +41,13 @@ namespace A {
         }
 
         public void BB() {
-            this.context.QE().A((RF) this.context.QE(), false);
-            this.menu.A(this.context.QE().B());
+            this.context.Level.A((RF) this.context.Clock, false);
+            this.menu.A(this.context.Clock.B());
         }
 
         public void CE() {
             this.flow.QE<CV>(new CV(FBB.A(18722)));
-            this.flow.AC(new OW(this.flow, this.context, this.context.QE().agf, this.previous));
+            this.flow.AC(new OW(this.flow, this.context, this.context.Controller.agf, this.previous));
         }
 
         public void DE() {
@@ -55,7 +55,7 @@ namespace A {
             this.previous.MB();
             // The game-over event fires before the step changes, so listeners still registered see
             // it.
-            this.context.QE().QE<TR>(new TR(FBB.A(16888)));
+            this.context.World.QE<TR>(new TR(FBB.A(16888)));
             this.flow.QE<CV>(new CV(FBB.A(18299)));
             this.flow.AC(new GW(this.flow, this.context));
         }

@@ -30,9 +30,9 @@ namespace A {
         public NW(FV flow, BV context) {
             this.flow = flow;
             this.context = context;
-            this.simulation = new SF(context.QE());
-            this.tracker = new EU(context.QE());
-            this.sounds = new MW(context.QE());
+            this.simulation = new SF(context.World);
+            this.tracker = new EU(context.World);
+            this.sounds = new MW(context.World);
         }
 
 
@@ -42,25 +42,25 @@ namespace A {
             this.gameOver = false;
             // Registering with the flow is undone in I; both lists of subscriptions there must
             // match these.
-            this.flow.QE().RE(this);
-            this.context.QE().CB<TR>(FBB.A(16888), this.UE);
-            this.context.QE().CB<TR>(FBB.A(16458), this.OnStopListening);
-            this.context.QE().CB<TR>(FBB.A(15583), this.OnCommandCheck);
-            this.context.QE().CB<TR>(FBB.A(15830), this.OnOnlineCheck);
-            this.context.QE().CB<TR>(FBB.A(15762), this.OnCounterEvent);
-            this.context.QE().CB<PU>(FBB.A(17541), this.OnMenuRequested);
-            this.context.QE().CB<PU>(FBB.A(17578), this.OnOtherMenuRequested);
+            this.flow.Owner.RE(this);
+            this.context.World.CB<TR>(FBB.A(16888), this.UE);
+            this.context.World.CB<TR>(FBB.A(16458), this.OnStopListening);
+            this.context.World.CB<TR>(FBB.A(15583), this.OnCommandCheck);
+            this.context.World.CB<TR>(FBB.A(15830), this.OnOnlineCheck);
+            this.context.World.CB<TR>(FBB.A(15762), this.OnCounterEvent);
+            this.context.Controller.CB<PU>(FBB.A(17541), this.OnMenuRequested);
+            this.context.Controller.CB<PU>(FBB.A(17578), this.OnOtherMenuRequested);
             // Unpauses the simulation that OpenMenu paused.
             this.simulation.D(false);
-            this.context.QE().A(true);
-            this.context.QE().axn();
+            this.context.Hud.A(true);
+            this.context.Statistics.axn();
             this.sounds.A();
             this.ReadLevel();
             // A pending command is run once and then cleared, so it does not repeat on the next
             // entry.
-            if(this.context.QE().aws() && this.context.QE().RE() == FBB.A(18864)) {
+            if(this.context.World.aws() && this.context.World.Command == FBB.A(18864)) {
                 this.ayc();
-                this.context.QE().QE((string) null);
+                this.context.World.Command = null;
             }
         }
 
@@ -72,7 +72,7 @@ namespace A {
             VW level = ME.A<ZW>().currentLevel;
             QQ record = ME.A<VQ>().GD(level);
             QW best = record.A();
-            QW current = this.context.QE().RE();
+            QW current = this.context.World.Score;
             // Either score may be null; with both null the distance is zero.
             if(best == null) {
                 if(current == null) {
@@ -89,7 +89,7 @@ namespace A {
         }
 
         private bool IsIdle() {
-            return !this.context.QE().awt() && !this.context.QE().SE();
+            return !this.context.World.awt() && !this.context.World.SE();
         }
 
         private void OnCounterEvent(object sender, TR args) {
@@ -108,16 +108,16 @@ namespace A {
         }
 
         private void OnCommandCheck(object sender, TR args) {
-            if(this.context.QE().RE() == FBB.A(18864)) {
+            if(this.context.World.Command == FBB.A(18864)) {
                 this.ayc();
-                this.context.QE().QE((string) null);
+                this.context.World.Command = null;
             }
         }
 
         private void OnStopListening(object sender, TR args) {
             // Only the menu events are dropped, so the menus cannot open after this point.
-            this.context.QE().DB<PU>(FBB.A(17541), this.OnMenuRequested);
-            this.context.QE().DB<PU>(FBB.A(17578), this.OnOtherMenuRequested);
+            this.context.Controller.DB<PU>(FBB.A(17541), this.OnMenuRequested);
+            this.context.Controller.DB<PU>(FBB.A(17578), this.OnOtherMenuRequested);
         }
 
         private void OnMenuRequested(object sender, PU args) {
@@ -143,14 +143,14 @@ namespace A {
 
 
         public void I() {
-            this.flow.QE().QE(this);
-            this.context.QE().DB<TR>(FBB.A(16888), this.UE);
-            this.context.QE().DB<TR>(FBB.A(16458), this.OnStopListening);
-            this.context.QE().DB<TR>(FBB.A(15583), this.OnCommandCheck);
-            this.context.QE().DB<TR>(FBB.A(15830), this.OnOnlineCheck);
-            this.context.QE().DB<TR>(FBB.A(15762), this.OnCounterEvent);
-            this.context.QE().DB<PU>(FBB.A(17541), this.OnMenuRequested);
-            this.context.QE().DB<PU>(FBB.A(17578), this.OnOtherMenuRequested);
+            this.flow.Owner.QE(this);
+            this.context.World.DB<TR>(FBB.A(16888), this.UE);
+            this.context.World.DB<TR>(FBB.A(16458), this.OnStopListening);
+            this.context.World.DB<TR>(FBB.A(15583), this.OnCommandCheck);
+            this.context.World.DB<TR>(FBB.A(15830), this.OnOnlineCheck);
+            this.context.World.DB<TR>(FBB.A(15762), this.OnCounterEvent);
+            this.context.Controller.DB<PU>(FBB.A(17541), this.OnMenuRequested);
+            this.context.Controller.DB<PU>(FBB.A(17578), this.OnOtherMenuRequested);
             this.sounds.B();
         }
 
@@ -172,11 +172,11 @@ namespace A {
             this.simulation.A();
             this.tracker.A(this.simulation);
             bool enabled = true;
-            this.context.QE().BB(enabled);
+            this.context.Statistics.BB(enabled);
             // The tracker reads the simulation after it steps, so the order inside BB matters.
-            this.context.QE().BB(this.tracker, this.simulation, this.context.QE());
-            this.context.QE().A((RF) this.context.QE(), true);
-            this.context.QE().BB(this.context.QE());
+            this.context.World.BB(this.tracker, this.simulation, this.context.Input);
+            this.context.Level.A((RF) this.context.Clock, true);
+            this.context.Controller.BB(this.context.Clock);
             if(this.gameOver) {
                 // The step is switched before its references are dropped; nothing must run on this
                 // step after MB.

@@ -29,26 +29,26 @@ namespace A {
             this.context = context;
             this.next = next;
             this.display = display;
-            this.countdown = this.context.QE().A().countDown;
+            this.countdown = this.context.Hud.Main.countDown;
         }
 
 
         public void R() {
             this.countdown.RE();
-            this.context.QE().A(false);
+            this.context.Hud.A(false);
             // When the check fails the countdown is skipped and play resumes at once.
-            if(!this.context.QE().aws()) {
+            if(!this.context.World.aws()) {
                 this.flow.AC(this.next);
             }
         }
 
 
         public void I() {
-            this.context.QE().CE();
+            this.context.World.CE();
             // Leaving hides and resets the countdown and unpauses, whether the timer ended or was
             // skipped.
             this.countdown.visible = false;
-            this.context.QE().A(true);
+            this.context.Hud.A(true);
             this.countdown.QE();
             this.MB();
         }
@@ -62,12 +62,12 @@ namespace A {
         }
 
         public void BB() {
-            this.context.QE().A();
-            this.context.QE().A((RF) this.context.QE(), false);
-            this.context.QE().BB(this.context.QE());
+            this.context.Clock.A();
+            this.context.Level.A((RF) this.context.Clock, false);
+            this.context.Controller.BB(this.context.Clock);
             this.display.A(this.timer.A());
             // The timer runs on the context clock, advanced just above with the paused flag.
-            if(this.timer.A((RF) this.context.QE())) {
+            if(this.timer.A((RF) this.context.Clock)) {
                 this.flow.AC(this.next);
             }
         }

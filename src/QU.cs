@@ -18,7 +18,7 @@ namespace A {
       agf=new UU(hud.Main.countDown);
       agg=new TU(hud.Main.bonusGlow);
       ranking=new LV(level,game.Resources);
-      this.hud.Bindings.A("levelName",this.game.Level.TB().A("name"));
+      this.hud.Bindings.A("levelName",this.game.Resources.TB().A("name"));
       AC(new ZU(this,this.game,hud));
     }
     /// <summary>
@@ -49,12 +49,12 @@ namespace A {
     }
     public void SD() 
     {
-      QE<PU>(new PU("teleportIconClicked"));
+      QE<PU>(new PU(FBB.A(17541)));
       fe.A("teleportIconClicked");
     }
     public void TD() 
     {
-      QE<PU>(new PU("pauseButtonClicked"));
+      QE<PU>(new PU(FBB.A(17578)));
       fe.A("pauseButtonClicked");
     }
     void UpdateScore() 

@@ -63,7 +63,7 @@ namespace A
         public void QE(object sender, MH e)
         {
             // Only the MH value SD.B triggers the action; all other values are ignored.
-            if (e.mx == SD.B)
+            if (e.mx == MH.MZ.B)
                 this.GetPage().pp.SD();
         }
         public void RE(object sender, NH e)

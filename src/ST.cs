@@ -143,13 +143,13 @@ namespace A
 			{
 				list.Add(yr);
 				float at;
-				if (yr.B() < half)
+				if (yr.PositionX < half)
 				{
-					at = yr.B() + width;
+					at = yr.PositionX + width;
 				}
 				else
 				{
-					at = yr.B() - width;
+					at = yr.PositionX - width;
 				}
 				list.Add(yr.A(at));
 			}
@@ -185,7 +185,7 @@ namespace A
 		{
 			public int Compare(YR first, YR second)
 			{
-				if (first.C() < second.C())
+				if (first.PositionY < second.PositionY)
 				{
 					return -1;
 				}

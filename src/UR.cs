@@ -51,6 +51,13 @@ namespace A
 			this.state.R();
 		}
 
+		public QW Score
+		{
+			get { return this.state == null ? null : QW.QE(this.JD()); }
+		}
+
+		public string Command { get; set; }
+
 		public WR awp()
 		{
 			return this.world;

@@ -22,16 +22,16 @@ namespace A {
         public void R() {
             // Closes the timing window before axq reads it; calling it twice without a new start
             // throws.
-            this.context.QE().C();
-            QW result = QW.QE(this.context.QE().JD());
+            this.context.Session.C();
+            QW result = QW.QE(this.context.World.JD());
             VW level = ME.A<ZW>().currentLevel;
             QQ record = ME.A<VQ>().GD(level);
             // Updates the record before reading the best back, so best already includes this run.
             record.A(result);
             QW best = record.A();
-            this.context.QE().QE(result);
+            this.context.Statistics.QE(result);
             // Flagged runs are only logged here; the record and submission still go ahead.
-            bool suspicious = this.context.QE().axq();
+            bool suspicious = this.context.Session.axq();
             if(suspicious) {
                 fe.A(FBB.A(18253));
             }
@@ -39,7 +39,7 @@ namespace A {
             VQ records = ME.A<VQ>();
             records.FD(record);
             bool online = JR.awa().awc();
-            this.context.QE().QE(result.QE(), online);
+            this.context.Collisions.QE(result.QE(), online);
             // Switching last means every save and submission above finishes before the result
             // screen appears.
             this.flow.AC(new YV(this.flow, this.context));

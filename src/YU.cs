@@ -32,7 +32,7 @@ namespace A {
       game.World.DB<TR>("stop",OnStop);
       game.World.DB<TR>("moveDistanceChanged",OnMoveDistanceChanged);
       fuelMeter.B();
-      game.World.A(false);
+      game.Hud.A(false);
     }
     void OnMoveDistanceChanged(object sender,TR args) 
     {

@@ -19,10 +19,10 @@ namespace A {
         }
 
         public void R() {
-            PH root = this.context.QE().H();
+            PH root = this.context.Platform.H();
             DJ view = DJ.QE(root, FG.DG.B);
             this.screen = new VV(view, this, this.context);
-            KI size = this.context.QE().C().A();
+            KI size = this.context.Platform.C().A();
             // The banner height scales with screen height: 56 pixels per 320, e.g. 640 high gives
             // 112.
             ME.A<L>().K(this, new PI(D.A(), new JI(size.A, (int) (56f * size.B / 320f))));
@@ -41,8 +41,8 @@ namespace A {
         public void BB() {
             // The true flag here matches the running game step; pause and countdown steps pass
             // false.
-            this.context.QE().A((RF) this.context.QE(), true);
-            this.screen.D(this.context.QE().B());
+            this.context.Level.A((RF) this.context.Clock, true);
+            this.screen.D(this.context.Clock.B());
         }
 
         public void J() {

@@ -1,0 +1,16 @@
+using System;
+namespace A {
+  /// <summary>
+  /// Rotates a point about the origin in place, counter-clockwise by an angle in radians.
+  /// </summary>
+  public static class JD {
+    public static void A(LD point, float angle) 
+    {
+      float cos=MathF.Cos(angle);
+      float sin=MathF.Sin(angle);
+      float x=point.A;
+      point.A=x*cos-point.B*sin;
+      point.B=x*sin+point.B*cos;
+    }
+  }
+}

@@ -1,0 +1,16 @@
+namespace A {
+  /// <summary>
+  /// Number that can be read and set.
+  /// </summary>
+  public sealed class P {
+    float value;
+    public float A() 
+    {
+      return value;
+    }
+    public void B(float value) 
+    {
+      this.value=value;
+    }
+  }
+}
