@@ -54,6 +54,7 @@ namespace A
 			KI size = ju.auy();
 			jp.A().OC(time, layout, new ZF(new D(0f, 0f), new JI(size.A, size.B)), jp.kc);
 			drawn = layout;
+			ju.renderer.G(layout);
 		}
 
 		public void ava()

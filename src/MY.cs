@@ -71,7 +71,7 @@ namespace A
 		{
 			if (this.host == null)
 			{
-				this.host = new PH(new XZ(this.resources.UB()), this.screenSize, this.renderer);
+				this.host = new PH(new XZ(this.resources.UB()), this.screenSize, VF.B(this.screenSize), this.renderer);
 			}
 			return this.host;
 		}

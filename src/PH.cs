@@ -9,13 +9,15 @@ namespace A
 		private readonly AG library;
 		private readonly KI size;
 		private readonly TF resolution;
+		internal readonly SZ renderer;
 		internal FG building;
 
-		public PH(AG library, KI size, TF resolution)
+		public PH(AG library, KI size, TF resolution, SZ renderer)
 		{
 			this.library = library;
 			this.size = size;
 			this.resolution = resolution;
+			this.renderer = renderer;
 		}
 
 		public SD A(string name)

@@ -19,7 +19,7 @@ namespace A {
 
         public void R() {
             ME.A<ZW>().currentLevel = level;
-            game = new GamePage(navigator, root);
+            game = new GamePage(navigator, root, level, level.Info);
             game.R();
         }
 

@@ -59,6 +59,28 @@ namespace A
 		}
 
 		/// <summary>
+		/// Draws what a walk of the interface laid out, in order: images through E, texts through F.
+		/// </summary>
+		public void G(KG layout)
+		{
+			foreach (KG.Draw draw in layout.draws)
+			{
+				GI image = draw.visual as GI;
+				DI label = draw.visual as DI;
+				D corner = draw.frame.jb;
+				JI size = draw.frame.jc;
+				if (label != null)
+				{
+					this.F(draw.text, layout.library.B(label.font), label.size, corner.at, corner.au, size.A, size.B, draw.color);
+				}
+				else if (image != null)
+				{
+					this.E(layout.library.A(image.textureName), corner.at, corner.au, size.A, size.B, draw.color);
+				}
+			}
+		}
+
+		/// <summary>
 		/// A text in the font at the size, within the rectangle.
 		/// </summary>
 		public void F(string text, HH font, int size, float x, float y, float width, float height, QD color)

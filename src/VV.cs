@@ -21,7 +21,7 @@ namespace A {
             this.listener = listener;
             VW level = this.CurrentLevel();
             this.panel = new BW(view.QE().main.scorePanelInstance.A, context, this, level);
-            this.ranking = new JY(view.QE().main.rankingScreenInstance.A, this, context.QE());
+            this.ranking = new JY(view.QE().main.rankingScreenInstance.A, this, context.Resources);
             // Both panel and ranking are built for the level read once in the constructor.
             this.ranking.QE(this, level);
         }

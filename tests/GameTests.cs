@@ -100,16 +100,16 @@ public class GameTests {
     // Fuel meter: no blink from 30%, a 3 s blink below it, a 0.6 s blink below 15%.
     [Theory]
     [InlineData(0.5f, 13, true)]
-    [InlineData(0.2f, 3, true)]
-    [InlineData(0.2f, 13, false)]
-    [InlineData(0.1f, 3, false)]
+    [InlineData(0.2f, 13, true)]
+    [InlineData(0.2f, 61, false)]
+    [InlineData(0.1f, 13, false)]
     public void FuelMeterBlinks(float fuel, int steps, bool visible) {
         HK meter = (HK)new HK().NC(new Host());
         VU blink = new VU(meter);
         NR player = new NR(new OR(new XR(10, 10)), new VR());
         player.C(fuel);
         for (int i = 0; i < steps; i++)
-            blink.A(new Step { dt = 0.25f }, player);
+            blink.A(new Step { dt = 0.05f }, player);
         Assert.Equal(visible, meter.fuelGaugeBG.fuelGauge.visible);
     }
 }

@@ -1,21 +1,17 @@
+using System.Collections.Generic;
 using System.Linq;
 using A;
 using Xunit;
 
 public class UITests {
-    /// <summary>Every texture is this 200 x 300 one; Game records what the screens ask of the game.</summary>
-    sealed class Art : AG, SD {
-        public SD A(string name) { return this; }
-        public HH B(string name) { return null; }
-        public SD FB() { return this; }
-        public void GB(QD color) { }
-        public void HB(B transform) { }
-        public SD IB(QD color) { return this; }
-        public int JB() { return 200; }
-        public int KB() { return 300; }
-        public string LB() { return null; }
-        public void MB() { }
-        public FI NB(FI region, QD color) { return region; }
+    /// <summary>Every texture is a 200 x 300 one; Game records what the screens ask of the game.</summary>
+    sealed class Art : AG {
+        public SD A(string name) {
+            var texture = new WZ(new VD(name), new BE("art"));
+            texture.material.mainTexture = new UnityEngine.Texture2D(200, 300) { name = name };
+            return texture;
+        }
+        public HH B(string name) { return new HH(name); }
     }
 
     sealed class Game : KW, HY, YE, XE {
@@ -34,7 +30,7 @@ public class UITests {
     }
 
     static PH Screen() {
-        return new PH(new Art(), new KI(960, 640), null);
+        return new PH(new Art(), new KI(960, 640), null, new SZ());
     }
 
     [Fact]
@@ -66,9 +62,7 @@ public class UITests {
         Game game = new Game();
         RankingPresentation screen = RankingPresentation.Make(Screen(), FG.DG.B);
         screen.root.navigator = game;
-        TimeDisplacementAxis ranking = new TimeDisplacementAxis();
-        foreach (string name in new[] { "a", "b", "c" })
-            ranking.lineListEntries().Add(new DatasetUnit { name = name, score = 5 });
+        var ranking = new TimeDisplacementAxis(new List<DatasetUnit> { new DatasetUnit("a", 5), new DatasetUnit("b", 5), new DatasetUnit("c", 5) });
         ScoreContainer scores = screen.root.main.rankingScreen.sheet.scoreListClipper.scoreListScroller.scoreContainer;
         scores.GetScoreHeight(ranking);
         screen.OC(0f);
