@@ -6,7 +6,7 @@ namespace A {
     /// through the registrar reaches, on the frame (OE), the handlers added for its name with NE.
     /// OE removes a handler.
     /// </summary>
-    public sealed class FAB : MAB, GAB {
+    public sealed class FAB : AD, MAB, GAB {
         private readonly LAB caller;
 
         private readonly Dictionary<string, List<HAB>> handlers = new Dictionary<string, List<HAB>>();
@@ -37,6 +37,7 @@ namespace A {
         }
 
         public void ME(string name, string[] args) {
+            fe.A("native call " + name + " (" + string.Join(", ", args) + ")");
             global::A.ME.A<OE>().A(() => {
                 List<HAB> named;
                 if(this.handlers.TryGetValue(name, out named)) {

@@ -3,6 +3,9 @@ using System.IO;
 using A;
 using Xunit;
 
+// The game keeps its services, time and input in statics, as Unity does: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class FoundationTests {
     [Fact]
     public void EventsReachTheListenersOfTheirNameAndKindUntilRemoved() {

@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using A;
+using UnityEngine;
+using Xunit;
+
+public class MainTests {
+    static Main Started(string data) {
+        Application.persistentDataPath = data;
+        Main main = new GameObject().AddComponent<Main>();
+        Send(main, "Start");
+        return main;
+    }
+
+    static void Send(Main main, string message) {
+        typeof(Main).GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+    }
+
+    [Fact]
+    public void StartRegistersTheServicesAndShowsThePackMenu() {
+        string data = Directory.CreateTempSubdirectory().FullName;
+        Main main = Started(data);
+        for (int i = 0; i < 40; i++) {
+            Time.Step(1f / 30f);
+            Send(main, "Update");
+        }
+        Assert.All(new object[] { ME.A<PE>(), ME.A<ZW>(), ME.A<L>(), ME.A<MAB>(), ME.A<QE>(), ME.A<BR>(), ME.A<VQ>(),
+            ME.A<LR>(), ME.A<WE>(), ME.A<YE>(), ME.A<OX>(), ME.A<PX>(), ME.A<MQ>(), ME.A<HX>(), ME.A<VC>() }, Assert.NotNull);
+        Assert.Contains(Graphics.draws, d => d.texture != null && d.texture.EndsWith("/" + FBB.A(8593)));
+        Assert.Contains("application start", File.ReadAllText(Path.Combine(data, "hAppyNation.log")));
+    }
+
+    [Fact]
+    public void AFrameThatThrowsReachesTheCrashReportAndQuits() {
+        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        Main main = new GameObject().AddComponent<Main>();
+        // A frame with no executor, as after a failed initialisation.
+        Send(main, "InitialiseLogging");
+        Send(main, "Update");
+        Assert.True(Application.quitRequested);
+        Assert.Contains("at Main.Update()", File.ReadAllText(Path.Combine(Application.persistentDataPath, "crash.log")));
+    }
+}
