@@ -1,36 +1,9 @@
-using Native;
-
 namespace A {
     /// <summary>
-    /// The Android bridge: calls go to the native side by name; a message from it is the call name and
-    /// its arguments joined by '|', handed to the registered handler.
+    /// The Android bridge.
     /// </summary>
-    public sealed class OAB : JAB, LAB, KAB, IAB {
-        private GAB handler;
-
-        public LAB A() {
-            return this;
-        }
-
-        public KAB B() {
-            return this;
-        }
-
-        public IAB C() {
-            return this;
-        }
-
-        public void Q(string name, string[] args) {
-            NativeBridge.Call("android", name, args);
-        }
-
-        public void PE(GAB handler) {
-            this.handler = handler;
-        }
-
-        public void JE(string message) {
-            string[] parts = message.Split('|');
-            this.handler.ME(parts[0], parts[1..]);
+    public sealed class OAB : NativeCaller {
+        public OAB() : base("android") {
         }
     }
 }
