@@ -21,7 +21,7 @@ namespace A {
       hud.Main.visible=true;
       hud.Main.countDown.visible=true;
       controller.agg.QE();
-      hud.Bindings.A("distance:",string.Empty);
+      hud.Bindings.A(FBB.A(9709),string.Empty);
       hud.Main.distanceText.visible=false;
       hud.Main.fuelMeter.visible=false;
       hud.Main.bestScoreSheet.visible=true;
@@ -49,7 +49,7 @@ namespace A {
     {
       VW level=ME.A<ZW>().currentLevel;
       QQ record=ME.A<VQ>().GD(level);
-      hud.Bindings.A("bestScore",scoreFormatter.A(record.A().RE()));
+      hud.Bindings.A(FBB.A(9189),scoreFormatter.A(record.A().RE()));
     }
   }
 }

@@ -1,9 +1,10 @@
 using System;
 namespace A {
   /// <summary>
-  /// Motion of the player on the world grid. It flies forward at the level speed (VR.xy) times a
-  /// boost that wears off and a speed that drops on a crash and recovers, steers towards the turn
-  /// input, and burns fuel with the distance. A() makes it fall; then it no longer moves.
+  /// Motion of the player on the world grid. It flies forward at the level speed (VR.C rows a
+  /// second, growing with the distance as UR.QE says) times a boost that wears off and a speed
+  /// that drops on a crash and recovers, steers towards the turn input, and burns fuel with the
+  /// distance. A() makes it fall; then it no longer moves.
   /// </summary>
   public sealed class NR {
     const float MaxHeading=1f;
@@ -95,7 +96,8 @@ namespace A {
       {
         return;
       }
-      float distance=deltaTime*settings.xy*boost*speed;
+      float growth=settings.xz?1+position.y/settings.ya:1;
+      float distance=deltaTime*settings.C*growth*boost*speed;
       position.x+=distance*MathF.Sin(heading);
       position.y+=distance*MathF.Cos(heading);
       fuel=Math.Max(0f,fuel-distance*FuelPerDistance);

@@ -1,8 +1,8 @@
 namespace A
 {
 	/// <summary>
-	/// Camera: looks along its own z axis with y up, in perspective (PD.C) or in screen pixels
-	/// (other modes). Its transformation places it in the world.
+	/// Camera: looks along its own z axis, in perspective (PD.C) with x right and y down as JU
+	/// turns it, or in screen pixels with y up (other modes). Its transformation places it in the world.
 	/// </summary>
 	public sealed class VZ : OD
 	{
@@ -104,7 +104,7 @@ namespace A
 		{
 			E origin = this.transformation.F();
 			E right = global::A.E.U(global::A.E.A(new E(1f, 0f, 0f), this.transformation), origin);
-			E up = global::A.E.U(global::A.E.A(new E(0f, 1f, 0f), this.transformation), origin);
+			E down = global::A.E.U(global::A.E.A(new E(0f, 1f, 0f), this.transformation), origin);
 			E forward = global::A.E.U(global::A.E.A(new E(0f, 0f, 1f), this.transformation), origin);
 			float width = UnityEngine.Screen.width;
 			float height = UnityEngine.Screen.height;
@@ -114,7 +114,7 @@ namespace A
 			{
 				E d = global::A.E.U(global::A.E.A(new E(point.x, point.y, point.z), world), origin);
 				float x = Dot(d, right);
-				float y = Dot(d, up);
+				float y = Dot(d, down);
 				float z = Dot(d, forward);
 				if (this.mode == PD.C)
 				{
@@ -123,7 +123,7 @@ namespace A
 						continue;
 					}
 					x = (x / (z * scale * Aspect()) + 1f) / 2f * width;
-					y = (1f - y / (z * scale)) / 2f * height;
+					y = (1f + y / (z * scale)) / 2f * height;
 				}
 				else
 				{

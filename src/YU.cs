@@ -59,8 +59,8 @@ namespace A {
     }
     void ShowDistance(float distance) 
     {
-      // The binding key includes a colon, and the suffix is a Cyrillic metre sign.
-      hud.Bindings.A("distance:",distance.ToString(Un.XA,CultureInfo.InvariantCulture)+"м");
+      // The value is bound under the distance text of GK; the suffix is a Cyrillic metre sign.
+      hud.Bindings.A(FBB.A(9709),distance.ToString(Un.XA,CultureInfo.InvariantCulture)+"м");
     }
   }
 }
