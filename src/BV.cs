@@ -71,6 +71,7 @@ namespace A {
       if(context.uk.C().E())
       {
         input=new RS(context.uk.E());
+        screen.QE().main.accelerometerHelpZone.visible=false;
       }
       else
       {
