@@ -110,17 +110,17 @@ namespace A {
         private void ShowCurrentScore() {
             QW current = this.context.World.Score;
             // Shows this run's score; the best score row comes from the stored record.
-            this.view.kc.A(FBB.A(13274), this.formatter.A(current.RE()));
+            this.view.kc.A(FBB.A(13305), this.formatter.A(current.RE()));
         }
 
         private void ShowBestScore() {
-            this.view.kc.A(FBB.A(9170), this.formatter.A(BestScore().RE()));
+            this.view.kc.A(FBB.A(9189), this.formatter.A(BestScore().RE()));
         }
 
         private void ShowNextGoal() {
             // Passing the best score keeps the goal consistent with marks and stars, which also
             // use the record.
-            this.view.kc.A(FBB.A(9871), this.nextGoal.A(BestScore().RE()));
+            this.view.kc.A(FBB.A(9904), this.nextGoal.A(BestScore().RE()));
             this.ShowGoalMarks();
             // The goal row is hidden once all thresholds are reached.
             this.view.SetGoalDataVisibility(!this.AllGoalsReached());
@@ -188,7 +188,7 @@ namespace A {
 
         private void ShowLevelInfo() {
             this.view.kc.A(FBB.A(18427), this.Texts().A(FBB.A(18456)) + FBB.A(275) + this.level.alu.QE());
-            this.view.kc.A(FBB.A(13531), this.Texts().A(FBB.A(18489)) + FBB.A(275) + this.level.Name);
+            this.view.kc.A(FBB.A(13550), this.Texts().A(FBB.A(18489)) + FBB.A(275) + this.level.Name);
         }
 
         private void ShowGoalMarks() {

@@ -107,7 +107,7 @@ public void SetAchievedGoalData(List<bool> achievedGoalData)
 /// </summary>
 public void SetAchievedGoalDataShown(List<bool> achievedGoalDataShown)
             {
-                this.kc.A("achievedGoalDataShown", achievedGoalDataShown);
+                this.kc.A(FBB.A(8990), achievedGoalDataShown);
                 this.main.gameOverScreen.sheet.nextGoal.QE(achievedGoalDataShown);
             }
 
@@ -182,7 +182,7 @@ public void LatestUnlockedGateChange(String newName)
             // A null or empty name falls back to the value stored under "latestUnlockedGate", so
             // "displayedGoal" keeps showing the previous goal instead of going blank.
             String newNameToSet = newName == null || newName.Length == 0 ? (String)kc.A("latestUnlockedGate") : newName;
-            kc.A("displayedGoal", newNameToSet);
+            kc.A(FBB.A(13812), newNameToSet);
         }
 
 /// <summary>
@@ -745,7 +745,7 @@ public override BG NC(QH dataLinkGroup) {
     visible = true;
     clipChildren = false;
     color = new QD(207/255f, 49/255f, 232/255f, 1);
-    elementVisual = new DI(@"text", new BI(BI.HorizontalAlign.LEFT, BI.VerticalAlign.VCENTER), @"Proxima Nova Rg", 25, null);
+    elementVisual = new DI(@"lastUnlockedGate", new BI(BI.HorizontalAlign.LEFT, BI.VerticalAlign.VCENTER), @"Proxima Nova Rg", 25, null);
     this.QE = new UH(new float[]{0.17f, 0f, 1f, 1f}, new float[]{6f, 0f, 0f, 0f});
     this.QE<WF>(new WF(@"end"));
     return this;

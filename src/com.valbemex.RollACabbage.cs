@@ -1223,7 +1223,7 @@ namespace A
         {
             // Runs the after-update actions in the order they were added. Adding or removing
             // actions from inside VC would change the list during the foreach and throw.
-            foreach(SP action in afterUpdateActions)
+            foreach(SP action in afterUpdateActions.ToArray())
             {
                 action.VC();
             }
