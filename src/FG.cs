@@ -21,6 +21,7 @@ namespace A
 		private readonly List<Action> input = new List<Action>();
 		private BG dragged;
 		private float pressedAt;
+		private bool touching;
 
 		public FG(PH context, DG settings)
 		{
@@ -59,6 +60,7 @@ namespace A
 
 		public void ava()
 		{
+			Poll();
 			Action[] pending;
 			lock (input)
 			{
@@ -120,6 +122,37 @@ namespace A
 				e.mx = key;
 				Send(jp.A(), e);
 			});
+		}
+
+		/// <summary>
+		/// Queues what the context's touchpad and keys did since the last frame (the touchpad's
+		/// origin is at the bottom left).
+		/// </summary>
+		private void Poll()
+		{
+			if (ju.touchpad == null)
+			{
+				return;
+			}
+			bool down = ju.touchpad.C();
+			LD at = ju.touchpad.A();
+			if (down && !touching)
+			{
+				Press(at.A, ju.auy().B - at.B);
+			}
+			else if (down)
+			{
+				Drag(at.A, ju.auy().B - at.B);
+			}
+			else if (touching)
+			{
+				Release();
+			}
+			touching = down;
+			if (ju.keys.A(global::A.QC.A) == RC.B)
+			{
+				Key(MH.MZ.NZ);
+			}
 		}
 
 		private void Queue(Action step)

@@ -72,6 +72,8 @@ namespace A
 			if (this.host == null)
 			{
 				this.host = new PH(new XZ(this.resources.UB()), this.screenSize, VF.B(this.screenSize), this.renderer);
+				this.host.touchpad = this.touchpad;
+				this.host.keys = this.keys;
 			}
 			return this.host;
 		}

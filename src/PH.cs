@@ -11,6 +11,8 @@ namespace A
 		private readonly TF resolution;
 		internal readonly SZ renderer;
 		internal FG building;
+		internal TC touchpad;
+		internal SC keys;
 
 		public PH(AG library, KI size, TF resolution, SZ renderer)
 		{
