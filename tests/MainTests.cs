@@ -7,14 +7,20 @@ using UnityEngine;
 using Xunit;
 
 public class MainTests {
-    static Main Started(string data) {
+    /// <summary>
+    /// A device starts the game once a process; the level pages, sheets and buttons keep the lock
+    /// and record services of the first start in statics, so each test start points them at its own.
+    /// </summary>
+    internal static Main Started(string data) {
         Application.persistentDataPath = data;
         Main main = new GameObject().AddComponent<Main>();
         Send(main, "Start");
+        foreach (var (type, name) in new[] { (typeof(PL), "levelStates"), (typeof(PL), "levelInfos"), (typeof(TK.SK), "phaseService"), (typeof(RM.QM), "sharedInstance") })
+            type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, name == "levelInfos" ? (object)ME.A<VQ>() : ME.A<LR>());
         return main;
     }
 
-    static void Send(Main main, string message) {
+    internal static void Send(Main main, string message) {
         typeof(Main).GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
     }
 
