@@ -21,6 +21,7 @@ namespace A
 			visible = true;
 			color = new QD(1f, 1f, 1f, 1f);
 			MC = 1f;
+			HC(new PG());
 		}
 
 		public BG(GG content) : this()
@@ -66,8 +67,8 @@ namespace A
 		}
 
 		public bool clipChildren { get; set; }
-		public int id { get; set; }
-		public string name { get; set; }
+		[NI] public int id { get; set; }
+		[NI] public string name { get; set; }
 		public bool visible { get; set; }
 		public QD color { get; set; }
 		/// <summary>Opacity, multiplied into the alpha of the element and its children.</summary>
@@ -207,7 +208,7 @@ namespace A
 			copy.MC = MC;
 			copy.elementVisual = visual.D();
 			copy.QE = placement.D();
-			if (copy.children == null && children != null)
+			if (copy.children.D() == 0)
 			{
 				copy.HC(new PG());
 				for (int i = 0; i < children.D(); i++)

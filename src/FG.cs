@@ -26,6 +26,7 @@ namespace A
 		{
 			ju = context;
 			context.building = this;
+			S.A().A(this);
 		}
 
 		public void QE(GG page)

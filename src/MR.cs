@@ -25,16 +25,6 @@ public static class MR {
 		R.DEBUG_MODE_ACTIVE = true;
 		link.S();
 	}
-
-	/// <summary>
-	/// While the link runs, resources are asked of the design tool and the rest go to the local
-	/// loader; the caller runs the returned loader's BB (NE) each frame.
-	/// </summary>
-	public static CE A(HE readerFactory, CE local) {
-		KC loader = new KC(readerFactory, R.ib, local, local);
-		R.ib.QE(KC.A, loader);
-		return loader;
-	}
 }
 
 }

@@ -5,7 +5,7 @@ namespace A{
 
 /// <summary>
 /// Weak references to tracked instances; an instance is listed under its own type and every base
-/// type.
+/// type. No type (a name Type.GetType does not know) lists them all.
 /// </summary>
 public sealed class XC {
 	
@@ -22,11 +22,8 @@ public sealed class XC {
 		lock(this.instances){
 			this.instances.RemoveAll(reference => !reference.IsAlive);
 			foreach(WeakReference reference in this.instances){
-				for(Type kind = reference.Target?.GetType(); kind != null; kind = kind.BaseType){
-					if(kind == type){
-						found.Add(reference);
-						break;
-					}
+				if(type == null || type.IsInstanceOfType(reference.Target)){
+					found.Add(reference);
 				}
 			}
 		}

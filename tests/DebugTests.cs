@@ -1,36 +1,52 @@
 using System;
 using System.IO;
-using System.Threading;
+using System.Linq;
+using System.Reflection;
 using A;
 using UnityEngine;
 using Xunit;
 
 public class DebugTests {
-    sealed class Bytes : DE {
-        public byte[] got;
-        public void RB(BinaryReader reader) { got = reader.ReadBytes(100); }
+    static void Send(Main main, string message) {
+        typeof(Main).GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+    }
+    static string Run(DesignTool tool, string command) {
+        tool.output = new StringWriter();
+        tool.Run(command);
+        return tool.output.ToString();
     }
 
+    /// <summary>One debug start per process: the pack menu keeps the level lock state of the first
+    /// start that shows it (TK.SK's static), so this start goes straight to a level.</summary>
     [Fact]
-    public void OverrideFileSetsSettingsAndTheLogShowsThem() {
-        string dir = Directory.CreateTempSubdirectory().FullName, prefix = Path.Combine(dir, "wp");
-        File.WriteAllText(prefix + "14075", "14116 ux=1=4014\nux=4014\nuw=true=4014\r\nE=x=4014\nur=5\nqq=1=4014\n");
-        Environment.SetEnvironmentVariable("14043", prefix);
-        var log = new FileInfo(Path.Combine(dir, "log"));
-        CD.A(new YC(log));
+    public void DebugStartAppliesTheOverrideFileLogsTheSettingsAndStartsInLevelUx() {
+        string dir = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(dir, "wp14075"),
+            "14116 ux=11=4014\nuw=true=4014\nux=12=4014\r\nuv=true=4014\nC=x=4014\nur=5\n");
+        Environment.SetEnvironmentVariable("14043", Path.Combine(dir, "wp"));
+        Application.persistentDataPath = dir;
+        Debug.isDebugBuild = true;
+        using var tool = new DesignTool(0);
+        MR.ej = tool.Port;
+        Main main = new GameObject().AddComponent<Main>();
         try {
-            WP.avs();
-            Assert.Equal(4014, WP.ux);
-            Assert.True(WP.uw);
-            Assert.Equal("x", WP.E);
+            Send(main, "Start");
+            for (int i = 0; i < 40; i++) {
+                Time.Step(1f / 30f);
+                Send(main, "Update");
+            }
+            Assert.Equal(12, ME.A<ZW>().currentLevel.Id);
+            Assert.True(WP.uv);
+            Assert.Equal("x", WP.C);
             Assert.Equal(3, WP.ur);
-            RY unityLog = new GameObject().AddComponent<RY>();
-            unityLog.A(typeof(WP));
-            unityLog.A((YZ)null);
-            Assert.Contains("RY: ux = 4014", File.ReadAllText(log.FullName));
+            Assert.Contains("RY: ux = 12", File.ReadAllText(Path.Combine(dir, "hAppyNation.log")));
+            tool.Accept(10000);
+            Assert.EndsWith(" PJ", Run(tool, "list").Trim());
         } finally {
+            Send(main, "OnApplicationQuit");
             Environment.SetEnvironmentVariable("14043", null);
-            WP.ux = 10; WP.uw = false; WP.E = null;
+            Debug.isDebugBuild = false;
+            WP.uw = false; WP.ux = 10; WP.uv = false; WP.C = FBB.A(14146);
         }
     }
 
@@ -47,37 +63,27 @@ public class DebugTests {
     }
 
     [Fact]
-    public void DesignToolCommandsAreAnsweredAndFilesLoadThroughIt() {
-        string dir = Directory.CreateTempSubdirectory().FullName;
-        File.WriteAllBytes(Path.Combine(dir, "level2888"), new byte[] { 7, 8, 9 });
+    public void TheToolListsPagesGetsTheTreeMovesAndRemovesElementsUntilQuit() {
         using var tool = new DesignTool(0);
         MR.ej = tool.Port;
         MR.SE();
-        tool.Accept();
-        Assert.True(R.DEBUG_MODE_ACTIVE);
+        tool.Accept(10000);
+        FM screen = FM.QE(new MY("", new KI(960, 640), "Textures/textures").H(), FG.DG.A);
+        string menu = Run(tool, "list").Split('\n').Last(line => line.EndsWith(" FM")).Split(' ')[1];
+        Assert.Matches(@"\n        element id=20 ", Run(tool, "tree " + menu));
 
-        tool.ListPages();
-        Assert.Equal(0, tool.Next("1610").ReadInt32());
-        tool.PageTree(5);
-        Assert.Equal("5235586", tool.Next("error").ReadString());
-        tool.RemoveChild(6, 0, 1, 0);
-        Assert.Equal("5236586", tool.Next("error").ReadString());
+        Assert.Contains("done", Run(tool, "move " + menu + " 0 18 20 2 0"));
+        Assert.Matches(@"\n      element id=20 ", Run(tool, "tree " + menu));
+        Time.Step(0.1f);
+        screen.OC(0f);
+        Assert.EndsWith(FBB.A(11798), Graphics.draws.First(d => d.texture != null).texture);
 
-        CE loader = MR.A(null, null);
-        var file = new Bytes();
-        DF load = loader.U("level", file);
-        bool loaded = false;
-        load.CB<EF>("3025", (s, e) => loaded = true);
-        load.Y();
-        tool.ServeFile(dir);
-        for (int i = 0; i < 100 && !loaded; i++) {
-            Thread.Sleep(20);
-            ((NE)loader).BB();
-        }
-        Assert.Equal(new byte[] { 7, 8, 9 }, file.got);
+        Assert.Contains("done", Run(tool, "remove " + menu + " 0 2 13"));
+        Assert.DoesNotContain("id=13 ", Run(tool, "tree " + menu).Split("\ntree")[0]);
+        Assert.Contains("\nerror ", Run(tool, "tree 99"));
 
-        R.atv();
+        Send(new GameObject().AddComponent<Main>(), "OnApplicationQuit");
         Assert.False(R.DEBUG_MODE_ACTIVE);
-        Assert.Throws<EndOfStreamException>(() => tool.Next("none"));
+        Assert.Contains("no answer", Run(tool, "list"));
     }
 }
