@@ -5,7 +5,7 @@ namespace A {
     /// Prompts through the native text prompt: DC opens it with a title and a text, LE tells
     /// whether the player has finished, KE gives the text. QE tells whether the prompt exists.
     /// </summary>
-    public sealed class GZ : EZ {
+    public class GZ : EZ {
         public static bool QE() {
             return TextPrompt.supported;
         }

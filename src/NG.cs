@@ -13,7 +13,7 @@ namespace A
 		public OG ky;
 		public int kz;
 		private readonly BG template;
-		private readonly List<CG> children = new List<CG>();
+		private PG clones = new PG();
 		private BG owner;
 		private QH context;
 		private FG screen;
@@ -43,56 +43,43 @@ namespace A
 
 		public void A(CG child)
 		{
-			children.Add(child);
-			owner.TC(child);
+			clones.A(child);
 		}
 
 		public void B(CG child)
 		{
-			children.Remove(child);
+			clones.B(child);
 		}
 
 		public void C(CG child, int index)
 		{
-			children.Insert(index, child);
-			owner.TC(child);
+			clones.C(child, index);
 		}
 
 		public int D()
 		{
-			return children.Count;
+			return clones.D();
 		}
 
 		public CG E(int index)
 		{
-			return children[index];
+			return clones.E(index);
 		}
 
 		public bool F(JH bounds)
 		{
-			return children.Exists(child => child.PC(bounds));
+			return clones.F(bounds);
 		}
 
 		public void G(AG library)
 		{
 			template.QC(library);
-			foreach (CG child in children)
-			{
-				child.QC(library);
-			}
+			clones.G(library);
 		}
 
 		public CG H(int id)
 		{
-			foreach (CG child in children)
-			{
-				CG found = child.id == id ? child : child.RC(id);
-				if (found != null)
-				{
-					return found;
-				}
-			}
-			return null;
+			return clones.H(id);
 		}
 
 		public void I(float time, KG layout, ZF frame, XF style)
@@ -106,10 +93,11 @@ namespace A
 			ZF slot = template.Place(time, frame, layout.library);
 			float x = frame.jb.at;
 			float y = frame.jb.au;
-			int width = ky == OG.lf && children.Count > 0 ? frame.jc.A / children.Count : frame.jc.A;
-			foreach (CG child in children.ToArray())
+			int count = clones.D();
+			int width = ky == OG.lf && count > 0 ? frame.jc.A / count : frame.jc.A;
+			for (int i = 0; i < count; i++)
 			{
-				child.OC(time, layout, new ZF(new D(x, y), new JI(width, frame.jc.B)), style);
+				clones.E(i).OC(time, layout, new ZF(new D(x, y), new JI(width, frame.jc.B)), style);
 				if (ky == OG.lf)
 				{
 					x += width;
@@ -127,7 +115,8 @@ namespace A
 
 		private void Fill(object items)
 		{
-			children.Clear();
+			clones = new PG();
+			clones.K(owner);
 			bound = items;
 			if (items is IEnumerable)
 			{
@@ -142,30 +131,25 @@ namespace A
 					child.JC(item);
 				}
 			}
-			boundCount = children.Count;
+			boundCount = clones.D();
 		}
 
 		public void J(QG other)
 		{
-			for (int i = 0; i < other.D(); i++)
-			{
-				A(other.E(i));
-			}
+			clones.J(other);
 		}
 
 		public void K(BG visitor)
 		{
 			owner = visitor;
 			owner.TC(template);
+			clones.K(visitor);
 		}
 
 		public void L(FG visitor)
 		{
 			screen = visitor;
-			foreach (CG child in children)
-			{
-				child.UC(visitor);
-			}
+			clones.L(visitor);
 		}
 	}
 }
