@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using A;
+using UnityEngine;
+using Xunit;
+
+// Pause, help, the end of a run and the result screen as a user plays them: taps go in through
+// the host's input, and each game starts from the level sheet over its own data folder.
+public class EndOfRunTests {
+    Main main;
+    string data = Directory.CreateTempSubdirectory().FullName;
+
+    static object Field(object owner, string name) => owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    static List<Draw> Shown(string texture) => Graphics.draws.Where(d => d.texture != null && d.texture.EndsWith("/" + texture)).ToList();
+    UP Page() => ((VP)Field(main, "executor")).BC();
+    BV Game() => (BV)Field(Field(Page(), "game"), "game");
+    EV Step() => ((FV)Field(Field(Page(), "game"), "flow")).BC();
+    QW Record(int index) => ME.A<VQ>().GD(ME.A<ZW>().QE()[index]).A();
+    void Start() {
+        var dir = new DirectoryInfo(AppContext.BaseDirectory);
+        while (!Directory.Exists(Path.Combine(dir.FullName, "Resources"))) dir = dir.Parent;
+        Resources.root = Path.Combine(dir.FullName, "Resources");
+        main = MainTests.Started(data);
+        Frames(30);
+    }
+    /// <summary>Starts the game and plays the open level whose button shows the texture.</summary>
+    void Play(string button) {
+        Start();
+        Tap(Shown(button).First(), 120);
+        Assert.IsType<NW>(Step());
+    }
+    void Frames(int count) { for (int i = 0; i < count; i++, MainTests.Send(main, "Update")) Time.Step(1f / 30f); }
+    void Hold(float x, float y, int frames, int after) {
+        Input.touches = new[] { new Touch { position = new Vector2(x, Screen.height - y) } };
+        Frames(frames);
+        Input.touches = new Touch[0];
+        Frames(after);
+    }
+    void Tap(float x, float y, int after) => Hold(x, y, 2, 1 + after);
+    void Tap(Draw on, int after) => Tap(on.screenRect.x + on.screenRect.width / 2, on.screenRect.y + on.screenRect.height / 2, after);
+    void Background() {
+        foreach (bool pause in new[] { true, false })
+            typeof(Main).GetMethod("OnApplicationPause", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { pause });
+        Assert.IsType<JW>(Step());
+        Frames(10);
+    }
+    /// <summary>Drives straight on for the frames, then steers off the track to the result screen.</summary>
+    void Finish(int straight) {
+        Frames(straight);
+        Hold(60, 320, 80, 30);
+        Assert.IsType<YV>(Step());
+    }
+
+    [Fact]
+    public void ResumeAfterPauseGoesThroughTheCountdownBeforePlay() {
+        Play(FBB.A(10964));
+        Frames(60);
+        Background();
+        float stopped = Game().World.JD();
+        Tap(480, 360, 10);
+        for (int i = 0; i < 40; i++, Frames(1)) {
+            Assert.IsType<OW>(Step());
+            Assert.Equal(stopped, Game().World.JD());
+        }
+        Frames(10);
+        Assert.IsType<NW>(Step());
+        Assert.True(Game().World.JD() > stopped);
+    }
+
+    [Fact]
+    public void PauseControlOpensTheMenuRestartRestartsAndBackReturnsToTheLevelSheet() {
+        Play(FBB.A(10964));
+        Tap(920, 30, 60);
+        Assert.IsType<JW>(Step());
+        Assert.Single(Shown(FBB.A(12097)));
+        Tap(480, 450, 10);
+        Assert.IsType<NW>(Step());
+        Assert.Equal(0f, Game().World.JD());
+        Background();
+        Tap(480, 540, 30);
+        Assert.IsType<BQ>(Page());
+    }
+
+    [Fact]
+    public void HelpOpensFromItsZoneAndClosesThroughTheCountdown() {
+        Application.platform = RuntimePlatform.Android;
+        try {
+            Play(FBB.A(10964));
+            Tap(480, 400, 10);
+            Assert.IsType<FW>(Step());
+            Assert.Equal(2, Shown(FBB.A(8916)).Count);
+            Tap(Shown(FBB.A(8695)).Single(), 10);
+            Assert.IsType<OW>(Step());
+            Frames(45);
+            Assert.IsType<NW>(Step());
+        } finally {
+            Application.platform = RuntimePlatform.LinuxPlayer;
+        }
+    }
+
+    // The host runs faster than the wall clock, so the drift check flags the run; it is only logged.
+    [Fact]
+    public void EndOfRunSavesTheRoundedScoreOnlyWhenItBeatsTheRecord() {
+        Play(FBB.A(10964));
+        Finish(500);
+        float best = Record(0).QE();
+        Assert.Equal(Math.Round(Game().World.JD(), 1), best, 3);
+        Assert.Contains(FBB.A(18253), File.ReadAllText(Path.Combine(data, "hAppyNation.log")));
+        Tap(Shown("special_button_box")[1], 10);
+        Assert.IsType<NW>(Step());
+        Finish(60);
+        Assert.Equal(best, Record(0).QE());
+    }
+
+    [Fact]
+    public void NextStaysLockedWhileTheNextLevelIsLockedAndMenuReturnsToTheLevelSheet() {
+        Play(FBB.A(10964));
+        Finish(60);
+        List<Draw> buttons = Shown("special_button_box");
+        Tap(buttons[2], 20);
+        Assert.IsType<YV>(Step());
+        Tap(buttons[0], 30);
+        Assert.IsType<BQ>(Page());
+    }
+
+    [Fact]
+    public void ResultScreenShowsTheStarAndTheGateAndNextOpensTheNextLevel() {
+        Play(FBB.A(10964));
+        Finish(510);
+        // Distance and record in the game's number format, the next goal and the gate passed.
+        Assert.Equal(2, Graphics.draws.Count(d => d.text == FBB.A(18324)));
+        Assert.Contains(Graphics.draws, d => d.text == FBB.A(17954) + FBB.A(18324));
+        Assert.Contains(Graphics.draws, d => d.text == FBB.A(18375) + FBB.A(275) + 100 + FBB.A(18422));
+        Assert.Single(Shown("panel_star_active"));
+        Assert.Equal(2, Shown(FBB.A(9977)).Count);
+        Assert.Single(Shown("special_teleport"));
+        Assert.Equal(112, Native.Banner.height);
+        Assert.True(Shown(FBB.A(8593)).Single().screenRect.y < 0);
+        Tap(Shown("special_button_box")[2], 30);
+        Assert.IsType<QX>(Page());
+        Assert.Equal(11, ME.A<ZW>().currentLevel.Id);
+    }
+
+    [Fact]
+    public void NameFieldPromptsStoresAndShowsTheNameAndTheRankingListsIt() {
+        Start();
+        foreach (QQ record in ME.A<ZW>().QE().Take(5).Select(ME.A<VQ>().GD)) {
+            record.A(QW.QE(250f));
+            ME.A<VQ>().FD(record);
+        }
+        Play(FBB.A(10523));
+        Finish(60);
+        Tap(Shown(FBB.A(13730)).Single(), 0);
+        Assert.True(Native.TextPrompt.open);
+        Native.TextPrompt.Type("Ann");
+        Frames(3);
+        Assert.Equal("Ann", ME.A<MQ>().Z());
+        Assert.Contains(Graphics.draws, d => d.text == "Ann");
+        Tap(Shown(FBB.A(13656)).Single(), 15);
+        Assert.Contains(Graphics.draws, d => d.text == "1 Ann " + (int)Record(5).QE());
+    }
+
+    sealed class Achievement : MC, GV {
+        public bool UD() => false; public bool VD() => false; public bool WD() => false;
+        public void XD(BV range) { } public void BB(BV range) { } public string YD() => null;
+    }
+    [Fact]
+    public void AchievementEventsOfTheItemsAreForwardedUntilTheTrackerIsDropped() {
+        var item = new Achievement();
+        var tracker = new IV(null, new List<GV> { item });
+        int heard = 0;
+        tracker.CB<HV>(FBB.A(17832), (s, e) => heard++);
+        item.QE<HV>(new HV(item));
+        tracker.MB();
+        item.QE<HV>(new HV(item));
+        Assert.Equal(1, heard);
+    }
+
+    [Fact]
+    public void RecordStarsOpenedLevelAndNameSurviveARestart() {
+        Play(FBB.A(10964));
+        Finish(500);
+        ME.A<MQ>().BD("Ann");
+        float best = Record(0).QE();
+        Start();
+        Assert.Equal(best, Record(0).QE());
+        Assert.Equal(1, ME.A<ZW>().QE()[0].QE(Record(0)));
+        Assert.Equal(LR.KR.A, ME.A<LR>().QE(ME.A<ZW>().QE()[1]));
+        Assert.Equal("Ann", ME.A<MQ>().Z());
+        Assert.Single(Shown(FBB.A(11153)));
+    }
+}
