@@ -165,7 +165,7 @@ namespace A
 				motion.A(HyperBoost);
 				this.ship.QE(new TR("EVENT_SHIP_PASSING_HYPER"));
 			}
-			else if (sendType == "coll_warp" && objectName == "flares_SPM")
+			else if (sendType == "coll_warp" && objectName == FBB.A(16787))
 			{
 				this.ship.QE(new TR("EVENT_SPAWN_SHIP"));
 			}

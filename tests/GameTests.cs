@@ -95,7 +95,7 @@ public class GameTests {
         collisions.QE(350, true);
         Assert.True(collisions.B);
         Assert.Equal(300, collisions.yw);
-        Ship(world).KD("flares_SPM", "coll_warp");
+        Ship(world).KD(FBB.A(16787), "coll_warp");
         Assert.Equal(7f, world.awq().awf().A());
         Assert.Equal(300f, world.awq().awf().B());
         Assert.Equal(0.5f, world.awq().awg());
