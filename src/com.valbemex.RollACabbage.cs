@@ -1221,8 +1221,8 @@ namespace A
 
         public void QE()
         {
-            // Runs the after-update actions in the order they were added. Adding or removing
-            // actions from inside VC would change the list during the foreach and throw.
+            // Runs the after-update actions in the order they were added, over a copy, since VC
+            // may add or remove actions.
             foreach(SP action in afterUpdateActions.ToArray())
             {
                 action.VC();
