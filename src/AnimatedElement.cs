@@ -1,22 +1,20 @@
 using System;
-using System.Collections.Generic;
 
 namespace A
 {
 	/// <summary>
 	/// Transition playback of an element, kept apart from BG because BG's placement property is
-	/// also named QE. RE registers a wipe, QE plays one, with an optional call back at its end.
+	/// also named QE. RE is told of a wipe (nothing needs keeping), QE plays one, with an optional
+	/// call back at its end.
 	/// </summary>
 	public class AnimatedElement : MC
 	{
-		private readonly List<WH> transitions = new List<WH>();
 		private WH playing;
 		private float elapsed;
 		private Action whenDone;
 
 		public void RE(WH transition)
 		{
-			transitions.Add(transition);
 		}
 
 		public void QE(WH transition)

@@ -134,19 +134,13 @@ namespace A
 			ZF own = Place(time, frame, layout.library);
 			XF shown = bindings != null ? bindings : style;
 			QD outer = layout.tint;
-			ZF outerClip = layout.clip;
 			layout.tint = new QD(outer.gw * color.gw, outer.C * color.C, outer.D * color.D, outer.E * color.E * MC);
 			visual.A(layout, own, layout.tint, shown);
 			if (children != null)
 			{
-				if (clipChildren)
-				{
-					layout.clip = own;
-				}
 				children.I(time, layout, own, shown);
 			}
 			layout.tint = outer;
-			layout.clip = outerClip;
 		}
 
 		/// <summary>

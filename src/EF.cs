@@ -1,12 +1,9 @@
 namespace A {
   /// <summary>
-  /// File load result: the event name and the loader it came from.
+  /// File load result, raised by the loader under the outcome's name.
   /// </summary>
   public class EF : OC {
-    public readonly DF source;
     public EF(string type, DF source) : base(type) 
-    {
-      this.source=source;
-    }
+    {}
   }
 }

@@ -27,11 +27,6 @@ namespace A
 			this.root = root;
 		}
 
-		public void A(BG root)
-		{
-			A((CG)root);
-		}
-
 		/// <summary>
 		/// Element of this page by id.
 		/// </summary>

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace A
 {
 	/// <summary>
-	/// State of one draw walk: the library visuals resolve through, the tint and clip of the
-	/// element being drawn, and the frame's draws in order. The renderer draws these draws (or
+	/// State of one draw walk: the library visuals resolve through, the tint of the element being
+	/// drawn, and the frame's draws in order. The renderer draws these draws (or
 	/// overrides A to draw at once).
 	/// </summary>
 	public class KG
@@ -15,12 +15,10 @@ namespace A
 			public ZF frame;
 			public QD color;
 			public string text;
-			public ZF clip;
 		}
 
 		public readonly AG library;
 		public QD tint = new QD(1f, 1f, 1f, 1f);
-		public ZF clip;
 		public readonly List<Draw> draws = new List<Draw>();
 
 		public KG(AG library)
@@ -38,7 +36,6 @@ namespace A
 			draw.frame = frame;
 			draw.color = color;
 			draw.text = text;
-			draw.clip = clip;
 			draws.Add(draw);
 		}
 	}

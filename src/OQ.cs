@@ -13,15 +13,12 @@ namespace A {
 
         private readonly QE storage;
 
-        private readonly YQ appState;
-
         private readonly List<QQ> records = new List<QQ>();
 
         private EventHandler<SQ> handler;
 
         public OQ(QE storage, YQ appState) {
             this.storage = storage;
-            this.appState = appState;
         }
 
         public void ED(ICollection<QQ> subscribers, EventHandler<SQ> handler) {

@@ -1,12 +1,9 @@
 namespace A {
     /// <summary>
-    /// Holder of the sound service for sound effects.
+    /// Sound-effect helper over WE; nothing asks it for a sound, so it keeps nothing.
     /// </summary>
     public sealed class OX {
-        private readonly WE sounds;
-
         public OX(WE sounds) {
-            this.sounds = sounds;
         }
     }
 }
