@@ -18,16 +18,9 @@ namespace A
 
 		public C A(float time)
 		{
-			int i = 0;
-			while (i < this.times.Length - 1 && this.times[i + 1] <= time)
-			{
-				i++;
-			}
-			if (i == this.times.Length - 1 || time <= this.times[i])
-			{
-				return this.values[i];
-			}
-			return MD.Slerp(this.values[i], this.values[i + 1], (time - this.times[i]) / (this.times[i + 1] - this.times[i]));
+			float t;
+			int i = ND.Key(this.times, time, out t);
+			return t <= 0f ? this.values[i] : MD.Slerp(this.values[i], this.values[i + 1], t);
 		}
 
 		/// <summary>

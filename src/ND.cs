@@ -18,17 +18,24 @@ namespace A
 
 		public E A(float time)
 		{
+			float t;
+			int i = ND.Key(this.times, time, out t);
+			return t <= 0f ? this.values[i] : E.T(E.H(this.values[i], 1f - t), E.H(this.values[i + 1], t));
+		}
+
+		/// <summary>
+		/// The last key at or before time (else the first), and in t how far time is on the way to
+		/// the next key: 0 where the key holds. MD's rotation keys use it too.
+		/// </summary>
+		internal static int Key(float[] times, float time, out float t)
+		{
 			int i = 0;
-			while (i < this.times.Length - 1 && this.times[i + 1] <= time)
+			while (i < times.Length - 1 && times[i + 1] <= time)
 			{
 				i++;
 			}
-			if (i == this.times.Length - 1 || time <= this.times[i])
-			{
-				return this.values[i];
-			}
-			float t = (time - this.times[i]) / (this.times[i + 1] - this.times[i]);
-			return E.T(E.H(this.values[i], 1f - t), E.H(this.values[i + 1], t));
+			t = i == times.Length - 1 || time <= times[i] ? 0f : (time - times[i]) / (times[i + 1] - times[i]);
+			return i;
 		}
 	}
 }
