@@ -1,6 +1,6 @@
 namespace A {
     /// <summary>
-    /// Sound-effect helper over WE; nothing asks it for a sound, so it keeps nothing.
+    /// Sound-effect service over WE; nothing asks it for a sound, so it keeps nothing.
     /// </summary>
     public sealed class OX {
         public OX(WE sounds) {
