@@ -21,7 +21,6 @@ public static class MR {
 		dispatcher.QE(EB.A, new AB(new EB(), registry));
 		dispatcher.QE(FB.A, new AB(new FB(), registry));
 		R.ec = link;
-		R.ib = dispatcher;
 		R.DEBUG_MODE_ACTIVE = true;
 		link.S();
 	}

@@ -26,7 +26,7 @@ namespace A {
             return this;
         }
 
-        public void Q(string name, string[] args) {
+        public virtual void Q(string name, string[] args) {
             NativeBridge.Call(this.platform, name, args);
         }
 

@@ -17,7 +17,7 @@ namespace A {
             this.targeting = targeting;
             List<QQ> ordered = new List<QQ>();
             foreach(VW level in levels) {
-                QQ record = new QQ(level);
+                QQ record = new QQ();
                 this.records.Add(level, record);
                 ordered.Add(record);
             }

@@ -3,17 +3,7 @@ namespace A {
     /// Record of a level: the best score so far, zero before any run.
     /// </summary>
     public sealed class QQ {
-        private VW level;
-
         private QW best = QW.alj;
-
-        public QQ(VW level) {
-            this.level = level;
-        }
-
-        public VW Level {
-            get { return level; }
-        }
 
         public QW A() {
             return best;

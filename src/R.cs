@@ -8,7 +8,6 @@ public static class R {
 	public static bool DEBUG_MODE_ACTIVE;
 	private static JC hooks = new JC();
 	internal static EC ec;
-	internal static IB ib;
 	
 	public static JC A() {
 		return hooks;

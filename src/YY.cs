@@ -4,10 +4,7 @@ namespace A {
     /// opens the same text prompt as GZ.
     /// </summary>
     public sealed class YY : GZ {
-        private readonly JC registry;
-
         public YY(JC registry) {
-            this.registry = registry;
         }
     }
 }

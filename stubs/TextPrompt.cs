@@ -5,11 +5,9 @@ namespace Native {
         public static bool supported = true;
         public static bool open { get; private set; }
         public static bool done { get; private set; }
-        public static string title { get; private set; }
         public static string text { get; private set; }
 
         public static void Open(string title, string text) {
-            TextPrompt.title = title;
             TextPrompt.text = text;
             open = true;
             done = false;

@@ -8,7 +8,7 @@ public class LevelTests {
 		public QQ GD(VW level) {
 			QQ record;
 			if (!all.TryGetValue(level, out record))
-				all[level] = record = new QQ(level);
+				all[level] = record = new QQ();
 			return record;
 		}
 		public void FD(QQ record) {}
@@ -40,7 +40,7 @@ public class LevelTests {
 
 	[Fact]
 	public void RecordKeepsTheBestScore() {
-		QQ record = new QQ(null);
+		QQ record = new QQ();
 		record.A(QW.QE(50f));
 		record.A(QW.QE(20f));
 		Assert.Equal(50f, record.A().QE());

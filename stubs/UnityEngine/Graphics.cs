@@ -74,13 +74,12 @@ namespace UnityEngine {
         public Color color = new Color(1f, 1f, 1f);
     }
 
-    /// <summary>One recorded draw: a texture (or null) or a text, where it lands and its tint.</summary>
+    /// <summary>One recorded draw: a texture (or null) or a text, and where it lands.</summary>
     public sealed class Draw {
         public string texture;
         public string text;
         public string font;
         public Rect screenRect;
-        public Color color;
 
         public override string ToString() {
             return (text != null ? "text \"" + text + "\" " + font : "texture " + (texture ?? "-")) + " at " + screenRect;
@@ -100,7 +99,7 @@ namespace UnityEngine {
         }
 
         public static void DrawTexture(Rect screenRect, Texture texture, Color color) {
-            Record(new Draw { texture = texture != null ? texture.name : null, screenRect = screenRect, color = color });
+            Record(new Draw { texture = texture != null ? texture.name : null, screenRect = screenRect });
         }
 
         public static void DrawMesh(Mesh mesh, Material material, Rect screenRect) {
@@ -108,7 +107,7 @@ namespace UnityEngine {
         }
 
         public static void DrawText(Rect screenRect, string text, string font, Color color) {
-            Record(new Draw { text = text, font = font, screenRect = screenRect, color = color });
+            Record(new Draw { text = text, font = font, screenRect = screenRect });
         }
 
         static void Record(Draw draw) {

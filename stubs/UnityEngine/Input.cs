@@ -15,7 +15,7 @@ namespace UnityEngine {
         }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Stationary, Ended }
 
     public struct Touch {
         public int fingerId;
@@ -23,7 +23,7 @@ namespace UnityEngine {
         public TouchPhase phase;
     }
 
-    public enum KeyCode { None, Return, Escape }
+    public enum KeyCode { Escape }
 
     public static class Input {
         public static Touch[] touches = new Touch[0];

@@ -2,7 +2,6 @@
 // holds only the members the game calls, doing plain work. The host example sets the screen,
 // platform, build flags and data folder before it starts the game.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine {
     public class Object {
@@ -22,29 +21,19 @@ namespace UnityEngine {
     public class MonoBehaviour : Behaviour {
     }
 
-    /// <summary>Holds the components added to it, as a scene object does.</summary>
+    /// <summary>A scene object: the components added to it know it as their gameObject.</summary>
     public sealed class GameObject : Object {
-        readonly List<Component> components = new List<Component>();
-
         public T AddComponent<T>() where T : Component {
             T component = (T)Activator.CreateInstance(typeof(T), true);
             component.owner = this;
-            components.Add(component);
             return component;
-        }
-
-        public T GetComponent<T>() where T : Component {
-            foreach (Component component in components)
-                if (component is T found)
-                    return found;
-            return null;
         }
     }
 
 
-    public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
+    public enum ScreenOrientation { AutoRotation }
 
-    public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer }
+    public enum RuntimePlatform { OSXEditor, WindowsEditor, IPhonePlayer, Android, LinuxPlayer }
 
     /// <summary>The screen's size and orientation settings; the host sets the size.</summary>
     public sealed class Screen {
@@ -95,13 +84,8 @@ namespace UnityEngine {
         }
     }
 
-    /// <summary>Clearing the frame is recorded with the frame's draws.</summary>
     public sealed class GL {
-        public static Color lastClearColor { get; private set; }
-
         public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor) {
-            if (clearColor)
-                lastClearColor = backgroundColor;
         }
     }
 }
