@@ -32,7 +32,7 @@ namespace A {
     public void A(int screenIndex, string screenName, bool visible) 
     {
       screen.QE().A(MV.aja[screenIndex],visible);
-      screen.QE().kc.A("screenName",screenName);
+      screen.QE().kc.A(FBB.A(9904),screenName);
     }
     public void A(int intervalIndex) 
     {

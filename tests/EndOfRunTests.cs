@@ -131,8 +131,8 @@ public class EndOfRunTests {
         Play(FBB.A(10964));
         Finish(510);
         // Distance and record in the game's number format, the next goal and the gate passed.
-        Assert.Equal(2, Graphics.draws.Count(d => d.text == FBB.A(18324)));
-        Assert.Contains(Graphics.draws, d => d.text == FBB.A(17954) + FBB.A(18324));
+        Assert.Equal(2, Graphics.draws.Count(d => d.text == Record(0).RE().ToString(System.Globalization.CultureInfo.InvariantCulture)));
+        Assert.Contains(Graphics.draws, d => d.text == FBB.A(17954) + 200);
         Assert.Contains(Graphics.draws, d => d.text == FBB.A(18375) + FBB.A(275) + 100 + FBB.A(18422));
         Assert.Single(Shown("panel_star_active"));
         Assert.Equal(2, Shown(FBB.A(9977)).Count);
