@@ -7,7 +7,7 @@ namespace A
 	/// Screen: shows its page jp in the size its context ju tells. OC lays out and draws a frame;
 	/// Press, Drag, Release and Key queue input, which ava routes: a press raises the click event
 	/// on the topmost element under the pointer that listens for it, a drag raises the drag event
-	/// with the distance since the press, a key goes to every shown element.
+	/// with the distance since the press, a key goes to the topmost shown element that listens for it.
 	/// </summary>
 	public class FG
 	{
@@ -121,7 +121,11 @@ namespace A
 			{
 				MH e = new MH(FBB.A(6022));
 				e.mx = key;
-				Send(jp.A(), e);
+				BG target = Target(jp.A(), null, FBB.A(6022));
+				if (target != null)
+				{
+					target.QE<MH>(e);
+				}
 			});
 		}
 
@@ -172,7 +176,7 @@ namespace A
 				return null;
 			}
 			QG children = shown.GC();
-			if (children != null && (!shown.clipChildren || shown.PC(point)))
+			if (children != null && (!shown.clipChildren || point == null || shown.PC(point)))
 			{
 				for (int i = children.D() - 1; i >= 0; i--)
 				{
@@ -183,22 +187,7 @@ namespace A
 					}
 				}
 			}
-			return shown.PC(point) && shown.Listens(eventName) ? shown : null;
-		}
-
-		private static void Send(CG element, MH e)
-		{
-			BG shown = (BG)element;
-			if (shown == null || !shown.visible)
-			{
-				return;
-			}
-			shown.QE<MH>(e);
-			QG children = shown.GC();
-			for (int i = 0; children != null && i < children.D(); i++)
-			{
-				Send(children.E(i), e);
-			}
+			return (point == null || shown.PC(point)) && shown.Listens(eventName) ? shown : null;
 		}
 	}
 }

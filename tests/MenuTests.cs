@@ -135,5 +135,17 @@ public class MenuTests {
         Assert.DoesNotContain(Graphics.draws, d => d.text == "1 ann 420");
         Assert.Single(Shown(FBB.A(10964)));
         Assert.Single(Shown(FBB.A(11798)));
+
+        // The back key goes to the ranking in front: it closes, and the app keeps running.
+        Tap(main, Shown(FBB.A(8695)).Single());
+        Frames(main, 12);
+        typeof(Application).GetProperty("quitRequested").GetSetMethod(true).Invoke(null, new object[] { false });
+        Input.SetKey(KeyCode.Escape, true);
+        Frames(main, 1);
+        Input.SetKey(KeyCode.Escape, false);
+        Frames(main, 12);
+        Assert.False(Application.quitRequested);
+        Assert.DoesNotContain(Graphics.draws, d => d.text == "1 ann 420");
+        Assert.Single(Shown(FBB.A(10964)));
     }
 }
