@@ -111,6 +111,7 @@ public class EndOfRunTests {
         Assert.Contains(FBB.A(18253), File.ReadAllText(Path.Combine(data, "hAppyNation.log")));
         Tap(Shown("special_button_box")[1], 10);
         Assert.IsType<NW>(Step());
+        Assert.Contains(Graphics.draws, d => d.text == Record(0).RE().ToString(System.Globalization.CultureInfo.InvariantCulture));
         Finish(60);
         Assert.Equal(best, Record(0).QE());
     }
