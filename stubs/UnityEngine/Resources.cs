@@ -1,5 +1,6 @@
 // Stand-in for Unity's resource loading: assets are files under a root folder that the host sets,
-// named by their path without extension. Missing art gives a blank placeholder texture.
+// named by their path without extension. Missing art gives a blank placeholder texture, a sound a
+// clip of its name.
 using System.IO;
 
 namespace UnityEngine {
@@ -29,6 +30,8 @@ namespace UnityEngine {
                 texture.name = path;
                 return (T)(Object)texture;
             }
+            if (typeof(T) == typeof(AudioClip))
+                return (T)(Object)new AudioClip { name = Path.GetFileName(path) };
             return null;
         }
 
