@@ -16,8 +16,6 @@ namespace A
 		public GG jp;
 		public PageMap jy = new PageMap();
 		public PH ju;
-		/// <summary>The draws of the last frame.</summary>
-		public KG drawn;
 		private readonly List<Action> input = new List<Action>();
 		private BG dragged;
 		private float pressedAt;
@@ -37,11 +35,6 @@ namespace A
 			page.A().UC(this);
 		}
 
-		public GG QE()
-		{
-			return jp;
-		}
-
 		/// <summary>
 		/// Loads what the page's visuals need.
 		/// </summary>
@@ -55,7 +48,6 @@ namespace A
 			KG layout = new KG(ju);
 			KI size = ju.auy();
 			jp.A().OC(time, layout, new ZF(new D(0f, 0f), new JI(size.A, size.B)), jp.kc);
-			drawn = layout;
 			ju.renderer.G(layout);
 		}
 

@@ -3,19 +3,16 @@
 namespace Native {
     public static class TextPrompt {
         public static bool supported = true;
-        public static bool open { get; private set; }
         public static bool done { get; private set; }
         public static string text { get; private set; }
 
         public static void Open(string title, string text) {
             TextPrompt.text = text;
-            open = true;
             done = false;
         }
 
         public static void Type(string text) {
             TextPrompt.text = text;
-            open = false;
             done = true;
         }
     }

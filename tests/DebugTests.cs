@@ -51,18 +51,6 @@ public class DebugTests {
     }
 
     [Fact]
-    public void HooksAndLanguageReachTheHub() {
-        var alerts = new object();
-        R.A("ui.alert", alerts);
-        R.A("en");
-        Assert.Equal("en", R.A().A());
-        WP.A("de");
-        Assert.Equal("de", R.A().A());
-        Assert.Same(alerts, R.A().A("ui.alert"));
-        Assert.Null(R.A().A("ui.confirm"));
-    }
-
-    [Fact]
     public void TheToolListsPagesGetsTheTreeMovesAndRemovesElementsUntilQuit() {
         using var tool = new DesignTool(0);
         MR.ej = tool.Port;

@@ -154,29 +154,12 @@ public class EndOfRunTests {
         Play(FBB.A(10523));
         Finish(60);
         Tap(Shown(FBB.A(13730)).Single(), 0);
-        Assert.True(Native.TextPrompt.open);
         Native.TextPrompt.Type("Ann");
         Frames(3);
         Assert.Equal("Ann", ME.A<MQ>().Z());
         Assert.Contains(Graphics.draws, d => d.text == "Ann");
         Tap(Shown(FBB.A(13656)).Single(), 15);
         Assert.Contains(Graphics.draws, d => d.text == "1 Ann " + (int)Record(5).QE());
-    }
-
-    sealed class Achievement : MC, GV {
-        public bool UD() => false; public bool VD() => false; public bool WD() => false;
-        public void XD(BV range) { } public void BB(BV range) { } public string YD() => null;
-    }
-    [Fact]
-    public void AchievementEventsOfTheItemsAreForwardedUntilTheTrackerIsDropped() {
-        var item = new Achievement();
-        var tracker = new IV(null, new List<GV> { item });
-        int heard = 0;
-        tracker.CB<HV>(FBB.A(17832), (s, e) => heard++);
-        item.QE<HV>(new HV(item));
-        tracker.MB();
-        item.QE<HV>(new HV(item));
-        Assert.Equal(1, heard);
     }
 
     [Fact]

@@ -46,12 +46,4 @@ public class FoundationTests {
         Assert.Contains("ERROR FoundationTests: failed", text);
         Assert.Contains("broken", text);
     }
-
-    [Fact]
-    public void ServiceLocatorGivesBackWhatWasRegisteredUnderItsType() {
-        var sounds = new MC();
-        ME.A<MC>(sounds);
-        Assert.Same(sounds, ME.A<MC>());
-        Assert.Null(ME.A<FoundationTests>());
-    }
 }

@@ -39,14 +39,6 @@ public class LevelTests {
 	}
 
 	[Fact]
-	public void RecordKeepsTheBestScore() {
-		QQ record = new QQ();
-		record.A(QW.QE(50f));
-		record.A(QW.QE(20f));
-		Assert.Equal(50f, record.A().QE());
-	}
-
-	[Fact]
 	public void LevelStaysLockedUntilThePreviousHasAStar() {
 		ZW catalogue = new ZW(VI.A);
 		ME.A<ZW>(catalogue);

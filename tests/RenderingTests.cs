@@ -49,7 +49,7 @@ public class RenderingTests {
         BT model = new BT();
         new LT(new Setup().YC(), new TZ(), model, new QD(1f, 1f, 1f)).RB(new BinaryReader(new MemoryStream(Model)));
         YS part = model.B().Single();
-        Assert.Equal(6, ((UZ)part.A()).K().vertexCount);
+        Assert.Equal(6, ((UZ)part.A()).K().vertices.Length);
         Assert.Equal(2f, part.A().transformation.F().bi);
         Assert.Equal(3f, part.A().transformation.F().bj);
     }

@@ -41,8 +41,8 @@ public class UITests {
         screen.QE().sg = game;
         screen.OC(0.3f);
         GI panel = (GI)screen.QE().main.pauseScreen.pausePanel.elementVisual;
-        ZF placed = screen.drawn.draws.Single(d => d.visual == panel).frame;
-        Assert.Equal(new[] { 380f, 0f, 200f, 300f }, new[] { placed.jb.at, placed.jb.au, placed.jc.A, placed.jc.B });
+        UnityEngine.Rect placed = UnityEngine.Graphics.draws.Last(d => d.texture == panel.textureName).screenRect;
+        Assert.Equal(new[] { 380f, 0f, 200f, 300f }, new[] { placed.x, placed.y, placed.width, placed.height });
 
         screen.Press(10, 10);
         screen.ava();
@@ -51,7 +51,7 @@ public class UITests {
         screen.Press(480, 180);
         screen.ava();
         screen.OC(0.15f);
-        Assert.Equal(-320f, screen.drawn.draws.Single(d => d.visual == panel).frame.jb.au);
+        Assert.Equal(-320f, UnityEngine.Graphics.draws.Last(d => d.texture == panel.textureName).screenRect.y);
         Assert.Equal("", game.log);
         screen.OC(0.15f);
         Assert.Equal("resume", game.log);
@@ -67,7 +67,7 @@ public class UITests {
         scores.GetScoreHeight(ranking);
         screen.OC(0f);
         Assert.Equal(3, scores.GC().D());
-        Assert.Contains(screen.drawn.draws, d => d.text == "2 b 5");
+        Assert.Contains(UnityEngine.Graphics.draws, d => d.text == "2 b 5");
 
         screen.Key(MH.MZ.NZ);
         screen.ava();

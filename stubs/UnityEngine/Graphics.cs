@@ -49,10 +49,6 @@ namespace UnityEngine {
         public Vector3[] vertices = new Vector3[0];
         public Vector2[] uv = new Vector2[0];
         public int[] triangles = new int[0];
-
-        public int vertexCount {
-            get { return vertices.Length; }
-        }
     }
 
     public class Texture : Object {
