@@ -75,7 +75,7 @@ namespace A
 			ZR zr = this.game.awp().objectList;
 			YR[] objects = zr.awv();
 			// Starts one unit early so objects on the boundary are kept. Objects are sorted by
-			// C(), so the loop stops at the first one past end.
+			// PositionY, so the loop stops at the first one past end.
 			int first = zr.A(start - 1f);
 			int count = objects.Length;
 			for (int i = first; i < count; i++)
@@ -86,7 +86,7 @@ namespace A
 					break;
 				}
 				GT gt = this.models[yr.ShapeIndex];
-				// Objects whose B() is 0 are never drawn.
+				// Objects whose ShapeIndex is 0 are never drawn.
 				bool flag = yr.ShapeIndex > 0 && this.aligner.A(yr, mapState.mapOffset);
 				if (flag)
 				{

@@ -452,9 +452,8 @@ public override BG NC(QH dataLinkGroup) {
     this.HC(new PG());
     
                 this.GC().A(this.CreateLabel(dataLinkGroup));
-                // Two handlers are registered for "onCompleted". One starts the exit to the menu
-                // and the other hides the "canvas" overlay, so both run on the same completion
-                // event.
+                // Two handlers listen for the click event. One starts the exit to the menu and the
+                // other hides the "canvas" overlay, so both run on the same click.
                 this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.OnCompleted));
                 this.CB<MH>(FBB.A(6022), new EventHandler<MH>(this.OnUnlockComplete));
                 this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.HideCanvas));

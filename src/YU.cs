@@ -2,7 +2,7 @@ using System.Globalization;
 namespace A {
   /// <summary>
   /// Driving state: distance, fuel and bonus glow. Leaving it hides the meter and calls
-  /// World.A(false).
+  /// Hud.A(false).
   /// </summary>
   public sealed class YU : RU {
     QU controller;
