@@ -121,8 +121,8 @@ namespace A
 		private static B Rotation(int i, int j, float angle)
 		{
 			B b = B.A();
-			float c = (float)System.Math.Cos(angle);
-			float s = (float)System.Math.Sin(angle);
+			float c = GD.A(angle);
+			float s = GD.B(angle);
 			b.m[i * 5] = c;
 			b.m[j * 5] = c;
 			b.m[i * 4 + j] = s;

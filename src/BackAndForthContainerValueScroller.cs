@@ -22,7 +22,7 @@ namespace A
 
 		public void A(float time, ZF frame, AG library)
 		{
-			float shift = System.Math.Max(0f, System.Math.Min(value, containerHeight - frame.jc.B));
+			float shift = GD.A(0f, System.Math.Min(value, containerHeight - frame.jc.B));
 			this.frame = new ZF(new D(frame.jb.at, frame.jb.au - shift), new JI(frame.jc.A, (int)containerHeight));
 		}
 

@@ -68,7 +68,7 @@ namespace A
 				this.elapsed = -1f;
 				return;
 			}
-			this.cover.QE().A(1f - System.Math.Abs(this.elapsed - half) / half);
+			this.cover.QE().A(1f - GD.J(this.elapsed - half) / half);
 			this.cover.OC(dim.B());
 		}
 	}

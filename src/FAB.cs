@@ -11,6 +11,8 @@ namespace A {
 
         private readonly Dictionary<string, List<HAB>> handlers = new Dictionary<string, List<HAB>>();
 
+        private readonly Queue<KeyValuePair<string, string[]>> calls = new Queue<KeyValuePair<string, string[]>>();
+
         public FAB(LAB caller, KAB registrar) {
             this.caller = caller;
             registrar.PE(this);
@@ -38,14 +40,23 @@ namespace A {
 
         public void ME(string name, string[] args) {
             fe.A("native call " + name + " (" + string.Join(", ", args) + ")");
-            global::A.ME.A<OE>().A(() => {
-                List<HAB> named;
-                if(this.handlers.TryGetValue(name, out named)) {
-                    foreach(HAB handler in named.ToArray()) {
-                        handler.JE(name, args);
-                    }
+            lock(this.calls) {
+                this.calls.Enqueue(new KeyValuePair<string, string[]>(name, args));
+            }
+            global::A.ME.A<OE>().A(new System.Action(this.Deliver));
+        }
+
+        private void Deliver() {
+            KeyValuePair<string, string[]> call;
+            lock(this.calls) {
+                call = this.calls.Dequeue();
+            }
+            List<HAB> named;
+            if(this.handlers.TryGetValue(call.Key, out named)) {
+                foreach(HAB handler in named.ToArray()) {
+                    handler.JE(call.Key, call.Value);
                 }
-            });
+            }
         }
     }
 }

@@ -73,48 +73,27 @@ namespace A
 
 		public void Press(float x, float y)
 		{
-			Queue(delegate
-			{
-				JH point = new JH(x, y);
-				BG clicked = Target(jp.A(), point, FBB.A(6043));
-				dragged = Target(jp.A(), point, FBB.A(6068));
-				pressedAt = y;
-				if (clicked != null)
-				{
-					clicked.QE<NH>(new NH(FBB.A(6043)));
-				}
-			});
+			Queue(new Action(new Step(this, x, y, 0).Press));
 		}
 
 		public void Drag(float x, float y)
 		{
-			Queue(delegate
-			{
-				if (dragged != null)
-				{
-					NH e = new NH(FBB.A(6068));
-					e.dragDistance = pressedAt - y;
-					dragged.QE<NH>(e);
-				}
-			});
+			Queue(new Action(new Step(this, x, y, 0).Drag));
 		}
 
 		public void Release()
 		{
-			Queue(delegate
-			{
-				dragged = null;
-			});
+			Queue(new Action(this.Released));
+		}
+
+		private void Released()
+		{
+			dragged = null;
 		}
 
 		public void Key(MH.MZ key)
 		{
-			Queue(delegate
-			{
-				MH e = new MH(FBB.A(6022));
-				e.mx = key;
-				Send(jp.A(), e);
-			});
+			Queue(new Action(new Step(this, 0f, 0f, key).Key));
 		}
 
 		/// <summary>
@@ -190,6 +169,54 @@ namespace A
 			for (int i = 0; children != null && i < children.D(); i++)
 			{
 				Send(children.E(i), e);
+			}
+		}
+
+		/// <summary>
+		/// A queued press, drag or key with where the pointer was or which key it was.
+		/// </summary>
+		private sealed class Step
+		{
+			private readonly FG screen;
+			private readonly float x;
+			private readonly float y;
+			private readonly MH.MZ key;
+
+			public Step(FG screen, float x, float y, MH.MZ key)
+			{
+				this.screen = screen;
+				this.x = x;
+				this.y = y;
+				this.key = key;
+			}
+
+			public void Press()
+			{
+				JH point = new JH(x, y);
+				BG clicked = Target(screen.jp.A(), point, FBB.A(6043));
+				screen.dragged = Target(screen.jp.A(), point, FBB.A(6068));
+				screen.pressedAt = y;
+				if (clicked != null)
+				{
+					clicked.QE<NH>(new NH(FBB.A(6043)));
+				}
+			}
+
+			public void Drag()
+			{
+				if (screen.dragged != null)
+				{
+					NH e = new NH(FBB.A(6068));
+					e.dragDistance = screen.pressedAt - y;
+					screen.dragged.QE<NH>(e);
+				}
+			}
+
+			public void Key()
+			{
+				MH e = new MH(FBB.A(6022));
+				e.mx = key;
+				Send(screen.jp.A(), e);
 			}
 		}
 	}

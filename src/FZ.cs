@@ -6,25 +6,26 @@ namespace A {
     public sealed class FZ : VC {
         private readonly EZ provider;
 
+        private UC listener;
+
         public FZ(EZ provider) {
             this.provider = provider;
         }
 
         public void EB(UC listener, string name, string text) {
             this.provider.DC(name, text);
-            this.Await(listener);
+            this.listener = listener;
+            ME.A<OE>().A(new System.Action(this.Await));
         }
 
-        private void Await(UC listener) {
-            ME.A<OE>().A(() => {
-                if(!this.provider.LE()) {
-                    this.Await(listener);
-                    return;
-                }
-                string entered = this.provider.KE();
-                listener.A(entered);
-                listener.B(entered);
-            });
+        private void Await() {
+            if(!this.provider.LE()) {
+                ME.A<OE>().A(new System.Action(this.Await));
+                return;
+            }
+            string entered = this.provider.KE();
+            this.listener.A(entered);
+            this.listener.B(entered);
         }
     }
 }

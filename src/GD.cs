@@ -58,7 +58,7 @@ namespace A
 
 		public static float M(float min, float max, float value)
 		{
-			return System.Math.Clamp(value, min, max);
+			return System.Math.Max(min, System.Math.Min(value, max));
 		}
 	}
 }

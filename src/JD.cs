@@ -1,4 +1,3 @@
-using System;
 namespace A {
   /// <summary>
   /// Rotates a point about the origin in place, counter-clockwise by an angle in radians.
@@ -6,8 +5,8 @@ namespace A {
   public static class JD {
     public static void A(LD point, float angle) 
     {
-      float cos=MathF.Cos(angle);
-      float sin=MathF.Sin(angle);
+      float cos=GD.A(angle);
+      float sin=GD.B(angle);
       float x=point.A;
       point.A=x*cos-point.B*sin;
       point.B=x*sin+point.B*cos;

@@ -26,7 +26,7 @@ namespace A {
         }
 
         public string Z() {
-            return this.storage.XB(LQ.NameKey) ?? string.Empty;
+            return this.CD() ? this.storage.XB(LQ.NameKey) : string.Empty;
         }
 
         public string AD() {

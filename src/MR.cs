@@ -8,8 +8,8 @@ namespace A{
 /// </summary>
 public static class MR {
 	
-	public static string ei = Environment.GetEnvironmentVariable("DESIGN_TOOL_HOST") ?? "127.0.0.1";
-	public static int ej = int.Parse(Environment.GetEnvironmentVariable("DESIGN_TOOL_PORT") ?? "7777");
+	public static string ei = MR.Setting("DESIGN_TOOL_HOST", "127.0.0.1");
+	public static int ej = int.Parse(MR.Setting("DESIGN_TOOL_PORT", "7777"));
 	
 	public static void SE() {
 		IB dispatcher = new IB();
@@ -23,6 +23,11 @@ public static class MR {
 		R.ec = link;
 		R.DEBUG_MODE_ACTIVE = true;
 		link.S();
+	}
+	
+	private static string Setting(string name, string otherwise) {
+		string value = Environment.GetEnvironmentVariable(name);
+		return value != null ? value : otherwise;
 	}
 }
 

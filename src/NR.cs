@@ -50,7 +50,7 @@ namespace A {
     }
     public void A(float turn, RF gameClock) 
     {
-      float target=Math.Clamp(turn,-MaxHeading,MaxHeading);
+      float target=GD.M(-MaxHeading,MaxHeading,turn);
       heading+=(target-heading)*Math.Min(1f,TurnRate*gameClock.B());
     }
     /// <summary>
@@ -80,7 +80,7 @@ namespace A {
     }
     public void C(float value) 
     {
-      fuel=Math.Clamp(value,0f,1f);
+      fuel=GD.M(0f,1f,value);
     }
     /// <summary>
     /// Crash: the speed drops and recovers from there.
@@ -98,11 +98,11 @@ namespace A {
       }
       float growth=settings.xz?1+position.y/settings.ya:1;
       float distance=deltaTime*settings.C*growth*boost*speed;
-      position.x+=distance*MathF.Sin(heading);
-      position.y+=distance*MathF.Cos(heading);
-      fuel=Math.Max(0f,fuel-distance*FuelPerDistance);
+      position.x+=distance*GD.B(heading);
+      position.y+=distance*GD.A(heading);
+      fuel=GD.A(0f,fuel-distance*FuelPerDistance);
       speed=Math.Min(1f,speed+deltaTime*SpeedRecovery);
-      boost=Math.Max(1f,boost-deltaTime*BoostDecay);
+      boost=GD.A(1f,boost-deltaTime*BoostDecay);
       if(boost==1)
       {
         hyper=false;

@@ -36,7 +36,7 @@ namespace A {
 
         public void JE(string message) {
             string[] parts = message.Split('|');
-            this.handler.ME(parts[0], parts[1..]);
+            this.handler.ME(parts[0], new System.ArraySegment<string>(parts, 1, parts.Length - 1).ToArray());
         }
     }
 }

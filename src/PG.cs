@@ -39,7 +39,14 @@ namespace A
 
 		public bool F(JH bounds)
 		{
-			return children.Exists(child => child.PC(bounds));
+			foreach (CG child in children)
+			{
+				if (child.PC(bounds))
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		public void G(AG library)

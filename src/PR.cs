@@ -1,4 +1,3 @@
-using System;
 namespace A {
   /// <summary>
   /// Checkpoint: spawn column A and row B, and C the distance at which it is reached. The world
@@ -23,7 +22,7 @@ namespace A {
     }
     public float B() 
     {
-      return y+MathF.Round((position-y)/length)*length;
+      return y+GD.H((position-y)/length)*length;
     }
     public float C() 
     {

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace A {
@@ -17,7 +16,7 @@ namespace A {
             TF best = null;
             float aspect = (float) screen.A / screen.B;
             foreach(TF layout in layouts) {
-                if(best == null || Math.Abs((float) layout.B / layout.C - aspect) < Math.Abs((float) best.B / best.C - aspect)) {
+                if(best == null || GD.J((float) layout.B / layout.C - aspect) < GD.J((float) best.B / best.C - aspect)) {
                     best = layout;
                 }
             }

@@ -130,9 +130,9 @@ namespace A
 					y = height - y;
 				}
 				left = System.Math.Min(left, x);
-				rightmost = System.Math.Max(rightmost, x);
+				rightmost = GD.A(rightmost, x);
 				top = System.Math.Min(top, y);
-				bottom = System.Math.Max(bottom, y);
+				bottom = GD.A(bottom, y);
 			}
 			rect = new UnityEngine.Rect(left, top, rightmost - left, bottom - top);
 			return left <= rightmost;

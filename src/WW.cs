@@ -15,8 +15,16 @@ namespace A {
 
         public WW(XW group, List<VW> levels) {
             this.group = group;
-            this.alx = levels.Find(level => level.IsFinal);
-            this.B = levels.FindAll(level => !level.IsFinal).AsReadOnly();
+            this.alx = levels.Find(new System.Predicate<VW>(WW.Final));
+            this.B = levels.FindAll(new System.Predicate<VW>(WW.BeforeFinal)).AsReadOnly();
+        }
+
+        private static bool Final(VW level) {
+            return level.IsFinal;
+        }
+
+        private static bool BeforeFinal(VW level) {
+            return !level.IsFinal;
         }
 
         public string LB() {

@@ -20,7 +20,7 @@ namespace A
 				this.material.mainTexture = UnityEngine.Resources.Load<UnityEngine.Texture2D>(options.path + "/" + description.texture);
 			}
 			this.GB(description.color);
-			this.uvTransform = description.uvTransform ?? B.A();
+			this.uvTransform = description.uvTransform != null ? description.uvTransform : B.A();
 		}
 
 		private WZ(WZ source, QD color)

@@ -20,7 +20,7 @@ public sealed class XC {
 	public List<WeakReference> ats(Type type) {
 		List<WeakReference> found = new List<WeakReference>();
 		lock(this.instances){
-			this.instances.RemoveAll(reference => !reference.IsAlive);
+			this.instances.RemoveAll(new Predicate<WeakReference>(XC.Dead));
 			foreach(WeakReference reference in this.instances){
 				if(type == null || type.IsInstanceOfType(reference.Target)){
 					found.Add(reference);
@@ -28,6 +28,10 @@ public sealed class XC {
 			}
 		}
 		return found;
+	}
+
+	private static bool Dead(WeakReference reference) {
+		return !reference.IsAlive;
 	}
 }
 
