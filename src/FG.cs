@@ -16,8 +16,6 @@ namespace A
 		public GG jp;
 		public PageMap jy = new PageMap();
 		public PH ju;
-		/// <summary>The draws of the last frame.</summary>
-		public KG drawn;
 		private readonly List<Action> input = new List<Action>();
 		private BG dragged;
 		private float pressedAt;
@@ -37,11 +35,6 @@ namespace A
 			page.A().UC(this);
 		}
 
-		public GG QE()
-		{
-			return jp;
-		}
-
 		/// <summary>
 		/// Loads what the page's visuals need.
 		/// </summary>
@@ -55,7 +48,6 @@ namespace A
 			KG layout = new KG(ju);
 			KI size = ju.auy();
 			jp.A().OC(time, layout, new ZF(new D(0f, 0f), new JI(size.A, size.B)), jp.kc);
-			drawn = layout;
 			ju.renderer.G(layout);
 		}
 
@@ -81,52 +73,27 @@ namespace A
 
 		public void Press(float x, float y)
 		{
-			Queue(delegate
-			{
-				JH point = new JH(x, y);
-				BG clicked = Target(jp.A(), point, FBB.A(6043));
-				dragged = Target(jp.A(), point, FBB.A(6068));
-				pressedAt = y;
-				if (clicked != null)
-				{
-					clicked.QE<NH>(new NH(FBB.A(6043)));
-				}
-			});
+			Queue(new Action(new Step(this, x, y, 0).Press));
 		}
 
 		public void Drag(float x, float y)
 		{
-			Queue(delegate
-			{
-				if (dragged != null)
-				{
-					NH e = new NH(FBB.A(6068));
-					e.dragDistance = pressedAt - y;
-					dragged.QE<NH>(e);
-				}
-			});
+			Queue(new Action(new Step(this, x, y, 0).Drag));
 		}
 
 		public void Release()
 		{
-			Queue(delegate
-			{
-				dragged = null;
-			});
+			Queue(new Action(this.Released));
+		}
+
+		private void Released()
+		{
+			dragged = null;
 		}
 
 		public void Key(MH.MZ key)
 		{
-			Queue(delegate
-			{
-				MH e = new MH(FBB.A(6022));
-				e.mx = key;
-				BG target = Target(jp.A(), null, FBB.A(6022));
-				if (target != null)
-				{
-					target.QE<MH>(e);
-				}
-			});
+			Queue(new Action(new Step(this, 0f, 0f, key).Key));
 		}
 
 		/// <summary>
@@ -188,6 +155,58 @@ namespace A
 				}
 			}
 			return (point == null || shown.PC(point)) && shown.Listens(eventName) ? shown : null;
+		}
+
+		/// <summary>
+		/// A queued press, drag or key with where the pointer was or which key it was.
+		/// </summary>
+		private sealed class Step
+		{
+			private readonly FG screen;
+			private readonly float x;
+			private readonly float y;
+			private readonly MH.MZ key;
+
+			public Step(FG screen, float x, float y, MH.MZ key)
+			{
+				this.screen = screen;
+				this.x = x;
+				this.y = y;
+				this.key = key;
+			}
+
+			public void Press()
+			{
+				JH point = new JH(x, y);
+				BG clicked = Target(screen.jp.A(), point, FBB.A(6043));
+				screen.dragged = Target(screen.jp.A(), point, FBB.A(6068));
+				screen.pressedAt = y;
+				if (clicked != null)
+				{
+					clicked.QE<NH>(new NH(FBB.A(6043)));
+				}
+			}
+
+			public void Drag()
+			{
+				if (screen.dragged != null)
+				{
+					NH e = new NH(FBB.A(6068));
+					e.dragDistance = screen.pressedAt - y;
+					screen.dragged.QE<NH>(e);
+				}
+			}
+
+			public void Key()
+			{
+				MH e = new MH(FBB.A(6022));
+				e.mx = key;
+				BG target = Target(screen.jp.A(), null, FBB.A(6022));
+				if (target != null)
+				{
+					target.QE<MH>(e);
+				}
+			}
 		}
 	}
 }
