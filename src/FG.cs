@@ -56,7 +56,7 @@ namespace A
 			KI size = ju.auy();
 			jp.A().OC(time, layout, new ZF(new D(0f, 0f), new JI(size.A, size.B)), jp.kc);
 			drawn = layout;
-			ju.renderer.G(layout);
+			ju.renderer.G(layout, (float)ju.size.A / size.A, (float)ju.size.B / size.B);
 		}
 
 		public void ava()
@@ -126,8 +126,8 @@ namespace A
 		}
 
 		/// <summary>
-		/// Queues what the context's touchpad and keys did since the last frame (the touchpad's
-		/// origin is at the bottom left).
+		/// Queues what the context's touchpad and keys did since the last frame, the touch taken from
+		/// its share of the screen (origin at the bottom left) to layout units.
 		/// </summary>
 		private void Poll()
 		{
@@ -136,14 +136,15 @@ namespace A
 				return;
 			}
 			bool down = ju.touchpad.C();
-			LD at = ju.touchpad.A();
+			LD at = ju.touchpad.B();
+			KI size = ju.auy();
 			if (down && !touching)
 			{
-				Press(at.A, ju.auy().B - at.B);
+				Press(at.A * size.A, (1f - at.B) * size.B);
 			}
 			else if (down)
 			{
-				Drag(at.A, ju.auy().B - at.B);
+				Drag(at.A * size.A, (1f - at.B) * size.B);
 			}
 			else if (touching)
 			{

@@ -29,7 +29,8 @@ namespace A
 		}
 
 		/// <summary>
-		/// Pixel size of the image part; nothing when there is no such texture.
+		/// Size of the image part in layout units (its pixels over the texture scale G.bw); nothing
+		/// when there is no such texture.
 		/// </summary>
 		public JI C(AG library)
 		{
@@ -38,7 +39,7 @@ namespace A
 			{
 				return new JI(0, 0);
 			}
-			return new JI((int)(texture.JB() * (uv.B.at - uv.hc.at)), (int)(texture.KB() * (uv.B.au - uv.hc.au)));
+			return new JI((int)(texture.JB() * (uv.B.at - uv.hc.at) / G.bw), (int)(texture.KB() * (uv.B.au - uv.hc.au) / G.bw));
 		}
 
 		public EI D()

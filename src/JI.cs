@@ -1,7 +1,7 @@
 namespace A
 {
 	/// <summary>
-	/// Pixel size of a visual: A is the width, B the height.
+	/// Size of a visual in layout units: A is the width, B the height.
 	/// </summary>
 	public sealed class JI
 	{

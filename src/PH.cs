@@ -2,12 +2,12 @@ namespace A
 {
 	/// <summary>
 	/// UI context of the screens: resolves textures and fonts through the library it is given,
-	/// tells the screen size, and registers the pages a screen embeds while it is built.
+	/// tells the layout size, and registers the pages a screen embeds while it is built.
 	/// </summary>
 	public class PH : QH, AG
 	{
 		private readonly AG library;
-		private readonly KI size;
+		internal readonly KI size;
 		private readonly TF resolution;
 		internal readonly SZ renderer;
 		internal FG building;
@@ -46,11 +46,11 @@ namespace A
 		}
 
 		/// <summary>
-		/// Screen size in pixels.
+		/// Size the screens lay out in: the layout resolution, mapped onto the screen size in pixels.
 		/// </summary>
 		public KI auy()
 		{
-			return size;
+			return new KI(resolution.B, resolution.C);
 		}
 	}
 }

@@ -59,9 +59,10 @@ namespace A
 		}
 
 		/// <summary>
-		/// Draws what a walk of the interface laid out, in order: images through E, texts through F.
+		/// Draws what a walk of the interface laid out, in order: images through E, texts through F,
+		/// each frame taken from layout units to screen pixels by the factors across and down.
 		/// </summary>
-		public void G(KG layout)
+		public void G(KG layout, float across, float down)
 		{
 			foreach (KG.Draw draw in layout.draws)
 			{
@@ -71,11 +72,11 @@ namespace A
 				JI size = draw.frame.jc;
 				if (label != null)
 				{
-					this.F(draw.text, layout.library.B(label.font), label.size, corner.at, corner.au, size.A, size.B, draw.color);
+					this.F(draw.text, layout.library.B(label.font), label.size, corner.at * across, corner.au * down, size.A * across, size.B * down, draw.color);
 				}
 				else if (image != null)
 				{
-					this.E(layout.library.A(image.textureName), corner.at, corner.au, size.A, size.B, draw.color);
+					this.E(layout.library.A(image.textureName), corner.at * across, corner.au * down, size.A * across, size.B * down, draw.color);
 				}
 			}
 		}

@@ -2,7 +2,7 @@ namespace A
 {
 	/// <summary>
 	/// Placement by edges: left, top, right, bottom at no[i] of the parent frame's size plus np[i]
-	/// pixels.
+	/// layout units.
 	/// </summary>
 	public sealed class UH : MG
 	{

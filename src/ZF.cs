@@ -1,7 +1,7 @@
 namespace A
 {
 	/// <summary>
-	/// Layout frame handed to the placements: jb is its top left corner on the screen, jc its size.
+	/// Layout frame handed to the placements: jb is its top left corner, jc its size (layout units).
 	/// </summary>
 	public sealed class ZF
 	{

@@ -136,4 +136,24 @@ public class MenuTests {
         Assert.Single(Shown(FBB.A(10964)));
         Assert.Single(Shown(FBB.A(11798)));
     }
+
+    [Fact]
+    public void PackMenuSpansTheSameShareOfASmallAndALargeScreenAndItsFirstLevelStartsFromATap() {
+        var shares = new List<float>();
+        try {
+            foreach (var (width, height) in new[] { (640, 400), (1920, 1280) }) {
+                Screen.width = width;
+                Screen.height = height;
+                Main main = Start(Directory.CreateTempSubdirectory().FullName);
+                shares.Add(Shown(FBB.A(8758))[0].screenRect.height / height);
+                Tap(main, Shown(FBB.A(10964)).Single());
+                Frames(main, 20);
+                Assert.IsType<QX>(Page(main));
+            }
+        } finally {
+            Screen.width = 960;
+            Screen.height = 640;
+        }
+        Assert.Equal(shares[0], shares[1], 2);
+    }
 }

@@ -8,6 +8,8 @@ using Xunit;
 public class RenderingTests {
     sealed class Setup : MY, YP {
         public Setup() : base("", new KI(960, 640), "Textures/textures") {
+            WI.A();
+            global::A.G.bw = 2;
         }
 
         public YW YC() {

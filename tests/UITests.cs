@@ -4,7 +4,7 @@ using A;
 using Xunit;
 
 public class UITests {
-    /// <summary>Every texture is a 200 x 300 one; Game records what the screens ask of the game.</summary>
+    /// <summary>Every texture is a 200 x 300 one (laid out 1:1 on the screen); Game records what the screens ask of the game.</summary>
     sealed class Art : AG {
         public SD A(string name) {
             var texture = new WZ(new VD(name), new BE("art"));
@@ -30,7 +30,8 @@ public class UITests {
     }
 
     static PH Screen() {
-        return new PH(new Art(), new KI(960, 640), null, new SZ());
+        G.bw = 1;
+        return new PH(new Art(), new KI(960, 640), new TF("", 960, 640), new SZ());
     }
 
     [Fact]
