@@ -62,6 +62,11 @@ namespace A {
       {
         Raise(world,"maxBackwardForceFromPlayerStarted");
       }
+      // The bonus sounds once a boost: a pass over its strip is reported on two steps in a row.
+      if(!hyper&&motion.awh())
+      {
+        Raise(world,FBB.A(16725));
+      }
       hyper=motion.awh();
       if(world.JD()!=distance)
       {
@@ -103,7 +108,6 @@ namespace A {
           Raise(world,FBB.A(16421));
           break;
         case "EVENT_SHIP_PASSING_HYPER":
-          Raise(world,FBB.A(16725));
           Raise(world,"playerMovedStopped");
           Raise(world,"maxForwardForceFromPlayerStarted");
           break;
