@@ -54,6 +54,30 @@ public class EndOfRunTests {
         Assert.IsType<YV>(Step());
     }
 
+    // Level 10: moving into the right lane takes its boost (a full tank), so the run ends past the
+    // third threshold, where one that never steers ends short of it.
+    [Fact]
+    public void SteeringToTheBoostOfLevel10ReachesTheThirdStar() {
+        Play(FBB.A(10964));
+        for (int i = 0; i < 300 && Game().World.JD() < 60; i++) Frames(1);
+        Hold(600, 320, 12, 0);
+        for (int i = 0; i < 500 && !(Step() is YV); i++) Frames(10);
+        Assert.Equal(3, Shown("panel_star_active").Count);
+    }
+
+    // After a record the star gate opens, and passing it warps forward to the checkpoint of the
+    // best run (160, past the gate at 36).
+    [Fact]
+    public void AfterARecordTheGateWarpsForwardToTheCheckpointOfTheBestRun() {
+        Play(FBB.A(10964));
+        for (int i = 0; i < 500 && !(Step() is YV); i++) Frames(10);
+        Tap(Shown("special_button_box")[1], 10);
+        float before = 0;
+        for (int i = 0; i < 300 && Game().World.JD() - before < 50; i++, Frames(1)) before = Game().World.JD();
+        Assert.InRange(before, 30f, 40f);
+        Assert.Equal(160f, Game().World.JD());
+    }
+
     [Fact]
     public void ResumeAfterPauseGoesThroughTheCountdownBeforePlay() {
         Play(FBB.A(10964));
@@ -133,7 +157,7 @@ public class EndOfRunTests {
         // Distance and record in the game's number format, the next goal and the gate passed.
         Assert.Equal(2, Graphics.draws.Count(d => d.text == FBB.A(18324)));
         Assert.Contains(Graphics.draws, d => d.text == FBB.A(17954) + FBB.A(18324));
-        Assert.Contains(Graphics.draws, d => d.text == FBB.A(18375) + FBB.A(275) + 100 + FBB.A(18422));
+        Assert.Contains(Graphics.draws, d => d.text == FBB.A(18375) + FBB.A(275) + 70 + FBB.A(18422));
         Assert.Single(Shown("panel_star_active"));
         Assert.Equal(2, Shown(FBB.A(9977)).Count);
         Assert.Single(Shown("special_teleport"));

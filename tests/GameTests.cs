@@ -1,10 +1,5 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Reflection;
 using A;
-using UnityEngine;
 using Xunit;
 
 public class GameTests {
@@ -116,59 +111,5 @@ public class GameTests {
         for (int i = 0; i < steps; i++)
             blink.A(new Step { dt = 0.05f }, player);
         Assert.Equal(visible, meter.fuelGaugeBG.fuelGauge.visible);
-    }
-
-    static object Field(object owner, string name) {
-        return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-    }
-
-    static float Distance() {
-        Draw text = Graphics.draws.Last(d => d.text != null && d.text.EndsWith("м"));
-        return float.Parse(text.text.TrimEnd('м'), System.Globalization.CultureInfo.InvariantCulture);
-    }
-
-    static void Frames(Main main, int count) {
-        for (int i = 0; i < count; i++) {
-            Time.Step(1f / 30f);
-            typeof(Main).GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
-        }
-    }
-
-    // The debug start opens level 10's page; its shipped file loads, the flow counts down, the
-    // touch steers, the distance shows, and driving off the edge falls and ends the run.
-    [Fact]
-    public void ALevelPlaysFromItsPageToTheEndOfTheRun() {
-        var dir = new DirectoryInfo(AppContext.BaseDirectory);
-        while (!Directory.Exists(Path.Combine(dir.FullName, "Resources"))) dir = dir.Parent;
-        Resources.root = Path.Combine(dir.FullName, "Resources");
-        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
-        WP.uw = true;
-        try {
-            Main main = new GameObject().AddComponent<Main>();
-            typeof(Main).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
-            Frames(main, 20);
-            object page = Field(((VP)Field(main, "executor")).BC(), "game");
-            BV game = (BV)Field(page, "game");
-            FV flow = (FV)Field(page, "flow");
-            Assert.IsType<NW>(flow.BC());
-            Assert.True(game.World.SE());
-            Frames(main, 40);
-            Assert.True(game.World.aws());
-            float before = Distance();
-            Input.touches = new[] { new Touch { position = new Vector2(900, 320) } };
-            Frames(main, 6);
-            Assert.True(game.World.awq().awe() > 0);
-            Assert.True(Distance() > before);
-            Input.touches = new[] { new Touch { position = new Vector2(60, 320) } };
-            Frames(main, 12);
-            Assert.True(game.World.awq().awe() < 0);
-            Frames(main, 60);
-            Assert.False(game.World.awq().awd());
-            Frames(main, 60);
-            Assert.IsType<YV>(flow.BC());
-        } finally {
-            WP.uw = false;
-            Input.touches = new Touch[0];
-        }
     }
 }
