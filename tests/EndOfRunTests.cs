@@ -55,13 +55,17 @@ public class EndOfRunTests {
     }
 
     // Level 10: moving into the right lane takes its boost (a full tank), so the run ends past the
-    // third threshold, where one that never steers ends short of it.
+    // third threshold, where one that never steers ends short of it; the HUD shows the next goal.
     [Fact]
     public void SteeringToTheBoostOfLevel10ReachesTheThirdStar() {
         Play(FBB.A(10964));
         for (int i = 0; i < 300 && Game().World.JD() < 60; i++) Frames(1);
+        Assert.Contains(Graphics.draws, d => d.text == FBB.A(17954) + 100);
         Hold(600, 320, 12, 0);
+        for (int i = 0; i < 300 && Game().World.JD() < 110; i++) Frames(1);
+        Assert.Contains(Graphics.draws, d => d.text == FBB.A(17954) + 200);
         for (int i = 0; i < 500 && !(Step() is YV); i++) Frames(10);
+        Frames(30);
         Assert.Equal(3, Shown("panel_star_active").Count);
     }
 
