@@ -160,7 +160,9 @@ public class EndOfRunTests {
         Play(FBB.A(10964));
         Finish(510);
         // Distance and record in the game's number format, the next goal and the gate passed.
-        Assert.Equal(2, Graphics.draws.Count(d => d.text == Record(0).RE().ToString(System.Globalization.CultureInfo.InvariantCulture)));
+        List<Draw> record = Graphics.draws.Where(d => d.text == Record(0).RE().ToString(System.Globalization.CultureInfo.InvariantCulture)).ToList();
+        Assert.Equal(2, record.Count);
+        Assert.All(record, d => Assert.True(d.screenRect.width > 0));
         Assert.Contains(Graphics.draws, d => d.text == FBB.A(17954) + 200);
         Assert.Contains(Graphics.draws, d => d.text == FBB.A(18375) + FBB.A(275) + 70 + FBB.A(18422));
         Assert.Single(Shown("panel_star_active"));

@@ -67,15 +67,18 @@ public class MenuTests {
         Frames(main, 12);
         Assert.Equal(1, Pack());
         Assert.Equal(new[] { FBB.A(11752) }, Native.AudioOut.TakePlayed());
+        Draw arrow = null;
         for (int i = 0; i < 3; i++) {
-            Tap(main, 763, 225);
+            arrow = Shown(FBB.A(11798)).SingleOrDefault() ?? arrow; // at the end, where it stood
+            Tap(main, arrow);
             Frames(main, 15);
         }
         Assert.Equal(3, Pack());
         Assert.Empty(Shown(FBB.A(11798)));
         Assert.Equal(2, Native.AudioOut.TakePlayed().Count);
         for (int i = 0; i < 4; i++) {
-            Tap(main, 197, 219);
+            arrow = Shown(FBB.A(11681)).SingleOrDefault() ?? arrow; // at the end, where it stood
+            Tap(main, arrow);
             Frames(main, 15);
         }
         Assert.Equal(0, Pack());
