@@ -16,9 +16,9 @@ public sealed class AC : AD {
 
 	internal void BB(KB connection){
 		int now = Environment.TickCount;
-		// The subtraction stays correct when TickCount wraps around, because the difference is
-		// taken in int.
-		if(now - this.lastSent > AC.KeepAliveInterval){
+		// The subtraction stays correct when TickCount wraps around or is negative, because the
+		// difference is taken unsigned.
+		if((uint)(now - this.lastSent) > AC.KeepAliveInterval){
 			MB message = connection.P(FBB.A(2618));
 			message.A();
 			this.lastSent = now;

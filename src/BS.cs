@@ -44,7 +44,7 @@ namespace A
 		{
 			// One-shot: the handler removes itself, so PD must run again before the next spawn.
 			this.ship.DB<TR>("EVENT_SPAWN_SHIP", new EventHandler<TR>(this.OnSpawnShip));
-			if (this.spawnAtCheckpoint)
+			if (this.spawnAtCheckpoint && this.checkpoint != null)
 			{
 				float x = this.checkpoint.A();
 				float y = this.checkpoint.B();

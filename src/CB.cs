@@ -36,8 +36,8 @@ internal sealed class CB : Y {
 		List<U.T> entries = new List<U.T>();
 
 		foreach(System.WeakReference reference in references){
-			if(reference.IsAlive){
-				object target = reference.Target;
+			object target = reference.Target;
+			if(target != null){
 				// The registry entry is looked up or made from the reference, keyed with the
 				// target's runtime type name.
 				U.T entry = registry.A(reference, target.GetType().Name);

@@ -21,8 +21,8 @@ internal sealed class CC : FC {
 		this.client = client;
 		IPAddress[] addresses = Dns.GetHostAddresses(client.ei);
 		this.endPoint = new IPEndPoint(addresses[0], client.ej);
-		// The socket is IPv4 only, so an IPv6 first address makes the connect fail.
-		this.socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
+		// The socket takes the family of that address, IPv4 or IPv6.
+		this.socket = new Socket(this.endPoint.AddressFamily, SocketType.Stream, ProtocolType.IP);
 	}
 
 	public void R() {

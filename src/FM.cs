@@ -74,12 +74,18 @@ namespace A
 			}
 			
 			/// <summary>
-			/// Stops the timer so the automatic slide happens once only.
+			/// Stops the timer so the automatic slide happens once only. The timer fires on a worker
+			/// thread, so the slide is handed to the frame.
 			/// </summary>
 			private void OnAutoScrollElapsed(object a, System.Timers.ElapsedEventArgs b)
 			{
 				System.Timers.Timer timer = (System.Timers.Timer)a;
 				timer.Stop();
+				ME.A<OE>().A(new System.Action(AutoScroll));
+			}
+			
+			private void AutoScroll()
+			{
 				B(1, true);
 			}
 			

@@ -179,9 +179,9 @@ public void LatestUnlockedGateChange(String newName)
         {
             this.latestUnlockedGoal = newName;
 
-            // A null or empty name falls back to the value stored under "latestUnlockedGate", so
+            // A null or empty name falls back to the value stored under "lastUnlockedGate", so
             // "displayedGoal" keeps showing the previous goal instead of going blank.
-            String newNameToSet = newName == null || newName.Length == 0 ? (String)kc.A("latestUnlockedGate") : newName;
+            String newNameToSet = newName == null || newName.Length == 0 ? (String)kc.A("lastUnlockedGate") : newName;
             kc.A(FBB.A(13812), newNameToSet);
         }
 
@@ -197,7 +197,7 @@ public void GoalUnlocked(String latestUnlockedGoal) {
 
                 UC tracker = new Tracker(this);
                 VC transaction = ME.A<VC>();
-                transaction.EB(tracker, this.latestUnlockedGoal, (String) kc.A("latestUnlockedGate"));
+                transaction.EB(tracker, this.latestUnlockedGoal, (String) kc.A("lastUnlockedGate"));
             }
 		  
         }
@@ -831,7 +831,7 @@ public void SetRecordScoreHidden(bool hidden) {
 			UH layout = (UH) element.QE;
 			int offset = coveredDistanceHidingOffset;
 			if(recordScoreVisible) offset += recordScoreShowingOffset;
-			if(coveredDistanceVisible) offset += completionStarsShowingOffset;
+			if(completionStarsVisible) offset += completionStarsShowingOffset;
 			// Writes index 1 of the layout offsets in place, overriding the -120f set in NC.
 			layout.np[1] = offset; 
 		}

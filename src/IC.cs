@@ -32,6 +32,7 @@ internal sealed class IC : MC, NC, DF {
 			byte[] data = new byte[stream.Length];
 			// A single Read call is assumed to fill the whole buffer.
 			stream.Read(data, 0, data.Length);
+			stream.Close();
 			this.target.M(data);
 			base.QE<EF>(new EF(FBB.A(3025), this));
 		}catch(Exception e) {

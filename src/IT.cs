@@ -36,10 +36,11 @@ namespace A
 			float maxU = 1f - frameSize.at;
 			float maxV = 1f - frameSize.au;
 			float v = 0f;
-			while (v <= maxV)
+			// Half a cell of slack keeps float error from dropping the last row or column.
+			while (v <= maxV + frameSize.au * 0.5f)
 			{
 				float u = 0f;
-				while (u <= maxU)
+				while (u <= maxU + frameSize.at * 0.5f)
 				{
 					list.Add(new IT(D.A(), new D(u, 1f - v - frameSize.au), frameSize, duration));
 					u += frameSize.at;

@@ -12,8 +12,9 @@ namespace A {
 
         public void BB() {
             int now = Environment.TickCount;
-            // As in AC, the int difference stays right when TickCount wraps around.
-            if(now - this.lastSent > JF.KeepAliveInterval) {
+            // As in AC, the difference taken unsigned stays right when TickCount wraps around or is
+            // negative.
+            if((uint)(now - this.lastSent) > JF.KeepAliveInterval) {
                 ME.A<MAB>().Q(JF.KeepAliveCall, new string[0]);
                 this.lastSent = now;
             }

@@ -75,11 +75,11 @@ internal sealed class KC : AD, JB, CE, NE {
 			return;
 		}
 		string error;
-		// The pending entry is kept after a failure, so later requests for the same path get the
-		// empty load.
+		// The pending entry is dropped after a failure too, so the path can be requested again.
 		if(!succeeded){
 			error = reader.ReadString();
 			load.QE(error);
+			this.pending.Remove(path);
 			return;
 		}
 		int length = reader.ReadInt32();

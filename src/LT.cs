@@ -83,7 +83,7 @@ namespace A
 				}
 			}
 			parent.H(ys);
-			this.ReadMeshes(reader, null, materials);
+			this.ReadMeshes(reader, parent, materials);
 		}
 
 		/// <summary>

@@ -15,10 +15,8 @@ namespace A {
             // One flag per threshold of this level, true for those the stored record reaches, e.g.
             // two reached of three gives true, true, false.
             List<bool> flags = new List<bool>();
-            VW current = ME.A<ZW>().currentLevel;
+            VW current = this.level;
             QQ record = ME.A<VQ>().GD(current);
-            // Counts thresholds on the current level, not necessarily the one passed to the
-            // constructor.
             int reached = current.QE(record.A());
             for(int i = 0; i < level.Thresholds.Length; i++) {
                 flags.Add(i < reached);

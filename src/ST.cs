@@ -45,7 +45,7 @@ namespace A
 			WR world = new WR(xr, objects.ToArray(), collisions, repeatedPoints, cs);
 			HU hu = new HU(this.display, atlas, grid, xr, models);
 			KU ku = null;
-			if (specialIndex > 0)
+			if (specialIndex >= 0)
 			{
 				ku = new KU(models[specialIndex]);
 			}
@@ -189,7 +189,7 @@ namespace A
 				{
 					return -1;
 				}
-				return 1;
+				return first.PositionY > second.PositionY ? 1 : 0;
 			}
 
 			public RT()

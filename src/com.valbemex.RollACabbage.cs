@@ -1304,6 +1304,7 @@ namespace A
             // Lines are split on '\n' only; any trailing '\r' from CRLF files is removed by the
             // Trim below.
             string[] configLines = reader.ReadToEnd().Split('\n');
+            reader.Close();
 
             foreach(string rawLine in configLines)
             {

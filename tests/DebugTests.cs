@@ -73,5 +73,19 @@ public class DebugTests {
         Send(new GameObject().AddComponent<Main>(), "OnApplicationQuit");
         Assert.False(R.DEBUG_MODE_ACTIVE);
         Assert.Contains("no answer", Run(tool, "list"));
+
+        // A host that names an IPv6 address is reached too.
+        var v6 = new System.Net.Sockets.TcpListener(System.Net.IPAddress.IPv6Loopback, 0);
+        v6.Start();
+        MR.ei = "::1";
+        MR.ej = ((System.Net.IPEndPoint)v6.LocalEndpoint).Port;
+        try {
+            MR.SE();
+            Assert.True(v6.AcceptSocketAsync().Wait(10000));
+        } finally {
+            Send(new GameObject().AddComponent<Main>(), "OnApplicationQuit");
+            MR.ei = "127.0.0.1";
+            v6.Stop();
+        }
     }
 }

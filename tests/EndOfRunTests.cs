@@ -183,8 +183,10 @@ public class EndOfRunTests {
             ME.A<VQ>().FD(record);
         }
         Play(FBB.A(10523));
-        Finish(60);
+        Finish(500);
         Tap(Shown(FBB.A(13730)).Single(), 0);
+        // Before a name is typed, the prompt holds the text of the gate this run passed.
+        Assert.StartsWith(FBB.A(18375), Native.TextPrompt.text);
         Native.TextPrompt.Type("Ann");
         Frames(3);
         Assert.Equal("Ann", ME.A<MQ>().Z());

@@ -29,7 +29,7 @@ public class GameTests {
     static UR Rolling(List<string> heard) {
         PR[] checkpoints = { new PR(3, 100, 100, 1000), new PR(7, 300, 300, 1000) };
         UR world = new UR(new WR(new XR(10, 1000), new YR[0], new HS[0], checkpoints, null), null, new VR());
-        foreach (string name in new[] { "EVENT_SHIP_TAKES_DAMAGE", "EVENT_SHIP_ALIVE", FBB.A(16458), FBB.A(16888) })
+        foreach (string name in new[] { "EVENT_SHIP_TAKES_DAMAGE", "EVENT_SHIP_ALIVE", "EVENT_SHIP_DEATH", FBB.A(16458), FBB.A(16888) })
             world.CB<TR>(name, (s, e) => heard.Add(name));
         world.PD();
         world.QE(new US(world));
@@ -95,6 +95,12 @@ public class GameTests {
         Assert.Equal(300f, world.awq().awf().B());
         Assert.Equal(0.5f, world.awq().awg());
         Assert.Contains("EVENT_SHIP_ALIVE", heard);
+
+        // A distance before the first checkpoint has none to spawn at: the ship crashes.
+        collisions.PD();
+        collisions.QE(50, true);
+        Ship(world).KD(FBB.A(16787), "coll_warp");
+        Assert.Contains("EVENT_SHIP_DEATH", heard);
     }
 
     // Fuel meter: no blink from 30%, a 3 s blink below it, a 0.6 s blink below 15%.

@@ -150,6 +150,13 @@ public class MenuTests {
         Assert.False(Application.quitRequested);
         Assert.DoesNotContain(Graphics.draws, d => d.text == "1 ann 420");
         Assert.Single(Shown(FBB.A(10964)));
+
+        // Opened a third time, the list is laid out once more and still ends on its sheet.
+        Tap(main, Shown(FBB.A(8695)).Single());
+        Frames(main, 12);
+        Rect row = Graphics.draws.Single(d => d.text == "1 ann 420").screenRect;
+        Rect sheet = Shown(FBB.A(8758)).First().screenRect;
+        Assert.True(row.y + row.height <= sheet.y + sheet.height);
     }
 
     [Fact]

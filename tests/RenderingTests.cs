@@ -31,16 +31,24 @@ public class RenderingTests {
         return stream.ToArray();
     }
 
-    // One colour material and one mesh of two triangles placed at (1, 2, 3).
-    static readonly byte[] Model = Bytes(w => {
-        w.Write(1112819277); w.Write(65537); w.Write(2f);
-        w.Write(1); w.Write("id"); w.Write("skin" + FBB.A(3797)); w.Write(false); w.Write(true);
-        w.Write(1); w.Write("body"); w.Write(0); w.Write(2);
-        for (int i = 0; i < 30; i++) w.Write((float)i);
-        for (short i = 0; i < 6; i++) w.Write(i);
-        foreach (float f in new[] { 1f, 2f, 3f, 0f, 0f, 0f, 1f }) w.Write(f);
-        w.Write(false); w.Write(false); w.Write(0);
-    });
+    // One colour material and one mesh of two triangles placed at (1, 2, 3), with as many child
+    // meshes of the same form.
+    static byte[] ModelOf(int children) {
+        return Bytes(w => {
+            w.Write(1112819277); w.Write(65537); w.Write(2f);
+            w.Write(1); w.Write("id"); w.Write("skin" + FBB.A(3797)); w.Write(false); w.Write(true);
+            w.Write(1);
+            for (int mesh = 0; mesh <= children; mesh++) {
+                w.Write("body"); w.Write(0); w.Write(2);
+                for (int i = 0; i < 30; i++) w.Write((float)i);
+                for (short i = 0; i < 6; i++) w.Write(i);
+                foreach (float f in new[] { 1f, 2f, 3f, 0f, 0f, 0f, 1f }) w.Write(f);
+                w.Write(false); w.Write(false); w.Write(mesh == 0 ? children : 0);
+            }
+        });
+    }
+
+    static readonly byte[] Model = ModelOf(0);
 
     static bool Drew(string texture) {
         return Graphics.draws.Any(d => d.texture == "Textures/textures/" + texture);
@@ -54,6 +62,10 @@ public class RenderingTests {
         Assert.Equal(6, ((UZ)part.A()).K().vertices.Length);
         Assert.Equal(2f, part.A().transformation.F().bi);
         Assert.Equal(3f, part.A().transformation.F().bj);
+
+        BT nested = new BT();
+        new LT(new Setup().YC(), new TZ(), nested, new QD(1f, 1f, 1f)).RB(new BinaryReader(new MemoryStream(ModelOf(1))));
+        Assert.Equal(2, nested.B().Count());
     }
 
     [Fact]
@@ -61,7 +73,7 @@ public class RenderingTests {
         byte[] level = Bytes(w => {
             w.Write(1380076880); w.Write(131072);
             w.Write(1); w.Write("grass");
-            w.Write(1); w.Write("m");
+            w.Write(1); w.Write(FBB.A(16787));
             w.Write(1); w.Write(1); w.Write(0);
             w.Write(0); w.Write(0);
         });
@@ -69,7 +81,7 @@ public class RenderingTests {
             w.Write((short)1); w.Write("grass" + FBB.A(2901));
             foreach (float f in new[] { 0f, 1f, 1f, 0f }) w.Write(f);
         });
-        var entries = new Dictionary<string, byte[]> { { "level1", level }, { FBB.A(17143), atlas }, { "m", Model } };
+        var entries = new Dictionary<string, byte[]> { { "level1", level }, { FBB.A(17143), atlas }, { FBB.A(16787), Model } };
         Resources.root = Directory.CreateTempSubdirectory().FullName;
         Directory.CreateDirectory(Path.Combine(Resources.root, "levels"));
         File.WriteAllBytes(Path.Combine(Resources.root, "levels", "level1.bytes"), Bytes(w => {
@@ -90,6 +102,8 @@ public class RenderingTests {
         Time.Step(0.1f);
         loader.B().B().A(setup.D());
         Assert.True(Drew(FBB.A(17172)));
+        // The star gate, the package's first model, gets its own wrapper.
+        Assert.NotNull(loader.B().C());
     }
 
     [Fact]

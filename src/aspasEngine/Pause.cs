@@ -792,13 +792,13 @@ namespace A {
         }
 
         /// <summary>
-        /// offsets[1] is replaced by the value, while offsets[3] has the value added to it on every
-        /// call.
+        /// offsets[1] and offsets[3] are both set to the value, so the text moves down by it and
+        /// keeps its height however often it is called.
         /// </summary>
         public void SetTopOffset(float set) {
             UH geo = (UH) this.QE;
             geo.np[1] = set;
-            geo.np[3] += set;
+            geo.np[3] = set;
         }
     }
 
@@ -829,13 +829,13 @@ namespace A {
         }
         
         /// <summary>
-        /// Same offset handling as PlayerInfoText.SetTopOffset: offsets[1] is replaced, offsets[3]
-        /// is increased by the value.
+        /// Same offset handling as PlayerInfoText.SetTopOffset: offsets[1] and offsets[3] are both
+        /// set to the value.
         /// </summary>
         public void SetTopOffset(float set) {
             UH geo = (UH) this.QE;
             geo.np[1] = set;
-            geo.np[3] += set;
+            geo.np[3] = set;
         }
 		
         /// <summary>
