@@ -77,6 +77,7 @@ public class DebugTests {
         // A host that names an IPv6 address is reached too.
         var v6 = new System.Net.Sockets.TcpListener(System.Net.IPAddress.IPv6Loopback, 0);
         v6.Start();
+        string host = MR.ei;
         MR.ei = "::1";
         MR.ej = ((System.Net.IPEndPoint)v6.LocalEndpoint).Port;
         try {
@@ -84,7 +85,7 @@ public class DebugTests {
             Assert.True(v6.AcceptSocketAsync().Wait(10000));
         } finally {
             Send(new GameObject().AddComponent<Main>(), "OnApplicationQuit");
-            MR.ei = "127.0.0.1";
+            MR.ei = host;
             v6.Stop();
         }
     }
