@@ -11,7 +11,7 @@ using UnityEngine;
 /// </summary>
 public sealed class Main : MonoBehaviour {
     /// <summary>
-    /// Never read by the shown code; changing it has no effect here.
+    /// Never read; changing it has no effect.
     /// </summary>
     const bool ask = false;
 
