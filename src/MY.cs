@@ -9,19 +9,19 @@ namespace A
 	{
 		private KI screenSize;
 
-		private QF clock = new QZ();
+		private QF clock = new FrameClock();
 
 		private YZ resources;
 
 		private H device;
 
-		private SZ renderer = new SZ();
+		private SceneRenderer renderer = new SceneRenderer();
 
-		private TC touchpad = new ZZ();
+		private TC touchpad = new Touchpad();
 
-		private SC keys = new LZ();
+		private SC keys = new Keys();
 
-		private PC accelerometer = new KZ();
+		private PC accelerometer = new TiltSensor();
 
 		private PH host;
 
@@ -29,7 +29,7 @@ namespace A
 		{
 			this.screenSize = deviceSize;
 			this.resources = new YZ(configuration, new BE(assetPath));
-			this.device = new RZ(deviceSize);
+			this.device = new DeviceInfo(deviceSize);
 		}
 
 		public QF A()
@@ -71,7 +71,7 @@ namespace A
 		{
 			if (this.host == null)
 			{
-				this.host = new PH(new XZ(this.resources.UB()), this.screenSize, VF.B(this.screenSize), this.renderer);
+				this.host = new PH(new InterfaceLibrary(this.resources.UB()), this.screenSize, VF.B(this.screenSize), this.renderer);
 				this.host.touchpad = this.touchpad;
 				this.host.keys = this.keys;
 			}

@@ -9,12 +9,12 @@ namespace A
 		private readonly AG library;
 		internal readonly KI size;
 		private readonly TF resolution;
-		internal readonly SZ renderer;
+		internal readonly SceneRenderer renderer;
 		internal FG building;
 		internal TC touchpad;
 		internal SC keys;
 
-		public PH(AG library, KI size, TF resolution, SZ renderer)
+		public PH(AG library, KI size, TF resolution, SceneRenderer renderer)
 		{
 			this.library = library;
 			this.size = size;

@@ -27,7 +27,7 @@ namespace A
 
 		public SD A(VD material)
 		{
-			return new WZ(material, this.options);
+			return new MaterialTexture(material, this.options);
 		}
 
 		public void A(string name, DE target)

@@ -57,14 +57,14 @@ public class RenderingTests {
     [Fact]
     public void ModelLoadsIntoMeshesWithItsTransform() {
         BT model = new BT();
-        new LT(new Setup().YC(), new TZ(), model, new QD(1f, 1f, 1f)).RB(new BinaryReader(new MemoryStream(Model)));
+        new LT(new Setup().YC(), new ShapeBuilder(), model, new QD(1f, 1f, 1f)).RB(new BinaryReader(new MemoryStream(Model)));
         YS part = model.B().Single();
-        Assert.Equal(6, ((UZ)part.A()).K().vertices.Length);
+        Assert.Equal(6, ((Shape)part.A()).K().vertices.Length);
         Assert.Equal(2f, part.A().transformation.F().bi);
         Assert.Equal(3f, part.A().transformation.F().bj);
 
         BT nested = new BT();
-        new LT(new Setup().YC(), new TZ(), nested, new QD(1f, 1f, 1f)).RB(new BinaryReader(new MemoryStream(ModelOf(1))));
+        new LT(new Setup().YC(), new ShapeBuilder(), nested, new QD(1f, 1f, 1f)).RB(new BinaryReader(new MemoryStream(ModelOf(1))));
         Assert.Equal(2, nested.B().Count());
     }
 
@@ -123,7 +123,7 @@ public class RenderingTests {
         Pages pages = new Pages();
         DQ display = new DQ(new Setup().H());
         display.A(pages);
-        QF clock = new QZ();
+        QF clock = new FrameClock();
         display.B(FQ.A, true);
         Time.Step(0.1f);
         display.C(clock);

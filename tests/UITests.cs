@@ -7,7 +7,7 @@ public class UITests {
     /// <summary>Every texture is a 200 x 300 one (laid out 1:1 on the screen); Game records what the screens ask of the game.</summary>
     sealed class Art : AG {
         public SD A(string name) {
-            var texture = new WZ(new VD(name), new BE("art"));
+            var texture = new MaterialTexture(new VD(name), new BE("art"));
             texture.material.mainTexture = new UnityEngine.Texture2D(200, 300) { name = name };
             return texture;
         }
@@ -31,7 +31,7 @@ public class UITests {
 
     static PH Screen() {
         G.bw = 1;
-        return new PH(new Art(), new KI(960, 640), new TF("", 960, 640), new SZ());
+        return new PH(new Art(), new KI(960, 640), new TF("", 960, 640), new SceneRenderer());
     }
 
     [Fact]

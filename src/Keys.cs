@@ -4,7 +4,7 @@ namespace A
 	/// Keys: QC.A is the back key. RC.B when it goes down this frame, C while held, D when it goes
 	/// up this frame, A otherwise.
 	/// </summary>
-	public sealed class LZ : SC
+	public sealed class Keys : SC
 	{
 		public RC A(QC key)
 		{

@@ -4,7 +4,7 @@ namespace A
 	/// A texture with its material state, loaded by name from the texture set; missing art is the
 	/// host's blank placeholder.
 	/// </summary>
-	public sealed class WZ : SD
+	public sealed class MaterialTexture : SD
 	{
 		public readonly UnityEngine.Material material = new UnityEngine.Material();
 
@@ -12,7 +12,7 @@ namespace A
 
 		private B uvTransform;
 
-		public WZ(VD description, BE options)
+		public MaterialTexture(VD description, BE options)
 		{
 			this.material.name = description.name;
 			if (description.texture != null)
@@ -23,7 +23,7 @@ namespace A
 			this.uvTransform = description.uvTransform != null ? description.uvTransform : B.A();
 		}
 
-		private WZ(WZ source, QD color)
+		private MaterialTexture(MaterialTexture source, QD color)
 		{
 			this.material.name = source.material.name;
 			this.material.mainTexture = source.material.mainTexture;
@@ -33,7 +33,7 @@ namespace A
 
 		public SD FB()
 		{
-			return new WZ(this, this.color);
+			return new MaterialTexture(this, this.color);
 		}
 
 		public void GB(QD color)
@@ -49,7 +49,7 @@ namespace A
 
 		public SD IB(QD color)
 		{
-			return new WZ(this, color);
+			return new MaterialTexture(this, color);
 		}
 
 		public int JB()

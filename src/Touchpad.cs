@@ -4,7 +4,7 @@ namespace A
 	/// Touchpad: A the first touch in pixels, B the same as a fraction of the screen (the centre
 	/// when nothing touches), C whether anything touches.
 	/// </summary>
-	public sealed class ZZ : TC
+	public sealed class Touchpad : TC
 	{
 		public LD A()
 		{

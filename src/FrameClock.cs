@@ -4,7 +4,7 @@ namespace A
 	/// The app clock over the host's frame time. It steps once a frame, on A or on the first read:
 	/// B is the time since the previous step, C the time since the clock was made.
 	/// </summary>
-	public sealed class QZ : QF
+	public sealed class FrameClock : QF
 	{
 		private float start;
 
@@ -14,7 +14,7 @@ namespace A
 
 		private int frame;
 
-		public QZ()
+		public FrameClock()
 		{
 			this.start = UnityEngine.Time.time;
 			this.stamp = this.start;

@@ -3,11 +3,11 @@ namespace A
 	/// <summary>
 	/// Tilt sensor: A the reading when it was made, B the current reading.
 	/// </summary>
-	public sealed class KZ : PC
+	public sealed class TiltSensor : PC
 	{
 		private E rest;
 
-		public KZ()
+		public TiltSensor()
 		{
 			this.rest = this.B();
 		}

@@ -6,7 +6,7 @@ namespace A
 	/// A shape: a Unity mesh with its texture and transformation. Positions and UVs are edited in
 	/// place and handed to the mesh by F and G.
 	/// </summary>
-	public sealed class UZ : PZ, YD
+	public sealed class Shape : PZ, YD
 	{
 		private UnityEngine.Mesh mesh = new UnityEngine.Mesh();
 
@@ -16,7 +16,7 @@ namespace A
 
 		private UnityEngine.Vector2[] uvs = new UnityEngine.Vector2[0];
 
-		public UZ(SD texture, string name)
+		public Shape(SD texture, string name)
 		{
 			this.texture = texture;
 			this.mesh.name = name;
@@ -101,7 +101,7 @@ namespace A
 
 		public UnityEngine.Material L()
 		{
-			return ((WZ)this.texture).material;
+			return ((MaterialTexture)this.texture).material;
 		}
 	}
 }

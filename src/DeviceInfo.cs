@@ -3,11 +3,11 @@ namespace A
 	/// <summary>
 	/// Device information: screen size, build, platform, and whether steering is by touch.
 	/// </summary>
-	public sealed class RZ : H
+	public sealed class DeviceInfo : H
 	{
 		private KI screenSize;
 
-		public RZ(KI screenSize)
+		public DeviceInfo(KI screenSize)
 		{
 			this.screenSize = screenSize;
 		}

@@ -5,7 +5,7 @@ namespace A
 	/// <summary>
 	/// Builds shapes: a unit quad centred on the origin for a sprite, or a mesh from arrays.
 	/// </summary>
-	public sealed class TZ : XD
+	public sealed class ShapeBuilder : XD
 	{
 		private static readonly float[] QuadVertices = new float[] { -0.5f, -0.5f, 0f, 0.5f, -0.5f, 0f, 0.5f, 0.5f, 0f, -0.5f, 0.5f, 0f };
 
@@ -25,14 +25,14 @@ namespace A
 
 		public WD B(List<float> vertices, List<float> uvs, List<int> indices, SD texture, string name)
 		{
-			UZ shape = new UZ(texture, name);
+			Shape shape = new Shape(texture, name);
 			shape.H(vertices, uvs, indices);
 			return shape;
 		}
 
 		public YD C(SD texture, string name)
 		{
-			return new UZ(texture, name);
+			return new Shape(texture, name);
 		}
 	}
 }

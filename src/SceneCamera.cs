@@ -4,9 +4,9 @@ namespace A
 	/// Camera: looks along its own z axis, in perspective (PD.C) with x right and y down as JU
 	/// turns it, or in screen pixels with y up (other modes). Its transformation places it in the world.
 	/// </summary>
-	public sealed class VZ : OD
+	public sealed class SceneCamera : OD
 	{
-		private SZ renderer;
+		private SceneRenderer renderer;
 
 		private PD mode;
 
@@ -16,7 +16,7 @@ namespace A
 
 		private float far = 1000f;
 
-		public VZ(SZ renderer, PD mode)
+		public SceneCamera(SceneRenderer renderer, PD mode)
 		{
 			this.renderer = renderer;
 			this.mode = mode;

@@ -5,15 +5,15 @@ namespace A
 	/// and draws the interface's images and texts at screen rectangles (pixels, origin at the top
 	/// left).
 	/// </summary>
-	public sealed class SZ : ZD
+	public sealed class SceneRenderer : ZD
 	{
-		private XD builder = new TZ();
+		private XD builder = new ShapeBuilder();
 
-		public VZ camera;
+		public SceneCamera camera;
 
-		public SZ()
+		public SceneRenderer()
 		{
-			this.camera = new VZ(this, PD.A);
+			this.camera = new SceneCamera(this, PD.A);
 		}
 
 		public XD A()
@@ -23,7 +23,7 @@ namespace A
 
 		public OD B(PD mode)
 		{
-			return new VZ(this, mode);
+			return new SceneCamera(this, mode);
 		}
 
 		public void C(WD shape, B transform)
@@ -38,7 +38,7 @@ namespace A
 		{
 			PZ piece = (PZ)shape;
 			UnityEngine.Rect rect;
-			if (((VZ)state).A(piece.K().vertices, global::A.B.M(shape.transformation, transform), out rect))
+			if (((SceneCamera)state).A(piece.K().vertices, global::A.B.M(shape.transformation, transform), out rect))
 			{
 				UnityEngine.Graphics.DrawMesh(piece.K(), piece.L(), rect);
 			}
@@ -54,7 +54,7 @@ namespace A
 		/// </summary>
 		public void E(SD texture, float x, float y, float width, float height, QD color)
 		{
-			UnityEngine.Texture shown = texture == null ? null : ((WZ)texture).material.mainTexture;
+			UnityEngine.Texture shown = texture == null ? null : ((MaterialTexture)texture).material.mainTexture;
 			UnityEngine.Graphics.DrawTexture(new UnityEngine.Rect(x, y, width, height), shown, new UnityEngine.Color(color.gw, color.C, color.D, color.E));
 		}
 

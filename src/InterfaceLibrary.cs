@@ -5,7 +5,7 @@ namespace A
 	/// <summary>
 	/// The interface's library: textures of the texture set and fonts, by name, each loaded once.
 	/// </summary>
-	public sealed class XZ : AG
+	public sealed class InterfaceLibrary : AG
 	{
 		private BE options;
 
@@ -13,7 +13,7 @@ namespace A
 
 		private Dictionary<string, HH> fonts = new Dictionary<string, HH>();
 
-		public XZ(BE options)
+		public InterfaceLibrary(BE options)
 		{
 			this.options = options;
 		}
@@ -23,7 +23,7 @@ namespace A
 			SD texture;
 			if (!this.textures.TryGetValue(name, out texture))
 			{
-				texture = new WZ(VD.auu(name), this.options);
+				texture = new MaterialTexture(VD.auu(name), this.options);
 				this.textures.Add(name, texture);
 			}
 			return texture;
