@@ -6,7 +6,7 @@ namespace A {
     protected BD fe;
     protected AD() 
     {
-      fe=CD.A(GetType());
+      fe=LogFactory.A(GetType());
     }
   }
 }

@@ -5,14 +5,14 @@ namespace A
 	/// </summary>
 	public sealed class DeviceInfo : H
 	{
-		private KI screenSize;
+		private ScreenSize screenSize;
 
-		public DeviceInfo(KI screenSize)
+		public DeviceInfo(ScreenSize screenSize)
 		{
 			this.screenSize = screenSize;
 		}
 
-		public KI A()
+		public ScreenSize A()
 		{
 			return this.screenSize;
 		}

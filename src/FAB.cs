@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace A {
     /// <summary>
     /// Named calls to and from the native side: Q sends one through the caller; a call coming in
-    /// through the registrar reaches, on the frame (OE), the handlers added for its name with NE.
+    /// through the registrar reaches, on the frame (EventThread), the handlers added for its name with NE.
     /// OE removes a handler.
     /// </summary>
     public sealed class FAB : AD, MAB, GAB {
@@ -43,7 +43,7 @@ namespace A {
             lock(this.calls) {
                 this.calls.Enqueue(new KeyValuePair<string, string[]>(name, args));
             }
-            global::A.ME.A<OE>().A(new System.Action(this.Deliver));
+            global::A.ME.A<EventThread>().A(new System.Action(this.Deliver));
         }
 
         private void Deliver() {

@@ -46,7 +46,7 @@ namespace A
 		public void OC(float time)
 		{
 			KG layout = new KG(ju);
-			KI size = ju.auy();
+			ScreenSize size = ju.auy();
 			jp.A().OC(time, layout, new ZF(new D(0f, 0f), new JI(size.A, size.B)), jp.kc);
 			ju.renderer.G(layout, (float)ju.size.A / size.A, (float)ju.size.B / size.B);
 		}
@@ -108,7 +108,7 @@ namespace A
 			}
 			bool down = ju.touchpad.C();
 			LD at = ju.touchpad.B();
-			KI size = ju.auy();
+			ScreenSize size = ju.auy();
 			if (down && !touching)
 			{
 				Press(at.A * size.A, (1f - at.B) * size.B);

@@ -40,11 +40,11 @@ namespace A {
     }
     void OnExit(object sender, CV args) 
     {
-      navigator.AC(new BQ(navigator,root,false));
+      navigator.AC(new PackMenuPage(navigator,root,false));
     }
     void OnNext(object sender, CV args) 
     {
-      navigator.AC(new QX(navigator,root,level.QE()));
+      navigator.AC(new LevelPage(navigator,root,level.QE()));
     }
     public void BB() 
     {

@@ -185,7 +185,7 @@ namespace A {
 	}
 
 	/// <summary>
-	/// Alert service returned by CreateAlertProvider; it is handed to FZ, which is registered as
+	/// Alert service returned by CreateAlertProvider; it is handed to PromptService, which is registered as
 	/// VC.
 	/// </summary>
 	public interface EZ {
@@ -307,10 +307,10 @@ namespace A {
 	}
 
 	/// <summary>
-	/// Eight queries, the first returning a KI, the type Main uses for screen sizes.
+	/// Eight queries, the first returning a ScreenSize, the type Main uses for screen sizes.
 	/// </summary>
 	public interface H {
-		KI A();
+		ScreenSize A();
 
 		bool B();
 
@@ -607,7 +607,7 @@ namespace A {
 	}
 
 	/// <summary>
-	/// Key-value string storage; Main registers a wrapped CAB under this interface.
+	/// Key-value string storage; Main registers a wrapped FileStorage under this interface.
 	/// </summary>
 	public interface QE : LE {
 		void WB(string key, string value);

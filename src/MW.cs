@@ -7,13 +7,13 @@ namespace A {
     public sealed class MW {
         private UR events;
 
-        private PX sounds;
+        private GameSounds sounds;
 
         // Constructors
 
         public MW(UR events) {
             this.events = events;
-            this.sounds = ME.A<PX>();
+            this.sounds = ME.A<GameSounds>();
         }
 
         public void A() {
@@ -41,37 +41,37 @@ namespace A {
         }
 
         private void OnFuelWarning(object sender, TR args) {
-            this.sounds.RE(PX.SoundId.FuelWarning);
+            this.sounds.RE(GameSounds.SoundId.FuelWarning);
         }
 
         private void OnFuelExhausted(object sender, TR args) {
-            this.sounds.RE(PX.SoundId.FuelExhausted);
+            this.sounds.RE(GameSounds.SoundId.FuelExhausted);
         }
 
         private void OnCrashed(object sender, TR args) {
-            this.sounds.RE(PX.SoundId.BirdCrashed);
+            this.sounds.RE(GameSounds.SoundId.BirdCrashed);
         }
 
         private void OnCollided(object sender, TR args) {
             // Collisions use the same sound as crashes.
-            this.sounds.RE(PX.SoundId.BirdCrashed);
+            this.sounds.RE(GameSounds.SoundId.BirdCrashed);
         }
 
         private void OnCowCrash(object sender, TR args) {
-            this.sounds.RE(PX.SoundId.BirdCrashedOnCow);
+            this.sounds.RE(GameSounds.SoundId.BirdCrashedOnCow);
         }
 
         private void OnBonus(object sender, TR args) {
-            this.sounds.RE(PX.SoundId.BirdGotABonus);
+            this.sounds.RE(GameSounds.SoundId.BirdGotABonus);
         }
 
         private void OnTeleported(object sender, TR args) {
-            this.sounds.RE(PX.SoundId.BirdTeleported);
+            this.sounds.RE(GameSounds.SoundId.BirdTeleported);
         }
 
         private void OnStopFuelSound(object sender, TR args) {
             // Stops the fuel sound rather than playing one.
-            this.sounds.QE(PX.SoundId.FuelExhausted);
+            this.sounds.QE(GameSounds.SoundId.FuelExhausted);
         }
     }
 }

@@ -19,12 +19,12 @@ public sealed class Main : MonoBehaviour {
     VP executor;
     IAB systemToAppAdapter;
     BD logger;
-    RY unityLog;
+    SettingsLog unityLog;
     /// <summary>
     /// A 960 by 640 dimensioning held for reference; initialisation measures the real screen
     /// instead.
     /// </summary>
-    static readonly KI defaultDimensioning = new KI(960, 640);
+    static readonly ScreenSize defaultDimensioning = new ScreenSize(960, 640);
 
     /// <summary>
     /// Unity entry point. Screen and debug hooks are set before logging, and logging before
@@ -46,9 +46,9 @@ public sealed class Main : MonoBehaviour {
             WP.avs();
             R.A(WP.A());
 
-            MR.SE();
+            DesignToolLink.SE();
 
-            unityLog = gameObject.AddComponent<RY>();
+            unityLog = gameObject.AddComponent<SettingsLog>();
             unityLog.A(typeof(WP));
         }
 
@@ -64,11 +64,11 @@ public sealed class Main : MonoBehaviour {
     void InitialiseLogging() {
         // logger must be assigned before any other method runs, since Start, the error paths and
         // the pause handler all call it.
-        logger = CD.A(typeof(Main));
+        logger = LogFactory.A(typeof(Main));
         string logFilePath = Application.persistentDataPath + "/hAppyNation.log";
 
         var logTo = new FileInfo(logFilePath);
-        CD.A(new YC(logTo));
+        LogFactory.A(new FileAppender(logTo));
 
         logger.A("game persist data path: " + logFilePath);
     }
@@ -81,28 +81,28 @@ public sealed class Main : MonoBehaviour {
         logger.B("initialising...");
 
         try {
-            // The services object is registered first so Update can fetch it with ME.A<PE>() every
+            // The services object is registered first so Update can fetch it with ME.A<WorkerQueue>() every
             // frame; both worker objects are registered and also queued on it.
-            var services = new PE();
-            ME.A<PE>(services);
-            var keepAliveThread = new JF();
-            ME.A<JF>(keepAliveThread);
+            var services = new WorkerQueue();
+            ME.A<WorkerQueue>(services);
+            var keepAliveThread = new KeepAliveThread();
+            ME.A<KeepAliveThread>(keepAliveThread);
             services.QE(keepAliveThread);
 
-            var eventThread = new OE();
-            ME.A<OE>(eventThread);
+            var eventThread = new EventThread();
+            ME.A<EventThread>(eventThread);
             services.QE(eventThread);
 
             WI.A();
 
-            var deviceDimensioning = new KI(Screen.width, Screen.height);
+            var deviceDimensioning = new ScreenSize(Screen.width, Screen.height);
 
             string configuration;
             // A configuration set on WP takes precedence; otherwise the provider supplies one.
             if (WP.E != null)
                 configuration = WP.E;
             else {
-                var provider = new LY();
+                var provider = new ConfigurationProvider();
                 configuration = provider.A();
             }
             logger.B("pooper probability = " + deviceDimensioning.B);
@@ -115,7 +115,7 @@ public sealed class Main : MonoBehaviour {
             var assetPath = deviceDimensioning.B < 480 ? "Textures/textures_low" : "Textures/textures";
             logger.B("loading resources from: " + assetPath);
 
-            // setup.A() must run before InitialiseServices, which wraps this.app in YQ.
+            // setup.A() must run before InitialiseServices, which wraps this.app in AppState.
             YP setup = new XAB(configuration, deviceDimensioning, assetPath);
             app = setup.A();
             InitialiseServices(setup);
@@ -141,62 +141,62 @@ public sealed class Main : MonoBehaviour {
         var messageHub = new ZW(VI.A);
 
         ME.A<ZW>(messageHub);
-        ME.A<L>(new N());
+        ME.A<L>(new BannerSlots());
         var externalCaller = CreateExternalCaller();
         ME.A<MAB>(new FAB(externalCaller.A(), externalCaller.B()));
-        QE storage = new CAB();
+        QE storage = new FileStorage();
         // The base storage is wrapped, and only the wrapper is registered and shared.
-        storage = new KE(storage);
+        storage = new CachedStorage(storage);
         ME.A<QE>(storage);
 
-        var appState = new YQ(this.app);
-        TQ targeting = new OQ(storage, appState);
+        var appState = new AppState(this.app);
+        TQ targeting = new ScoreStorage(storage, appState);
         ME.A<BR>(appState);
-        ME.A<VQ>(new PQ(targeting, messageHub.QE()));
+        ME.A<VQ>(new LevelRecords(targeting, messageHub.QE()));
         ME.A<LR>(new LR());
 
         WE sounds;
         YE music;
         // With WP.uq set, a single native object serves as both sound and music service.
         if (WP.uq) {
-            var nativeAudio = new EAB(setup.YC().ayg());
+            var nativeAudio = new NativeAudio(setup.YC().ayg());
             sounds = nativeAudio;
             music = nativeAudio;
         }
         else {
-            sounds = new SE();
-            music = new UE();
+            sounds = new UnitySounds();
+            music = new UnityMusic();
         }
 
         ME.A<WE>(sounds);
         ME.A<YE>(music);
-        ME.A<OX>(new OX(sounds));
-        ME.A<PX>(new PX(music));
-        MQ account = new LQ(storage);
+        ME.A<SoundEffects>(new SoundEffects(sounds));
+        ME.A<GameSounds>(new GameSounds(music));
+        MQ account = new StoredAccount(storage);
         ME.A<MQ>(account);
-        ME.A<HX>(new CX(account, setup.C()));
-        ME.A<VC>(new FZ(CreateAlertProvider()));
+        ME.A<HX>(new AccountReports(account, setup.C()));
+        ME.A<VC>(new PromptService(CreateAlertProvider()));
     }
 
     /// <summary>
-    /// Checked in order: editor, then BZ, then GZ, falling back to AZ. In the editor the alert
+    /// Checked in order: editor, then PhoneCheck, then NativePrompt, falling back to PlainPrompt. In the editor the alert
     /// object is also registered under two hook names.
     /// </summary>
     EZ CreateAlertProvider() {
         if (Application.isEditor) {
-            var editorAlerts = new YY(R.A());
+            var editorAlerts = new EditorPrompt(R.A());
             R.A("ui.alert", editorAlerts);
             R.A("ui.confirm", editorAlerts);
             return editorAlerts;
         }
 
-        if (BZ.QE())
-            return new GZ();
+        if (PhoneCheck.QE())
+            return new NativePrompt();
 
-        if (GZ.QE())
-            return new GZ();
+        if (NativePrompt.QE())
+            return new NativePrompt();
 
-        return new AZ();
+        return new PlainPrompt();
     }
 
     /// <summary>
@@ -205,22 +205,22 @@ public sealed class Main : MonoBehaviour {
     /// </summary>
     JAB CreateExternalCaller() {
         if (Application.platform == RuntimePlatform.Android) {
-            var android = new OAB();
+            var android = new AndroidBridge();
             systemToAppAdapter = android.C();
             return android;
         }
         else if (Application.platform == RuntimePlatform.IPhonePlayer) {
-            var ios = new QAB();
+            var ios = new IosBridge();
             systemToAppAdapter = ios.C();
             return ios;
         }
         else if (Debug.isDebugBuild) {
-            var testCaller = new RAB(R.A());
+            var testCaller = new DebugBridge(R.A());
             R.A("external_call.test_hook", testCaller.C());
             return testCaller;
         }
 
-        return new UAB();
+        return new SilentBridge();
     }
 
     void Update() {
@@ -247,7 +247,7 @@ public sealed class Main : MonoBehaviour {
 
         try {
             // An event step failure is only logged, and the next frame tries again.
-            ME.A<PE>().BB();
+            ME.A<WorkerQueue>().BB();
         }
         catch (Exception problem) {
             logger.D("problem in event_thread", problem);
@@ -255,10 +255,10 @@ public sealed class Main : MonoBehaviour {
     }
 
     /// <summary>
-    /// Reports message and stack trace through AX, then asks Unity to quit.
+    /// Reports message and stack trace through CrashReport, then asks Unity to quit.
     /// </summary>
     static void ErrorHandler(Exception problemThatWasntHandled) {
-        AX.A(problemThatWasntHandled.Message + "\n" + problemThatWasntHandled.StackTrace);
+        CrashReport.A(problemThatWasntHandled.Message + "\n" + problemThatWasntHandled.StackTrace);
         Application.Quit();
     }
 

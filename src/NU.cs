@@ -37,7 +37,7 @@ namespace A {
     }
     static void SetupBackground(MS landscape, I platform, LP layers, string path) 
     {
-      KI screenSize=platform.C().A();
+      ScreenSize screenSize=platform.C().A();
       ((GI)layers.background.elementVisual).textureName=path+"/layer0";
       // The background offset is the screen height times the landscape factor.
       layers.background.QE=new MU((int)(screenSize.B*landscape.zu));

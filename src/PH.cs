@@ -7,14 +7,14 @@ namespace A
 	public class PH : QH, AG
 	{
 		private readonly AG library;
-		internal readonly KI size;
+		internal readonly ScreenSize size;
 		private readonly TF resolution;
 		internal readonly SceneRenderer renderer;
 		internal FG building;
 		internal TC touchpad;
 		internal SC keys;
 
-		public PH(AG library, KI size, TF resolution, SceneRenderer renderer)
+		public PH(AG library, ScreenSize size, TF resolution, SceneRenderer renderer)
 		{
 			this.library = library;
 			this.size = size;
@@ -48,9 +48,9 @@ namespace A
 		/// <summary>
 		/// Size the screens lay out in: the layout resolution, mapped onto the screen size in pixels.
 		/// </summary>
-		public KI auy()
+		public ScreenSize auy()
 		{
-			return new KI(resolution.B, resolution.C);
+			return new ScreenSize(resolution.B, resolution.C);
 		}
 	}
 }

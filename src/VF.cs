@@ -12,7 +12,7 @@ namespace A {
             layouts.Add(resolution);
         }
 
-        public static TF B(KI screen) {
+        public static TF B(ScreenSize screen) {
             TF best = null;
             float aspect = (float) screen.A / screen.B;
             foreach(TF layout in layouts) {

@@ -1,8 +1,8 @@
 namespace A
 {
-    sealed class XAB : MY, I, YP
+    sealed class XAB : PlatformSetup, I, YP
     {
-        public XAB(string name, KI owner, string value) : base(name, owner, value)
+        public XAB(string name, ScreenSize owner, string value) : base(name, owner, value)
         {
         }
 

@@ -22,7 +22,7 @@ namespace A {
             PH root = this.context.Platform.H();
             DJ view = DJ.QE(root, FG.DG.B);
             this.screen = new VV(view, this, this.context);
-            KI size = this.context.Platform.C().A();
+            ScreenSize size = this.context.Platform.C().A();
             // The banner height scales with screen height: 56 pixels per 320, e.g. 640 high gives
             // 112.
             ME.A<L>().K(this, new PI(D.A(), new JI(size.A, (int) (56f * size.B / 320f))));

@@ -40,7 +40,7 @@ namespace A
 			II<QT> level = new II<QT>();
 			this.A(System.IO.Path.GetFileName(path), new ST(this, this.setup, level, tint));
 			this.events.QE<MF>(new MF("start"));
-			ME.A<PE>().QE(new Loading(this, path));
+			ME.A<WorkerQueue>().QE(new Loading(this, path));
 			return level;
 		}
 

@@ -1115,7 +1115,7 @@ namespace A
         {
             // This temporary page is only a placeholder so that the AC call below takes the
             // queued-transition path rather than starting immediately.
-            currentPage=new AQ(root);
+            currentPage=new BlankPage(root);
             rootPageItem=root;
             gestureQueue=gestures;
             // Registers this navigator with the gesture queue before any page change, so the
@@ -1137,11 +1137,11 @@ namespace A
                         break;
                     }
                 }
-                AC(new QX(this,root,selected));
+                AC(new LevelPage(this,root,selected));
             }
             else
             {
-                AC(new BQ(this,root,false));
+                AC(new PackMenuPage(this,root,false));
             }
         }
 

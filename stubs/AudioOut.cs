@@ -1,4 +1,4 @@
-// Stand-in for the device's native audio engine behind EAB (on a device it plays the clips).
+// Stand-in for the device's native audio engine behind NativeAudio (on a device it plays the clips).
 // It records each clip started, so the host can print what was played.
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-// Stand-in for the native Android/iOS code that the game calls by name (OAB, QAB). It takes the
+// Stand-in for the native Android/iOS code that the game calls by name (AndroidBridge, IosBridge). It takes the
 // calls and does nothing; its messages to the game come through Main.onMessageFromSystem.
 namespace Native {
     public static class NativeBridge {

@@ -27,7 +27,7 @@ public class DebugTests {
         Application.persistentDataPath = dir;
         Debug.isDebugBuild = true;
         using var tool = new DesignTool(0);
-        MR.ej = tool.Port;
+        DesignToolLink.ej = tool.Port;
         Main main = new GameObject().AddComponent<Main>();
         try {
             Send(main, "Start");
@@ -39,7 +39,7 @@ public class DebugTests {
             Assert.True(WP.uv);
             Assert.Equal("x", WP.C);
             Assert.Equal(3, WP.ur);
-            Assert.Contains("RY: ux = 12", File.ReadAllText(Path.Combine(dir, "hAppyNation.log")));
+            Assert.Contains("SettingsLog: ux = 12", File.ReadAllText(Path.Combine(dir, "hAppyNation.log")));
             tool.Accept(10000);
             Assert.EndsWith(" PJ", Run(tool, "list").Trim());
         } finally {
@@ -53,10 +53,10 @@ public class DebugTests {
     [Fact]
     public void TheToolListsPagesGetsTheTreeMovesAndRemovesElementsUntilQuit() {
         using var tool = new DesignTool(0);
-        MR.ej = tool.Port;
-        MR.SE();
+        DesignToolLink.ej = tool.Port;
+        DesignToolLink.SE();
         tool.Accept(10000);
-        FM screen = FM.QE(new MY("", new KI(960, 640), "Textures/textures").H(), FG.DG.A);
+        FM screen = FM.QE(new PlatformSetup("", new ScreenSize(960, 640), "Textures/textures").H(), FG.DG.A);
         string menu = Run(tool, "list").Split('\n').Last(line => line.EndsWith(" FM")).Split(' ')[1];
         Assert.Matches(@"\n        element id=20 ", Run(tool, "tree " + menu));
 
@@ -77,15 +77,15 @@ public class DebugTests {
         // A host that names an IPv6 address is reached too.
         var v6 = new System.Net.Sockets.TcpListener(System.Net.IPAddress.IPv6Loopback, 0);
         v6.Start();
-        string host = MR.ei;
-        MR.ei = "::1";
-        MR.ej = ((System.Net.IPEndPoint)v6.LocalEndpoint).Port;
+        string host = DesignToolLink.ei;
+        DesignToolLink.ei = "::1";
+        DesignToolLink.ej = ((System.Net.IPEndPoint)v6.LocalEndpoint).Port;
         try {
-            MR.SE();
+            DesignToolLink.SE();
             Assert.True(v6.AcceptSocketAsync().Wait(10000));
         } finally {
             Send(new GameObject().AddComponent<Main>(), "OnApplicationQuit");
-            MR.ei = host;
+            DesignToolLink.ei = host;
             v6.Stop();
         }
     }

@@ -109,7 +109,7 @@ public class EndOfRunTests {
         Assert.Equal(0f, Game().World.JD());
         Background();
         Tap(480, 540, 30);
-        Assert.IsType<BQ>(Page());
+        Assert.IsType<PackMenuPage>(Page());
     }
 
     [Fact]
@@ -152,7 +152,7 @@ public class EndOfRunTests {
         Tap(buttons[2], 20);
         Assert.IsType<YV>(Step());
         Tap(buttons[0], 30);
-        Assert.IsType<BQ>(Page());
+        Assert.IsType<PackMenuPage>(Page());
     }
 
     [Fact]
@@ -171,7 +171,7 @@ public class EndOfRunTests {
         Assert.Equal(112, Native.Banner.height);
         Assert.True(Shown(FBB.A(8593)).Single().screenRect.y < 0);
         Tap(Shown("special_button_box")[2], 30);
-        Assert.IsType<QX>(Page());
+        Assert.IsType<LevelPage>(Page());
         Assert.Equal(11, ME.A<ZW>().currentLevel.Id);
     }
 

@@ -34,9 +34,9 @@ public class FoundationTests {
 
     [Fact]
     public void LoggersMadeBeforeTheFileAppenderWriteToIt() {
-        BD early = CD.A(typeof(FoundationTests));
+        BD early = LogFactory.A(typeof(FoundationTests));
         var file = new FileInfo(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "/game.log"));
-        CD.A(new YC(file));
+        LogFactory.A(new FileAppender(file));
 
         early.B("started");
         early.D("failed", new InvalidOperationException("broken"));

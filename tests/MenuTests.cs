@@ -110,13 +110,13 @@ public class MenuTests {
 
         Tap(main, Shown(FBB.A(11192))[0]);
         Frames(main, 30);
-        Assert.IsType<BQ>(Page(main));
+        Assert.IsType<PackMenuPage>(Page(main));
 
         Tap(main, Shown(FBB.A(10964)).Single());
         Assert.Single(Shown(FBB.A(8349)));
-        Assert.IsType<BQ>(Page(main));
+        Assert.IsType<PackMenuPage>(Page(main));
         Frames(main, 20);
-        Assert.IsType<QX>(Page(main));
+        Assert.IsType<LevelPage>(Page(main));
     }
 
     [Fact]
@@ -170,7 +170,7 @@ public class MenuTests {
                 shares.Add(Shown(FBB.A(8758))[0].screenRect.height / height);
                 Tap(main, Shown(FBB.A(10964)).Single());
                 Frames(main, 20);
-                Assert.IsType<QX>(Page(main));
+                Assert.IsType<LevelPage>(Page(main));
             }
         } finally {
             Screen.width = 960;

@@ -6,8 +6,8 @@ using UnityEngine;
 using Xunit;
 
 public class RenderingTests {
-    sealed class Setup : MY, YP {
-        public Setup() : base("", new KI(960, 640), "Textures/textures") {
+    sealed class Setup : PlatformSetup, YP {
+        public Setup() : base("", new ScreenSize(960, 640), "Textures/textures") {
             WI.A();
             global::A.G.bw = 2;
         }
@@ -90,14 +90,14 @@ public class RenderingTests {
                 w.Write(entry.Key); w.Write(entry.Value.Length); w.Write(entry.Value);
             }
         }));
-        ME.A<PE>(new PE());
+        ME.A<WorkerQueue>(new WorkerQueue());
         Setup setup = new Setup();
         YW assets = setup.YC();
         OI<QT> loader = assets.A("levels/level1", new QD(1f, 1f, 1f));
         bool stopped = false;
         assets.A().CB<MF>("stop", (sender, e) => stopped = true);
         Assert.False(stopped);
-        ME.A<PE>().BB();
+        ME.A<WorkerQueue>().BB();
         Assert.True(stopped);
         Time.Step(0.1f);
         loader.B().B().A(setup.D());

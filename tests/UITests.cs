@@ -31,7 +31,7 @@ public class UITests {
 
     static PH Screen() {
         G.bw = 1;
-        return new PH(new Art(), new KI(960, 640), new TF("", 960, 640), new SceneRenderer());
+        return new PH(new Art(), new ScreenSize(960, 640), new TF("", 960, 640), new SceneRenderer());
     }
 
     [Fact]

@@ -1,0 +1,26 @@
+namespace A {
+    /// <summary>
+    /// Sends account reports with the platform strings to the native side; GE reports that the
+    /// session resumed.
+    /// </summary>
+    public sealed class AccountReports : HX {
+        private const string ReportCall = "report";
+
+        private readonly MQ account;
+
+        private readonly H info;
+
+        public AccountReports(MQ account, H info) {
+            this.account = account;
+            this.info = info;
+        }
+
+        public void FE(GX value) {
+            ME.A<MAB>().Q(AccountReports.ReportCall, new string[] { value.A.ToString(), value.B.ToString(), value.C, value.D, this.info.C(), this.info.D() });
+        }
+
+        public void GE() {
+            this.FE(this.account.DD(LX.KX.Session, LX.JX.Resumed));
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace A {
+    /// <summary>
+    /// Blank page that VP holds until the first real page has taken over; it shows nothing.
+    /// </summary>
+    public sealed class BlankPage : UP {
+        public BlankPage(QP root) {
+        }
+
+        public void R() {
+        }
+
+        public void I() {
+        }
+
+        public void BB() {
+        }
+
+        public TP WC() {
+            return TP.C;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace A{
+
+/// <summary>
+/// Starts the link to the desktop design tool. Its host and port are ei and ej, taken from
+/// DESIGN_TOOL_HOST and DESIGN_TOOL_PORT when set, else this machine.
+/// </summary>
+public static class DesignToolLink {
+	
+	public static string ei = DesignToolLink.Setting("DESIGN_TOOL_HOST", "127.0.0.1");
+	public static int ej = int.Parse(DesignToolLink.Setting("DESIGN_TOOL_PORT", "7777"));
+	
+	public static void SE() {
+		IB dispatcher = new IB();
+		EC link = new EC(ei, ej, dispatcher);
+		dispatcher.QE(link);
+		U registry = new U();
+		dispatcher.QE(CB.A, new AB(new CB(), registry));
+		dispatcher.QE(DB.A, new AB(new DB(), registry));
+		dispatcher.QE(EB.A, new AB(new EB(), registry));
+		dispatcher.QE(FB.A, new AB(new FB(), registry));
+		R.ec = link;
+		R.DEBUG_MODE_ACTIVE = true;
+		link.S();
+	}
+	
+	private static string Setting(string name, string otherwise) {
+		string value = Environment.GetEnvironmentVariable(name);
+		return value != null ? value : otherwise;
+	}
+}
+
+}

@@ -1,0 +1,38 @@
+namespace A {
+    /// <summary>
+    /// Page of one level: on start it makes the level current, then runs the game page on it.
+    /// </summary>
+    public sealed class LevelPage : UP {
+        private VP navigator;
+
+        private QP root;
+
+        private VW level;
+
+        private UP game;
+
+        public LevelPage(VP navigator, QP root, VW level) {
+            this.navigator = navigator;
+            this.root = root;
+            this.level = level;
+        }
+
+        public void R() {
+            ME.A<ZW>().currentLevel = level;
+            game = new GamePage(navigator, root, level, level.Info);
+            game.R();
+        }
+
+        public void I() {
+            game.I();
+        }
+
+        public void BB() {
+            game.BB();
+        }
+
+        public TP WC() {
+            return TP.B;
+        }
+    }
+}

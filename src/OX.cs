@@ -1,9 +1,0 @@
-namespace A {
-    /// <summary>
-    /// Sound-effect service over WE; nothing asks it for a sound, so it keeps nothing.
-    /// </summary>
-    public sealed class OX {
-        public OX(WE sounds) {
-        }
-    }
-}
