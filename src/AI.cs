@@ -7,7 +7,7 @@ namespace A
 	{
 		public static AI ob = new AI();
 
-		public void A(KG layout, ZF frame, QD color, XF style)
+		public void A(DrawState layout, LayoutFrame frame, QD color, Bindings style)
 		{
 		}
 
@@ -15,9 +15,9 @@ namespace A
 		{
 		}
 
-		public JI C(AG library)
+		public VisualSize C(AG library)
 		{
-			return new JI(0, 0);
+			return new VisualSize(0, 0);
 		}
 
 		public EI D()

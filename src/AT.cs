@@ -10,11 +10,11 @@ namespace A
 	{
 		private float duration;
 
-		private MD firstTrack;
+		private RotationKeys firstTrack;
 
-		private ND secondTrack;
+		private PositionKeys secondTrack;
 
-		public AT(float duration, MD firstTrack, ND secondTrack)
+		public AT(float duration, RotationKeys firstTrack, PositionKeys secondTrack)
 		{
 			this.duration = duration;
 			this.firstTrack = firstTrack;

@@ -33,7 +33,7 @@ namespace A
 			this.sprite.A();
 		}
 
-		public AU(XD meshBuilder, YW assetManager)
+		public AU(XD meshBuilder, AssetManager assetManager)
 		{
 			this.spriteSize = new D(170f, 170f);
 			this.textureSize = new D(1024f, 1024f);

@@ -5,7 +5,7 @@ namespace A {
     /// Formats a number with one localised template taken from the string table.
     /// </summary>
     public sealed class AW {
-        private EE texts;
+        private TextTable texts;
 
         // Constructors
 

@@ -15,12 +15,12 @@ namespace A {
             this.info = info;
         }
 
-        public void FE(GX value) {
+        public void FE(AccountReport value) {
             ME.A<MAB>().Q(AccountReports.ReportCall, new string[] { value.A.ToString(), value.B.ToString(), value.C, value.D, this.info.C(), this.info.D() });
         }
 
         public void GE() {
-            this.FE(this.account.DD(LX.KX.Session, LX.JX.Resumed));
+            this.FE(this.account.DD(AccountReportKinds.KX.Session, AccountReportKinds.JX.Resumed));
         }
     }
 }

@@ -18,7 +18,7 @@ namespace A
 			label.text = score.rank + " " + score.unit.name + " " + score.unit.score;
 		}
 
-		public void A(KG layout, ZF frame, QD color, XF style)
+		public void A(DrawState layout, LayoutFrame frame, QD color, Bindings style)
 		{
 			label.A(layout, frame, color, style);
 		}
@@ -28,7 +28,7 @@ namespace A
 			label.B(library);
 		}
 
-		public JI C(AG library)
+		public VisualSize C(AG library)
 		{
 			return label.C(library);
 		}

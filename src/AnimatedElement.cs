@@ -7,7 +7,7 @@ namespace A
 	/// also named QE. RE is told of a wipe (nothing needs keeping), QE plays one, with an optional
 	/// call back at its end.
 	/// </summary>
-	public class AnimatedElement : MC
+	public class AnimatedElement : EventDispatcher
 	{
 		private WH playing;
 		private float elapsed;
@@ -34,7 +34,7 @@ namespace A
 		/// incoming wipe (nu) starts at the offset and ends at rest, an outgoing one ends at the
 		/// offset and stays there.
 		/// </summary>
-		internal ZF Wipe(float time, ZF frame)
+		internal LayoutFrame Wipe(float time, LayoutFrame frame)
 		{
 			if (playing == null)
 			{
@@ -43,7 +43,7 @@ namespace A
 			elapsed += time;
 			float done = playing.nt > 0f ? Math.Min(elapsed / playing.nt, 1f) : 1f;
 			float share = playing.nu ? 1f - done : done;
-			VH way = (VH)playing.nv;
+			WipeOffset way = (WipeOffset)playing.nv;
 			float x = (way.np * frame.jc.A + way.nr) * share;
 			float y = (way.nq * frame.jc.B + way.ns) * share;
 			if (done >= 1f && whenDone != null)
@@ -52,7 +52,7 @@ namespace A
 				whenDone = null;
 				callback();
 			}
-			return new ZF(new D(frame.jb.at + x, frame.jb.au + y), frame.jc);
+			return new LayoutFrame(new D(frame.jb.at + x, frame.jb.au + y), frame.jc);
 		}
 	}
 }

@@ -11,10 +11,10 @@ namespace A
 		private MG placement;
 		private EI visual;
 		private QG children;
-		private XF bindings;
+		private Bindings bindings;
 		private object item;
 		private GG page;
-		private ZF laidOut;
+		private LayoutFrame laidOut;
 
 		public BG()
 		{
@@ -111,7 +111,7 @@ namespace A
 		/// <summary>
 		/// The element's own bindings, or else its page's.
 		/// </summary>
-		public XF KC()
+		public Bindings KC()
 		{
 			if (bindings != null)
 			{
@@ -120,19 +120,19 @@ namespace A
 			return page == null ? null : page.kc;
 		}
 
-		public void LC(XF value)
+		public void LC(Bindings value)
 		{
 			bindings = value;
 		}
 
-		public void OC(float time, KG layout, ZF frame, XF style)
+		public void OC(float time, DrawState layout, LayoutFrame frame, Bindings style)
 		{
 			if (!visible)
 			{
 				return;
 			}
-			ZF own = Place(time, frame, layout.library);
-			XF shown = bindings != null ? bindings : style;
+			LayoutFrame own = Place(time, frame, layout.library);
+			Bindings shown = bindings != null ? bindings : style;
 			QD outer = layout.tint;
 			layout.tint = new QD(outer.gw * color.gw, outer.C * color.C, outer.D * color.D, outer.E * color.E * MC);
 			visual.A(layout, own, layout.tint, shown);
@@ -146,7 +146,7 @@ namespace A
 		/// <summary>
 		/// Lays out the placement in frame and moves the result by the playing wipe.
 		/// </summary>
-		internal ZF Place(float time, ZF frame, AG library)
+		internal LayoutFrame Place(float time, LayoutFrame frame, AG library)
 		{
 			placement.A(time, frame, library);
 			laidOut = Wipe(time, placement.B());
@@ -156,9 +156,9 @@ namespace A
 		/// <summary>
 		/// Size of the last layout.
 		/// </summary>
-		public JI Size()
+		public VisualSize Size()
 		{
-			return laidOut == null ? new JI(0, 0) : laidOut.jc;
+			return laidOut == null ? new VisualSize(0, 0) : laidOut.jc;
 		}
 
 		/// <summary>

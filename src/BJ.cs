@@ -19,7 +19,7 @@ namespace A {
             this.visible = true;
             this.clipChildren = false;
             this.color = new QD(1f, 0.8901961f, 0.14117648f, 1f);
-            this.elementVisual = new DI(FBB.A(8383), new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.VCENTER), FBB.A(8416), 44, new CI(new QD(0.6f, 0f, 0f, 1f)));
+            this.elementVisual = new DI(FBB.A(8383), new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.VCENTER), FBB.A(8416), 44, new TextOutline(new QD(0.6f, 0f, 0f, 1f)));
             // Stretches over the whole parent: anchors from 0,0 to 1,1 with zero pixel offsets.
             this.QE = new UH(new float[] {
                         0f,

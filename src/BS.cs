@@ -8,11 +8,11 @@ namespace A
 	/// <summary>
 	/// A module that respawns the ship at the last passed checkpoint.
 	/// </summary>
-	public sealed class BS : MC
+	public sealed class BS : EventDispatcher
 	{
 		private UR ship;
 
-		private PR checkpoint;
+		private Checkpoint checkpoint;
 
 		private bool spawnAtCheckpoint;
 
@@ -48,7 +48,7 @@ namespace A
 			{
 				float x = this.checkpoint.A();
 				float y = this.checkpoint.B();
-				NR motion = this.ship.awq();
+				PlayerMotion motion = this.ship.awq();
 				motion.B(x, y);
 				// Respawn continues at half the current motion value.
 				motion.C(motion.awg() * 0.5f);
@@ -78,11 +78,11 @@ namespace A
 		public void QE(float distance, bool atCheckpoint)
 		{
 			this.spawnAtCheckpoint = atCheckpoint;
-			RR checkpointList = this.QE().checkpointList;
+			CheckpointList checkpointList = this.QE().checkpointList;
 			this.checkpoint = checkpointList.awo(distance);
 			// With the all flag off no checkpoint is recorded as passed and the gate state is left
 			// alone.
-			if (!SW.A().all)
+			if (!GameSettings.A().all)
 			{
 				fe.A("Using only the last checkpoint, thus not spawning at a checkpoint but at the starting point");
 			}

@@ -38,7 +38,7 @@ namespace A
 			this.sprite.A();
 		}
 
-		public BU(string textureName, XD meshBuilder, YW assetManager)
+		public BU(string textureName, XD meshBuilder, AssetManager assetManager)
 		{
 			this.spriteSize = new D(48f, 118f);
 			this.textureSize = new D(256f, 256f);

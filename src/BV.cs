@@ -4,7 +4,7 @@ namespace A {
   /// Level session: loads level data, then builds the world, input, statistics, collisions and HUD
   /// controller.
   /// </summary>
-  public sealed class BV : MC {
+  public sealed class BV : EventDispatcher {
     QP context;
     CU level;
     SU hud;
@@ -41,30 +41,30 @@ namespace A {
       // The path is built from the level number; the loader events fire once, then unsubscribe
       // themselves.
       string path="levels/level"+levelInfo.B;
-      YW loaderHost=context.uk.YC();
+      AssetManager loaderHost=context.uk.YC();
       loader=loaderHost.A(path,landscape.zs);
       AttachLoader(loaderHost);
-      MC events=loaderHost.A();
-      events.CB<MF>("stop",OnLoadCompleted);
-      events.CB<MF>("start",OnLoadStarted);
+      EventDispatcher events=loaderHost.A();
+      events.CB<LoaderEvent>("stop",OnLoadCompleted);
+      events.CB<LoaderEvent>("start",OnLoadStarted);
     }
-    void AttachLoader(YW loaderHost) 
+    void AttachLoader(AssetManager loaderHost) 
     {
       level.A(loaderHost);
     }
-    void Release(MC events)
+    void Release(EventDispatcher events)
     {
       events.QE();
     }
-    void OnLoadStarted(object sender, MF args) 
+    void OnLoadStarted(object sender, LoaderEvent args) 
     {
-      Release((MC)sender);
-      QE<MF>(sender,args);
+      Release((EventDispatcher)sender);
+      QE<LoaderEvent>(sender,args);
     }
-    void OnLoadCompleted(object sender, MF args) 
+    void OnLoadCompleted(object sender, LoaderEvent args) 
     {
       fe.A("loading completed");
-      Release((MC)sender);
+      Release((EventDispatcher)sender);
       QT levelData=loader.B();
       world=new UR(levelData.A(),clock,levelInfo);
       // The input source depends on a platform capability check.
@@ -91,7 +91,7 @@ namespace A {
       achievementTracker=new IV(this, achievements);
       // The loader is dropped once its data has been consumed.
       loader=null;
-      QE<MF>(sender,args);
+      QE<LoaderEvent>(sender,args);
     }
     public CU Level
     {

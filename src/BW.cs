@@ -32,7 +32,7 @@ namespace A {
             this.listener = owner.B();
             JE strings = context.Resources;
             this.view = view;
-            EE texts = strings.TB();
+            TextTable texts = strings.TB();
             this.formatter = new AW(strings);
             this.context = context;
             this.strings = strings;
@@ -48,7 +48,7 @@ namespace A {
             this.ShowStars();
             this.SetupPlayerName();
             // Progress is refreshed before UpdateNextButton reads unlock state.
-            ME.A<LR>().QE();
+            ME.A<LevelLocks>().QE();
             string key;
             string suffix = string.Empty;
             // With no following level there is no next button to gate; the button is always
@@ -96,11 +96,11 @@ namespace A {
         }
 
         private void UpdateNextButton() {
-            LR progress = ME.A<LR>();
+            LevelLocks progress = ME.A<LevelLocks>();
             bool unlocked = false;
             if(this.level.QE() != null) {
-                LR.KR state = progress.QE(this.level.QE());
-                unlocked = state == LR.KR.B;
+                LevelLocks.KR state = progress.QE(this.level.QE());
+                unlocked = state == LevelLocks.KR.B;
             }
             // With no following level the button is left enabled; otherwise only an unlocked state
             // enables it.
@@ -127,24 +127,24 @@ namespace A {
         }
 
         private static QW BestScore() {
-            QQ record = CurrentRecord();
+            LevelRecord record = CurrentRecord();
             return record.A();
         }
 
-        private static QQ CurrentRecord() {
-            VW current = ME.A<ZW>().currentLevel;
-            QQ record = ME.A<VQ>().GD(current);
+        private static LevelRecord CurrentRecord() {
+            VW current = ME.A<LevelCatalogue>().currentLevel;
+            LevelRecord record = ME.A<VQ>().GD(current);
             return record;
         }
 
         private void ShowExtra() {
-            EE texts = this.Texts();
+            TextTable texts = this.Texts();
             // Empty text when there is no extra value, so no stray label shows.
             this.view.SetLatestUnlockedGate(!this.HasExtra() ? string.Empty : texts.A(FBB.A(18375)) + FBB.A(275) + this.ExtraText());
         }
 
         private bool AllGoalsReached() {
-            QQ record = CurrentRecord();
+            LevelRecord record = CurrentRecord();
             // True only when the record reaches every threshold of this level.
             return this.level.QE(record.A()) == this.level.Thresholds.Length;
         }
@@ -159,7 +159,7 @@ namespace A {
             return this.context.Collisions.yw + FBB.A(18422);
         }
 
-        private EE Texts() {
+        private TextTable Texts() {
             return this.context.Resources.TB();
         }
 
@@ -192,14 +192,14 @@ namespace A {
         }
 
         private void ShowGoalMarks() {
-            QQ record = CurrentRecord();
+            LevelRecord record = CurrentRecord();
             int reached = this.level.QE(record.A());
             // The reached count indexes a four-row table, so it must stay between zero and three.
             this.view.SetAchievedGoalDataShown(MV.aja[reached]);
         }
 
         private void ShowStars() {
-            QQ record = CurrentRecord();
+            LevelRecord record = CurrentRecord();
             int reached = this.level.QE(record.A());
             this.view.SetAchievedGoalData(OV.ajc[reached]);
         }

@@ -8,7 +8,7 @@ namespace A
 	{
 		private float containerHeight;
 		private float value;
-		private ZF frame;
+		private LayoutFrame frame;
 
 		public void SetContainerHeight(float height)
 		{
@@ -20,13 +20,13 @@ namespace A
 			this.value = value;
 		}
 
-		public void A(float time, ZF frame, AG library)
+		public void A(float time, LayoutFrame frame, AG library)
 		{
 			float shift = GD.A(0f, System.Math.Min(value, containerHeight - frame.jc.B));
-			this.frame = new ZF(new D(frame.jb.at, frame.jb.au - shift), new JI(frame.jc.A, (int)containerHeight));
+			this.frame = new LayoutFrame(new D(frame.jb.at, frame.jb.au - shift), new VisualSize(frame.jc.A, (int)containerHeight));
 		}
 
-		public ZF B()
+		public LayoutFrame B()
 		{
 			return frame;
 		}

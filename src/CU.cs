@@ -44,7 +44,7 @@ namespace A
 			this.player.A(this.renderContext);
 		}
 
-		public void A(YW yw)
+		public void A(AssetManager yw)
 		{
 			this.player.A(this.renderContext.A(), yw);
 		}

@@ -10,13 +10,13 @@ namespace A
 		public BI align;
 		public string font;
 		public int size;
-		public CI outline;
+		public TextOutline outline;
 
 		public DI()
 		{
 		}
 
-		public DI(string text, BI align, string font, int size, CI outline)
+		public DI(string text, BI align, string font, int size, TextOutline outline)
 		{
 			this.text = text;
 			this.align = align;
@@ -36,7 +36,7 @@ namespace A
 			}
 		}
 
-		public void A(KG layout, ZF frame, QD color, XF style)
+		public void A(DrawState layout, LayoutFrame frame, QD color, Bindings style)
 		{
 			object bound = style == null || text == null ? null : style.A(text);
 			layout.A(this, frame, color, bound != null ? bound.ToString() : text);
@@ -50,9 +50,9 @@ namespace A
 		/// <summary>
 		/// Size of the text, each glyph taken as half the font size wide.
 		/// </summary>
-		public JI C(AG library)
+		public VisualSize C(AG library)
 		{
-			return new JI((text == null ? 0 : text.Length) * size / 2, size);
+			return new VisualSize((text == null ? 0 : text.Length) * size / 2, size);
 		}
 
 		public EI D()

@@ -3,14 +3,14 @@ namespace A {
   /// <summary>
   /// Per-run statistics: checkpoints, best point, record, timers and input habit.
   /// </summary>
-  public sealed class DV : MC {
+  public sealed class DV : EventDispatcher {
     const string MouseInput="mouse";
     const string KeyboardInput="keyboard";
     int pointsReached;
     float mouseBias;
     float actionCount;
-    QI runTimer;
-    QI inactivityTimer;
+    Stopwatch runTimer;
+    Stopwatch inactivityTimer;
     QW currentPoint;
     QW bestPoint;
     QW recordPoint;
@@ -27,17 +27,17 @@ namespace A {
       recordPoint=QW.alj;
       visited=new List<object>();
       pointsReached=0;
-      runTimer=new QI(clock);
-      inactivityTimer=new QI(clock);
-      QQ record=axg();
+      runTimer=new Stopwatch(clock);
+      inactivityTimer=new Stopwatch(clock);
+      LevelRecord record=axg();
       recordDistance=record.A().RE();
       previousRecordDistance=recordDistance;
       newRecord=false;
     }
-    static QQ axg() 
+    static LevelRecord axg() 
     {
-      VW level=ME.A<ZW>().currentLevel;
-      QQ record=ME.A<VQ>().GD(level);
+      VW level=ME.A<LevelCatalogue>().currentLevel;
+      LevelRecord record=ME.A<VQ>().GD(level);
       return record;
     }
     public void axh() 
@@ -45,7 +45,7 @@ namespace A {
       runTimer.D();
       actionCount=0;
       inactivityTimer.avn();
-      QQ record=axg();
+      LevelRecord record=axg();
       recordPoint=record.A();
     }
     public QW BestPoint
@@ -147,9 +147,9 @@ namespace A {
         return KeyboardInput;
       }
     }
-    public NX Profile
+    public PlayerProfile Profile
     {
-      get{return NX.ayh();}
+      get{return PlayerProfile.ayh();}
     }
     public bool IsNewRecord
     {

@@ -45,9 +45,9 @@ namespace A
 
 		public void OC(float time)
 		{
-			KG layout = new KG(ju);
+			DrawState layout = new DrawState(ju);
 			ScreenSize size = ju.auy();
-			jp.A().OC(time, layout, new ZF(new D(0f, 0f), new JI(size.A, size.B)), jp.kc);
+			jp.A().OC(time, layout, new LayoutFrame(new D(0f, 0f), new VisualSize(size.A, size.B)), jp.kc);
 			ju.renderer.G(layout, (float)ju.size.A / size.A, (float)ju.size.B / size.B);
 		}
 
@@ -66,7 +66,7 @@ namespace A
 			}
 		}
 
-		public XF KC()
+		public Bindings KC()
 		{
 			return jp.kc;
 		}
@@ -91,7 +91,7 @@ namespace A
 			dragged = null;
 		}
 
-		public void Key(MH.MZ key)
+		public void Key(KeyEvent.MZ key)
 		{
 			Queue(new Action(new Step(this, 0f, 0f, key).Key));
 		}
@@ -124,7 +124,7 @@ namespace A
 			touching = down;
 			if (ju.keys.A(global::A.QC.A) == RC.B)
 			{
-				Key(MH.MZ.NZ);
+				Key(KeyEvent.MZ.NZ);
 			}
 		}
 
@@ -166,9 +166,9 @@ namespace A
 			private readonly FG screen;
 			private readonly float x;
 			private readonly float y;
-			private readonly MH.MZ key;
+			private readonly KeyEvent.MZ key;
 
-			public Step(FG screen, float x, float y, MH.MZ key)
+			public Step(FG screen, float x, float y, KeyEvent.MZ key)
 			{
 				this.screen = screen;
 				this.x = x;
@@ -200,12 +200,12 @@ namespace A
 
 			public void Key()
 			{
-				MH e = new MH(FBB.A(6022));
+				KeyEvent e = new KeyEvent(FBB.A(6022));
 				e.mx = key;
 				BG target = Target(screen.jp.A(), null, FBB.A(6022));
 				if (target != null)
 				{
-					target.QE<MH>(e);
+					target.QE<KeyEvent>(e);
 				}
 			}
 		}

@@ -6,7 +6,7 @@ namespace A
 	public class GG
 	{
 		public FG kd;
-		public XF kc = new XF();
+		public Bindings kc = new Bindings();
 		public string jz;
 		public long kb;
 		private CG root;

@@ -18,7 +18,7 @@ namespace A
 			this.uv = uv;
 		}
 
-		public void A(KG layout, ZF frame, QD color, XF style)
+		public void A(DrawState layout, LayoutFrame frame, QD color, Bindings style)
 		{
 			layout.A(this, frame, color, null);
 		}
@@ -32,14 +32,14 @@ namespace A
 		/// Size of the image part in layout units (its pixels over the texture scale G.bw); nothing
 		/// when there is no such texture.
 		/// </summary>
-		public JI C(AG library)
+		public VisualSize C(AG library)
 		{
 			SD texture = library.A(textureName);
 			if (texture == null)
 			{
-				return new JI(0, 0);
+				return new VisualSize(0, 0);
 			}
-			return new JI((int)(texture.JB() * (uv.B.at - uv.hc.at) / G.bw), (int)(texture.KB() * (uv.B.au - uv.hc.au) / G.bw));
+			return new VisualSize((int)(texture.JB() * (uv.B.at - uv.hc.at) / G.bw), (int)(texture.KB() * (uv.B.au - uv.hc.au) / G.bw));
 		}
 
 		public EI D()

@@ -30,7 +30,7 @@ namespace A
                     new A.BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.TOP),
                     FBB.A(8416),
                     32,
-                    new A.CI(
+                    new A.TextOutline(
                         new A.QD(0.6862745f, 0.0f, 0.03529412f, 1.0f)));
             this.QE =
                 new A.UH(

@@ -18,7 +18,7 @@ namespace A {
         }
 
         public void R() {
-            TW scores = TW.A();
+            RunCounters scores = RunCounters.A();
             // Counters are reset before the run data is cleared, so the old run leaves none
             // behind.
             scores.alo.SE();
@@ -37,8 +37,8 @@ namespace A {
         }
 
         private static QW BestScore() {
-            VW level = ME.A<ZW>().currentLevel;
-            QQ record = ME.A<VQ>().GD(level);
+            VW level = ME.A<LevelCatalogue>().currentLevel;
+            LevelRecord record = ME.A<VQ>().GD(level);
             return record.A();
         }
 
@@ -55,8 +55,8 @@ namespace A {
         public void BB() {
         }
 
-        public JR QE() {
-            return JR.awa();
+        public WarpPermission QE() {
+            return WarpPermission.awa();
         }
     }
 }

@@ -307,9 +307,9 @@ public override BG NC(QH dataLinkGroup) {
                 sheet = new Sheet(interfacePageContent);
                 sheet.NC(dataLinkGroup);
                 this.GC().A(sheet);
-                apperance = new WH(0.3f, true, new VH(1f, 0f, 0, 0));
+                apperance = new WH(0.3f, true, new WipeOffset(1f, 0f, 0, 0));
                 this.RE(apperance);
-                disapperance = new WH(0.3f, false, new VH(-1f, 0f, 0, 0));
+                disapperance = new WH(0.3f, false, new WipeOffset(-1f, 0f, 0, 0));
                 this.RE(disapperance);
                 // The handler is registered before "end" is raised on the next line, so the
                 // appearance animation is caught and starts as soon as the panel is built.
@@ -455,7 +455,7 @@ public override BG NC(QH dataLinkGroup) {
                 // Two handlers listen for the click event. One starts the exit to the menu and the
                 // other hides the "canvas" overlay, so both run on the same click.
                 this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.OnCompleted));
-                this.CB<MH>(FBB.A(6022), new EventHandler<MH>(this.OnUnlockComplete));
+                this.CB<KeyEvent>(FBB.A(6022), new EventHandler<KeyEvent>(this.OnUnlockComplete));
                 this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.HideCanvas));
                 this.QE<WF>(new WF(@"end"));
     return this;
@@ -487,7 +487,7 @@ public void OnCompleted(Object sender, NH evtArgs) {
 /// <summary>
 /// Only an mx of 0 returns to the menu. Any other value leaves the screen open.
 /// </summary>
-public void OnUnlockComplete(Object sender, MH evtArgs) {
+public void OnUnlockComplete(Object sender, KeyEvent evtArgs) {
 					if (evtArgs.mx == 0) {
 						this.ReturnToMenu();
 					}
@@ -898,7 +898,7 @@ public override BG NC(QH dataLinkGroup) {
     this.QE = new UH(new float[]{0.14f, -0.05f, 0.86f, 0f}, new float[]{50f, 80f, -60f, 77f});
      // One Star is built as the template for this list, which is bound to the "achievedGoalData"
      // key written by SetAchievedGoalData.
-     NG starList = new NG(new Star(interfacePageContent).NC(dataLinkGroup), @"achievedGoalData", OG.lf, 0);
+     NG starList = new NG(new Star(interfacePageContent).NC(dataLinkGroup), @"achievedGoalData", ListLayout.lf, 0);
             this.HC(starList);
                 starList.M(dataLinkGroup);
                 this.QE<WF>(new WF(@"end"));

@@ -21,16 +21,16 @@ namespace A {
     }
     public void R() 
     {
-      ME.A<ZW>().currentLevel=level;
+      ME.A<LevelCatalogue>().currentLevel=level;
       game=new BV(root);
       flow=new FV(navigator,game);
       flow.CB<CV>(FBB.A(18766),OnWait);
       flow.CB<CV>(FBB.A(18703),OnExit);
       flow.CB<CV>(FBB.A(18822),OnNext);
-      game.CB<MF>("stop",OnLoaded);
+      game.CB<LoaderEvent>("stop",OnLoaded);
       game.QE(info,new List<GV>());
     }
-    void OnLoaded(object sender, MF args) 
+    void OnLoaded(object sender, LoaderEvent args) 
     {
       new PW(flow,game).R();
     }

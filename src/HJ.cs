@@ -36,7 +36,7 @@ namespace A {
             base.QE = new SH(this.elementVisual, new TH(0.5f, 0.015f, 0, 0), new TH(0.5f, 0f, 0, 0));
             // Over 0.3 s this moves the banner by -1.2 of its height on y, enough to take it fully
             // off screen.
-            this.disapperance = new WH(0.3f, false, new VH(0f, -1.2f, 0, 0));
+            this.disapperance = new WH(0.3f, false, new WipeOffset(0f, -1.2f, 0, 0));
             this.RE(this.disapperance);
             this.QE<WF>(new WF(FBB.A(8340)));
             return this;

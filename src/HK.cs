@@ -51,13 +51,13 @@ namespace A
             this.show =
                 new A.WH(
                     0.3f, true,
-                    new A.VH(0.0f, 0.0f, 50, 0));
+                    new A.WipeOffset(0.0f, 0.0f, 50, 0));
             this.RE(this.show);
 
             this.hide =
                 new A.WH(
                     0.3f, false,
-                    new A.VH(0.0f, 0.0f, 50, 0));
+                    new A.WipeOffset(0.0f, 0.0f, 50, 0));
             this.RE(this.hide);
 
             this.QE<WF>(new WF(FBB.A(8340)));

@@ -117,7 +117,7 @@ namespace A
 			arrowsPlacementPattern.NC(a);
 			GC().A(arrowsPlacementPattern);
 			// Wires this screen's handler QE to the named event.
-			CB<MH>(FBB.A(6022), QE);
+			CB<KeyEvent>(FBB.A(6022), QE);
 			QE(new WF(FBB.A(8340)));
 			return this;
 		}
@@ -229,9 +229,9 @@ namespace A
 		/// <summary>
 		/// Only the NZ kind of event runs the page's back handler. Other kinds are ignored.
 		/// </summary>
-		public void QE(object a, MH b)
+		public void QE(object a, KeyEvent b)
 		{
-			if (b.mx == MH.MZ.NZ)
+			if (b.mx == KeyEvent.MZ.NZ)
 			{
 				GetMenuPage().D();
 			}

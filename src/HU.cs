@@ -111,7 +111,7 @@ namespace A {
     }
     public void A(RF time, OD camera) 
     {
-      OR player=world.awq().awf();
+      GridPosition player=world.awq().awf();
       // The origin is scaled by the projection factor before it is subtracted from the player's
       // map position.
       D offset=new D(mapGrid.A(player.A()-origin.at/projection.A()),mapGrid.B(player.B()-origin.au/projection.A()));

@@ -26,7 +26,7 @@ namespace A {
             this.flow.QE<CV>(new CV(FBB.A(18766)));
         }
 
-        private void OnFinished(SV args) {
+        private void OnFinished(WaitEnd args) {
             this.Continue();
         }
 

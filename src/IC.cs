@@ -2,7 +2,7 @@ using System;
 using System.IO;
 
 namespace A{
-internal sealed class IC : MC, NC, DF {
+internal sealed class IC : EventDispatcher, NC, DF {
 	
 	private const string LoaderName = "fileLoader";
 	private string basePath;
@@ -24,7 +24,7 @@ internal sealed class IC : MC, NC, DF {
 		FileInfo file = new FileInfo(this.basePath + FBB.A(2970) + this.fileName);
 		if(!file.Exists){
 			fe.D(FBB.A(2973) + file);
-			base.QE<EF>(new EF(FBB.A(3004), this));
+			base.QE<FileLoadResult>(new FileLoadResult(FBB.A(3004), this));
 			return;
 		}
 		try{
@@ -34,10 +34,10 @@ internal sealed class IC : MC, NC, DF {
 			stream.Read(data, 0, data.Length);
 			stream.Close();
 			this.target.M(data);
-			base.QE<EF>(new EF(FBB.A(3025), this));
+			base.QE<FileLoadResult>(new FileLoadResult(FBB.A(3025), this));
 		}catch(Exception e) {
 			fe.D(FBB.A(3050) + file, e);
-			base.QE<EF>(new EF(FBB.A(3004), this));
+			base.QE<FileLoadResult>(new FileLoadResult(FBB.A(3004), this));
 		}
 	}
 

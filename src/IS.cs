@@ -2,15 +2,15 @@ namespace A
 {
 	public sealed class IS
 	{
-		private OR start;
+		private GridPosition start;
 
-		private OR end;
+		private GridPosition end;
 
 		private float radius;
 
-		private OR lower;
+		private GridPosition lower;
 
-		private OR upper;
+		private GridPosition upper;
 
 		private int steps;
 
@@ -24,12 +24,12 @@ namespace A
 			return this.radius;
 		}
 
-		public OR A()
+		public GridPosition A()
 		{
 			return this.lower;
 		}
 
-		public OR B()
+		public GridPosition B()
 		{
 			return this.upper;
 		}
@@ -37,7 +37,7 @@ namespace A
 		/// <summary>
 		/// lower and upper are ordered by the first coordinate, for the range checks in ZR.
 		/// </summary>
-		public IS(OR start, OR end, float radius)
+		public IS(GridPosition start, GridPosition end, float radius)
 		{
 			this.start = start;
 			this.end = end;
@@ -57,14 +57,14 @@ namespace A
 			this.steps = this.CountSteps(this.end, this.start, this.radius);
 		}
 
-		public OR A(int index)
+		public GridPosition A(int index)
 		{
 			// Index 0 is start and index steps is end, so callers iterating below steps never
 			// sample end.
-			return OR.A((float)index / (float)this.steps, this.start, this.end);
+			return GridPosition.A((float)index / (float)this.steps, this.start, this.end);
 		}
 
-		private int CountSteps(OR from, OR to, float stepLength)
+		private int CountSteps(GridPosition from, GridPosition to, float stepLength)
 		{
 			float dx = from.A() - to.A();
 			float dy = from.B() - to.B();

@@ -7,7 +7,7 @@ namespace A {
     /// Forwards one event name from every item in its list to its own subscribers, and passes the
     /// shared context to each item on XD and BB.
     /// </summary>
-    public sealed class IV : MC {
+    public sealed class IV : EventDispatcher {
         private BV context;
 
         private List<GV> items;

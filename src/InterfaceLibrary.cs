@@ -11,7 +11,7 @@ namespace A
 
 		private Dictionary<string, SD> textures = new Dictionary<string, SD>();
 
-		private Dictionary<string, HH> fonts = new Dictionary<string, HH>();
+		private Dictionary<string, Font> fonts = new Dictionary<string, Font>();
 
 		public InterfaceLibrary(BE options)
 		{
@@ -29,12 +29,12 @@ namespace A
 			return texture;
 		}
 
-		public HH B(string name)
+		public Font B(string name)
 		{
-			HH font;
+			Font font;
 			if (!this.fonts.TryGetValue(name, out font))
 			{
-				font = new HH(name);
+				font = new Font(name);
 				this.fonts.Add(name, font);
 			}
 			return font;

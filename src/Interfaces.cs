@@ -17,7 +17,7 @@ namespace A {
 	public interface AG {
 		SD A(string name);
 
-		HH B(string name);
+		Font B(string name);
 	}
 
 	/// <summary>
@@ -113,15 +113,15 @@ namespace A {
 			get;
 		}
 
-		global::A.XF KC();
+		global::A.Bindings KC();
 
-		void LC(global::A.XF value);
+		void LC(global::A.Bindings value);
 
 		global::A.GG interfacePageContent {
 			get;
 		}
 
-		void OC(float time, global::A.KG layout, global::A.ZF frame, global::A.XF style);
+		void OC(float time, global::A.DrawState layout, global::A.LayoutFrame frame, global::A.Bindings style);
 
 		bool PC(global::A.JH bounds);
 
@@ -167,11 +167,11 @@ namespace A {
 	}
 
 	public interface EI {
-		void A(KG layout, ZF frame, QD color, XF style);
+		void A(DrawState layout, LayoutFrame frame, QD color, Bindings style);
 
 		void B(AG library);
 
-		JI C(AG library);
+		VisualSize C(AG library);
 
 		EI D();
 	}
@@ -346,7 +346,7 @@ namespace A {
 	}
 
 	public interface HX : LE {
-		void FE(GX value);
+		void FE(AccountReport value);
 
 		void GE();
 	}
@@ -382,7 +382,7 @@ namespace A {
 	public interface IX {
 		bool CD();
 
-		GX DD(global::A.LX.KX type, global::A.LX.JX status);
+		AccountReport DD(global::A.AccountReportKinds.KX type, global::A.AccountReportKinds.JX status);
 	}
 
 	/// <summary>
@@ -403,7 +403,7 @@ namespace A {
 	public interface JE {
 		string SB();
 
-		EE TB();
+		TextTable TB();
 
 		BE UB();
 
@@ -489,9 +489,9 @@ namespace A {
 	}
 
 	public interface MG {
-		void A(float time, ZF frame, AG library);
+		void A(float time, LayoutFrame frame, AG library);
 
-		ZF B();
+		LayoutFrame B();
 
 		void C(EI visual);
 
@@ -639,7 +639,7 @@ namespace A {
 
 		global::A.CG H(int id);
 
-		void I(float time, KG layout, ZF frame, XF style);
+		void I(float time, DrawState layout, LayoutFrame frame, Bindings style);
 
 		void J(global::A.QG other);
 
@@ -651,9 +651,9 @@ namespace A {
 	public interface QH {
 		SD A(string name);
 
-		HH B(string name);
+		Font B(string name);
 
-		global::A.TF C();
+		global::A.LayoutResolution C();
 
 		void D(GG content);
 	}
@@ -710,7 +710,7 @@ namespace A {
 	public interface SG {
 		string A();
 
-		global::A.TG B(global::A.ZF frame, int first, global::A.AG library, int second);
+		global::A.TG B(global::A.LayoutFrame frame, int first, global::A.AG library, int second);
 	}
 
 	public interface SP {
@@ -748,7 +748,7 @@ namespace A {
 	public interface TG {
 		D A(global::A.CG node);
 
-		JI B(global::A.CG node);
+		VisualSize B(global::A.CG node);
 
 		void C();
 
@@ -762,9 +762,9 @@ namespace A {
 	}
 
 	public interface TQ {
-		void ED(ICollection<QQ> subscribers, System.EventHandler<SQ> handler);
+		void ED(ICollection<LevelRecord> subscribers, System.EventHandler<RecordChange> handler);
 
-		void FD(QQ subscription);
+		void FD(LevelRecord subscription);
 	}
 
 	public interface TT {
@@ -828,9 +828,9 @@ namespace A {
 	}
 
 	public interface VQ : NC, LE {
-		QQ GD(VW sequence);
+		LevelRecord GD(VW sequence);
 
-		void FD(QQ subscription);
+		void FD(LevelRecord subscription);
 	}
 
 	public interface VS {
@@ -903,7 +903,7 @@ namespace A {
 	}
 
 	public interface XH {
-		ZF A(ZF frame, float amount);
+		LayoutFrame A(LayoutFrame frame, float amount);
 	}
 
 	public interface XT {
@@ -921,7 +921,7 @@ namespace A {
 	}
 
 	public interface XX {
-		WW B();
+		PackEntry B();
 
 		void A(RM.QM check);
 	}
@@ -963,7 +963,7 @@ namespace A {
 	}
 
 	public interface YP : I {
-		YW YC();
+		AssetManager YC();
 	}
 
 	public interface ZD {

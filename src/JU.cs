@@ -95,7 +95,7 @@ namespace A {
     }
     void UpdateTarget() 
     {
-      OR player=world.awq().awf();
+      GridPosition player=world.awq().awf();
       float column=player.A();
       float shift=column-world.awp().ye.yh/2f;
       target=baseOffset;

@@ -90,11 +90,11 @@ internal sealed class KC : AD, JB, CE, NE {
 		load.QE(data);
 		this.pending.Remove(path);
 	}
-	private sealed class EmptyLoad : MC, NC, DF {
+	private sealed class EmptyLoad : EventDispatcher, NC, DF {
 		public EmptyLoad(){}
 	
 		public void Y() {
-			base.QE<EF>(new EF(FBB.A(3025), this));
+			base.QE<FileLoadResult>(new FileLoadResult(FBB.A(3025), this));
 		}
 	
 		public string Z() {

@@ -3,7 +3,7 @@ namespace A{
 /// <summary>
 /// A file asked of the design tool; KC completes it when the tool's answer is handled.
 /// </summary>
-public sealed class LC : MC, DF {
+public sealed class LC : EventDispatcher, DF {
 	
 	private const string RequestName = "fileLoader";
 	private LB sender;
@@ -24,12 +24,12 @@ public sealed class LC : MC, DF {
 
 	public void QE(string error) {
 		fe.D(this.path + ": " + error);
-		base.QE<EF>(new EF(FBB.A(3004), this));
+		base.QE<FileLoadResult>(new FileLoadResult(FBB.A(3004), this));
 	}
 
 	public void QE(byte[] data) {
 		this.reader.M(data);
-		base.QE<EF>(new EF(FBB.A(3025), this));
+		base.QE<FileLoadResult>(new FileLoadResult(FBB.A(3025), this));
 	}
 
 	public string Z() {

@@ -83,9 +83,9 @@ namespace A {
             this.GC().A(this.exitButton);
             // Appearance moves by 1 on x over 0.3 s (true flag); disappearance by -1 (false flag),
             // so the popup goes in and out in the same direction.
-            this.apperance = new WH(0.3f, true, new VH(1f, 0f, 0, 0));
+            this.apperance = new WH(0.3f, true, new WipeOffset(1f, 0f, 0, 0));
             this.RE(this.apperance);
-            this.disapperance = new WH(0.3f, false, new VH(-1f, 0f, 0, 0));
+            this.disapperance = new WH(0.3f, false, new WipeOffset(-1f, 0f, 0, 0));
             this.RE(this.disapperance);
             // The handler is subscribed before the event is raised just below, so the popup
             // animates in as soon as it is built.

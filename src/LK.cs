@@ -88,7 +88,7 @@ namespace A
             if (isUp)
                 di.outline = null;
             else
-                di.outline = new CI(QD.A(0xff761500));
+                di.outline = new TextOutline(QD.A(0xff761500));
         }
 
         private int CountAchievedStars(System.Collections.Generic.List<bool> achievements)

@@ -13,7 +13,7 @@ namespace A
 		public void RB(System.IO.BinaryReader binaryReader)
 		{
 			fe.A(FBB.A(16936) + this.model.A());
-			LI.A(binaryReader, 1112819277, 65537, FBB.A(16953));
+			FileHeader.A(binaryReader, 1112819277, 65537, FBB.A(16953));
 			float scale = binaryReader.ReadSingle();
 			System.Collections.Generic.List<SD> materials = this.ReadMaterials(binaryReader);
 			this.model.I(scale);
@@ -171,12 +171,12 @@ namespace A
 				ref C ptr = ref rotations[i];
 				ptr = J.atq(binaryReader);
 			}
-			MD rotationTrack = new MD(times, rotations);
+			RotationKeys rotationTrack = new RotationKeys(times, rotations);
 			times = new float[1];
 			times[0] = 0f;
 			E[] positions = new E[1];
 			positions[0] = position;
-			ND positionTrack = new ND(times, positions);
+			PositionKeys positionTrack = new PositionKeys(times, positions);
 			return new AT(duration, rotationTrack, positionTrack);
 		}
 
@@ -185,7 +185,7 @@ namespace A
 			return !LT.untintedTextures.Contains(text);
 		}
 
-		public LT(YW assetManager, XD meshBuilder, BT model, QD tintColor)
+		public LT(AssetManager assetManager, XD meshBuilder, BT model, QD tintColor)
 		{
 			this.assetManager = assetManager;
 			this.meshBuilder = meshBuilder;
@@ -193,7 +193,7 @@ namespace A
 			this.tintColor = tintColor;
 		}
 
-		private YW assetManager;
+		private AssetManager assetManager;
 
 		private XD meshBuilder;
 

@@ -11,10 +11,10 @@ namespace A {
     {
       this.layer=layer;
     }
-    public void A(float deltaTime, ZF frame, AG context) 
+    public void A(float deltaTime, LayoutFrame frame, AG context) 
     {
       float[] bounds=region.np;
-      JI size=visual.C(context);
+      VisualSize size=visual.C(context);
       if(!initialized)
       {
         // First placement is scaled from the frame size by the layer factors.
@@ -39,7 +39,7 @@ namespace A {
       }
       region.A(deltaTime,frame,context);
     }
-    public ZF B() 
+    public LayoutFrame B() 
     {
       return region.B();
     }

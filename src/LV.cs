@@ -25,7 +25,7 @@ namespace A {
         }
 
         private float NextThreshold(QW score) {
-            QQ record = CurrentRecord();
+            LevelRecord record = CurrentRecord();
             // The index is how many thresholds the better of record and score reaches, so it
             // points at the first unreached one.
             int index = level.QE(QW.QE(record.A(), score));
@@ -36,13 +36,13 @@ namespace A {
             return 0f;
         }
 
-        private static QQ CurrentRecord() {
-            VW current = ME.A<ZW>().currentLevel;
+        private static LevelRecord CurrentRecord() {
+            VW current = ME.A<LevelCatalogue>().currentLevel;
             return ME.A<VQ>().GD(current);
         }
 
         private bool HasNextThreshold(QW score) {
-            QQ record = CurrentRecord();
+            LevelRecord record = CurrentRecord();
             return !(level.Thresholds.Length == this.level.QE(QW.QE(record.A(), score)));
         }
     }

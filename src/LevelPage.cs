@@ -18,7 +18,7 @@ namespace A {
         }
 
         public void R() {
-            ME.A<ZW>().currentLevel = level;
+            ME.A<LevelCatalogue>().currentLevel = level;
             game = new GamePage(navigator, root, level, level.Info);
             game.R();
         }

@@ -4,36 +4,36 @@ using System.Collections.ObjectModel;
 namespace A {
     /// <summary>
     /// The record of each level, kept through the targeting: GD gives a level's record, FD saves
-    /// it. A saved change is raised as an SQ under A.
+    /// it. A saved change is raised as a RecordChange under A.
     /// </summary>
-    public sealed class LevelRecords : MC, VQ {
+    public sealed class LevelRecords : EventDispatcher, VQ {
         public const string A = "recordChanged";
 
         private readonly TQ targeting;
 
-        private readonly Dictionary<VW, QQ> records = new Dictionary<VW, QQ>();
+        private readonly Dictionary<VW, LevelRecord> records = new Dictionary<VW, LevelRecord>();
 
         public LevelRecords(TQ targeting, ReadOnlyCollection<VW> levels) {
             this.targeting = targeting;
-            List<QQ> ordered = new List<QQ>();
+            List<LevelRecord> ordered = new List<LevelRecord>();
             foreach(VW level in levels) {
-                QQ record = new QQ();
+                LevelRecord record = new LevelRecord();
                 this.records.Add(level, record);
                 ordered.Add(record);
             }
             targeting.ED(ordered, this.OnRecordChanged);
         }
 
-        public QQ GD(VW sequence) {
+        public LevelRecord GD(VW sequence) {
             return this.records[sequence];
         }
 
-        public void FD(QQ subscription) {
+        public void FD(LevelRecord subscription) {
             this.targeting.FD(subscription);
         }
 
-        private void OnRecordChanged(object sender, SQ e) {
-            this.QE<SQ>(e);
+        private void OnRecordChanged(object sender, RecordChange e) {
+            this.QE<RecordChange>(e);
         }
     }
 }

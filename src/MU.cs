@@ -11,9 +11,9 @@ namespace A {
     {
       this.offset=offset;
     }
-    public void A(float deltaTime, ZF frame, AG context) 
+    public void A(float deltaTime, LayoutFrame frame, AG context) 
     {
-      JI size=visual.C(context);
+      VisualSize size=visual.C(context);
       region.np[1]=offset;
       region.np[2]=(int)frame.jc.A;
       // For example, an 800-wide frame and a 400x200 image with an offset of 50 gives a bottom
@@ -21,7 +21,7 @@ namespace A {
       region.np[3]=(int)(frame.jc.A*size.B/size.A)+offset;
       region.A(deltaTime,frame,context);
     }
-    public ZF B() 
+    public LayoutFrame B() 
     {
       return region.B();
     }

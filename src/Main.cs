@@ -120,13 +120,13 @@ public sealed class Main : MonoBehaviour {
             app = setup.A();
             InitialiseServices(setup);
 
-            var display = new DQ(setup.H());
+            var display = new DisplayQueue(setup.H());
             executor = new VP(new QP(setup), display);
 
             logger.A("Initialised at ");
 
             if (Debug.isDebugBuild) {
-                unityLog.A((YZ)setup.B());
+                unityLog.A((GameResources)setup.B());
             }
         }
         catch (Exception problem) {
@@ -138,9 +138,9 @@ public sealed class Main : MonoBehaviour {
     void InitialiseServices(YP setup) {
         // Services are registered before executor is built; the order here puts storage before the
         // objects that take it (targeting, account).
-        var messageHub = new ZW(VI.A);
+        var messageHub = new LevelCatalogue(VI.A);
 
-        ME.A<ZW>(messageHub);
+        ME.A<LevelCatalogue>(messageHub);
         ME.A<L>(new BannerSlots());
         var externalCaller = CreateExternalCaller();
         ME.A<MAB>(new FAB(externalCaller.A(), externalCaller.B()));
@@ -153,7 +153,7 @@ public sealed class Main : MonoBehaviour {
         TQ targeting = new ScoreStorage(storage, appState);
         ME.A<BR>(appState);
         ME.A<VQ>(new LevelRecords(targeting, messageHub.QE()));
-        ME.A<LR>(new LR());
+        ME.A<LevelLocks>(new LevelLocks());
 
         WE sounds;
         YE music;

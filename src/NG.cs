@@ -9,7 +9,7 @@ namespace A
 	public sealed class NG : QG
 	{
 		public string kx;
-		public OG ky;
+		public ListLayout ky;
 		public int kz;
 		private readonly BG template;
 		private PG clones = new PG();
@@ -19,7 +19,7 @@ namespace A
 		private object bound;
 		private int boundCount;
 
-		public NG(BG template, string key, OG mode, int value)
+		public NG(BG template, string key, ListLayout mode, int value)
 		{
 			this.template = template;
 			kx = key;
@@ -81,7 +81,7 @@ namespace A
 			return clones.H(id);
 		}
 
-		public void I(float time, KG layout, ZF frame, XF style)
+		public void I(float time, DrawState layout, LayoutFrame frame, Bindings style)
 		{
 			object items = style == null ? null : style.A(kx);
 			ICollection counted = items as ICollection;
@@ -89,19 +89,19 @@ namespace A
 			{
 				Fill(items);
 			}
-			ZF slot = template.Place(time, frame, layout.library);
+			LayoutFrame slot = template.Place(time, frame, layout.library);
 			float x = frame.jb.at;
 			float y = frame.jb.au;
 			int count = clones.D();
-			int width = ky == OG.lf && count > 0 ? frame.jc.A / count : frame.jc.A;
+			int width = ky == ListLayout.lf && count > 0 ? frame.jc.A / count : frame.jc.A;
 			for (int i = 0; i < count; i++)
 			{
-				clones.E(i).OC(time, layout, new ZF(new D(x, y), new JI(width, frame.jc.B)), style);
-				if (ky == OG.lf)
+				clones.E(i).OC(time, layout, new LayoutFrame(new D(x, y), new VisualSize(width, frame.jc.B)), style);
+				if (ky == ListLayout.lf)
 				{
 					x += width;
 				}
-				else if (ky == OG.B)
+				else if (ky == ListLayout.B)
 				{
 					x += kz;
 				}

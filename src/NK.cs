@@ -39,7 +39,7 @@ namespace A
                 new A.NG(
                     new A.OK(this.interfacePageContent).NC(a),
                     FBB.A(8990),
-                    OG.C,
+                    ListLayout.C,
                     2);
 
             this.HC(nkList);

@@ -49,11 +49,11 @@ namespace A
 			elementVisual = AI.ob;
 			// The width of 4 here is replaced by packCount when the pack list is loaded.
 			base.QE = new UH(new float[]{0.0f, 0.0f, 4.0f, 1.0f}, new float[]{0.0f, 0.0f, 0.0f, 0.0f});
-			NG repeater = new NG(new OM(interfacePageContent).NC(a), FBB.A(11299), OG.lf, 0);
+			NG repeater = new NG(new OM(interfacePageContent).NC(a), FBB.A(11299), ListLayout.lf, 0);
 			HC(repeater);
 			repeater.M(a);
 			// The slide takes 0.4 s; its offset is set again before each play.
-			movePacksTransition = new WH(0.4f, false, new VH(0.0f, 0.0f, 0, 0));
+			movePacksTransition = new WH(0.4f, false, new WipeOffset(0.0f, 0.0f, 0, 0));
 			RE(movePacksTransition);
 			QE(new WF(FBB.A(8340)));
 			return this;
@@ -65,7 +65,7 @@ namespace A
 		/// </summary>
 		public void QE(int a)
 		{
-			VH offset = (VH)movePacksTransition.nv;
+			WipeOffset offset = (WipeOffset)movePacksTransition.nv;
 			offset.nr = a;
 			movePacksTransition.nu = true;
 			QE(movePacksTransition);

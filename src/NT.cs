@@ -3,7 +3,7 @@ namespace A
 	internal sealed class NT : DE, XT
 	{
 		/// <summary>
-		/// Regions can only be added before RD; after that this throws. A duplicate name throws
+		/// Regions can only be added before Gradient; after that this throws. A duplicate name throws
 		/// from Dictionary.Add.
 		/// </summary>
 		public JT QD(string name)
@@ -47,7 +47,7 @@ namespace A
 			}
 		}
 
-		public NT(YW assetManager, QD tintColor)
+		public NT(AssetManager assetManager, QD tintColor)
 		{
 			assetManager.A(FBB.A(17143), this);
 			VD material = VD.auu(FBB.A(17172));

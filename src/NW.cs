@@ -11,7 +11,7 @@ namespace A {
 
         private BV context;
 
-        private SF simulation;
+        private RunClock simulation;
 
         private EU tracker;
 
@@ -30,7 +30,7 @@ namespace A {
         public NW(FV flow, BV context) {
             this.flow = flow;
             this.context = context;
-            this.simulation = new SF(context.World);
+            this.simulation = new RunClock(context.World);
             this.tracker = new EU(context.World);
             this.sounds = new MW(context.World);
         }
@@ -65,12 +65,12 @@ namespace A {
         }
 
         private void ReadLevel() {
-            VW level = ME.A<ZW>().currentLevel;
+            VW level = ME.A<LevelCatalogue>().currentLevel;
         }
 
         private float BestDistance() {
-            VW level = ME.A<ZW>().currentLevel;
-            QQ record = ME.A<VQ>().GD(level);
+            VW level = ME.A<LevelCatalogue>().currentLevel;
+            LevelRecord record = ME.A<VQ>().GD(level);
             QW best = record.A();
             QW current = this.context.World.Score;
             // Either score may be null; with both null the distance is zero.
@@ -93,7 +93,7 @@ namespace A {
         }
 
         private void OnCounterEvent(object sender, TR args) {
-            TW scores = TW.A();
+            RunCounters scores = RunCounters.A();
             // The transition signal fires only when the counter reads one before the update below.
             if(scores.alo.QE() == 1) {
                 this.flow.QE<CV>(new CV(FBB.A(18887)));
@@ -185,16 +185,16 @@ namespace A {
             }
         }
 
-        public JR QE() {
-            return JR.awa();
+        public WarpPermission QE() {
+            return WarpPermission.awa();
         }
 
-        public HQ Config() {
-            return HQ.avt();
+        public GameConfiguration Config() {
+            return GameConfiguration.avt();
         }
 
-        public NX Progress() {
-            return NX.ayh();
+        public PlayerProfile Progress() {
+            return PlayerProfile.ayh();
         }
 
 

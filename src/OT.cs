@@ -15,7 +15,7 @@ namespace A
 		/// shifts of 0, 2500, 5000 and 7500. Copies past 10000 are dropped, and an entry at 50 is
 		/// kept only in the first copy. Unfilled slots stay null.
 		/// </summary>
-		public static PR[] A(PR[] array, int integer)
+		public static Checkpoint[] A(Checkpoint[] array, int integer)
 		{
 			if (array.Length == 0)
 			{
@@ -27,13 +27,13 @@ namespace A
 				return array;
 			}
 			int repeatCount = (int)System.Math.Ceiling(new decimal(10000) / integer);
-			PR[] result = new PR[OT.Capacity];
+			Checkpoint[] result = new Checkpoint[OT.Capacity];
 			int i = 0;
 			for (int j = 0; j < repeatCount; j++)
 			{
 				for (int k = 0; k < array.Length; k++)
 				{
-					PR pr = array[k];
+					Checkpoint pr = array[k];
 					int position = (int)pr.C() + j * integer;
 					if (j != 0 && (int)pr.C() == OT.FirstOnlyPosition)
 					{
@@ -43,7 +43,7 @@ namespace A
 					{
 						continue;
 					}
-					result[i] = new PR((int)pr.A(), (int)pr.B(), position, integer);
+					result[i] = new Checkpoint((int)pr.A(), (int)pr.B(), position, integer);
 					i++;
 				}
 			}

@@ -73,7 +73,7 @@ namespace A
 			return null;
 		}
 
-		public void I(float time, KG layout, ZF frame, XF style)
+		public void I(float time, DrawState layout, LayoutFrame frame, Bindings style)
 		{
 			foreach (CG child in children.ToArray())
 			{

@@ -8,13 +8,13 @@ namespace A
 	{
 		private readonly AG library;
 		internal readonly ScreenSize size;
-		private readonly TF resolution;
+		private readonly LayoutResolution resolution;
 		internal readonly SceneRenderer renderer;
 		internal FG building;
 		internal TC touchpad;
 		internal SC keys;
 
-		public PH(AG library, ScreenSize size, TF resolution, SceneRenderer renderer)
+		public PH(AG library, ScreenSize size, LayoutResolution resolution, SceneRenderer renderer)
 		{
 			this.library = library;
 			this.size = size;
@@ -27,12 +27,12 @@ namespace A
 			return library.A(name);
 		}
 
-		public HH B(string name)
+		public Font B(string name)
 		{
 			return library.B(name);
 		}
 
-		public TF C()
+		public LayoutResolution C()
 		{
 			return resolution;
 		}

@@ -5,9 +5,9 @@ namespace A {
     public sealed class PI {
         public D A;
 
-        public JI B;
+        public VisualSize B;
 
-        public PI(D position, JI size) {
+        public PI(D position, VisualSize size) {
             this.A = position;
             this.B = size;
         }

@@ -20,7 +20,7 @@ namespace A
 			return ls;
 		}
 
-		public PT(YW assetManager)
+		public PT(AssetManager assetManager)
 		{
 			assetManager.A(FBB.A(17226), this);
 		}

@@ -46,8 +46,8 @@ namespace A {
         public void BB() {
         }
 
-        public NX QE() {
-            return NX.ayh();
+        public PlayerProfile QE() {
+            return PlayerProfile.ayh();
         }
     }
 }

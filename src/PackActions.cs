@@ -9,7 +9,7 @@ namespace A {
 
         private FM.EM menuPage;
 
-        private WW entry;
+        private PackEntry entry;
 
         private JE strings;
 
@@ -17,14 +17,14 @@ namespace A {
 
         private JY ranking;
 
-        public PackActions(VX menu, FM.EM menuPage, WW entry, JE strings) {
+        public PackActions(VX menu, FM.EM menuPage, PackEntry entry, JE strings) {
             this.menu = menu;
             this.menuPage = menuPage;
             this.entry = entry;
             this.strings = strings;
         }
 
-        public WW B() {
+        public PackEntry B() {
             return entry;
         }
 

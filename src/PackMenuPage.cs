@@ -22,11 +22,11 @@ namespace A {
         }
 
         public void R() {
-            ZW catalogue = ME.A<ZW>();
+            LevelCatalogue catalogue = ME.A<LevelCatalogue>();
             menu = FM.QE(root.uk.H(), FG.DG.A);
             FM.EM page = menu.QE();
             List<XX> packs = new List<XX>();
-            foreach(WW entry in catalogue.Packs) {
+            foreach(PackEntry entry in catalogue.Packs) {
                 packs.Add(new PackActions(this, page, entry, root.A()));
             }
             page.A(this);

@@ -28,9 +28,9 @@ namespace A {
 
             // Appearance and disappearance use the same WipeWay and 0.3 duration; they differ only
             // in the boolean flag.
-            apperance = new WH(0.3f, true, new VH(0, -1, 0, 0));
+            apperance = new WH(0.3f, true, new WipeOffset(0, -1, 0, 0));
             this.RE(apperance);
-            disapperance = new WH(0.3f, false, new VH(0, -1, 0, 0));
+            disapperance = new WH(0.3f, false, new WipeOffset(0, -1, 0, 0));
             this.RE(disapperance);
 
             // Each event with this name replays the appearance wipe via WhenKeyDowned.
@@ -315,7 +315,7 @@ namespace A {
             QE = new UH(new float[] {0, 0, 1, 1}, new float[4]);
 
             this.CB<NH>(FBB.A(6043), this.WhenClicked);
-            this.CB<MH>(FBB.A(6022), this.WhenKeyPressed);
+            this.CB<KeyEvent>(FBB.A(6022), this.WhenKeyPressed);
             this.CB<NH>(FBB.A(6043), this.WhenReleased);
 
             this.QE<WF>(new WF(FBB.A(8340)));
@@ -338,8 +338,8 @@ namespace A {
         /// <summary>
         /// Only the Confirm key resumes. Other keys are ignored.
         /// </summary>
-        public void WhenKeyPressed(object sender, MH aParams) {
-            if (aParams.mx == MH.MZ.B) {
+        public void WhenKeyPressed(object sender, KeyEvent aParams) {
+            if (aParams.mx == KeyEvent.MZ.B) {
                 this.main().A(this.main().sg.CE);
             }
         }
@@ -494,9 +494,9 @@ namespace A {
             this.GC().A(sheet);
 
             // Appearance and disappearance use opposite horizontal WipeWay values.
-            apperance = new WH(0.3f, true, new VH(1, 0, 0, 0));
+            apperance = new WH(0.3f, true, new WipeOffset(1, 0, 0, 0));
             this.RE(apperance);
-            disapperance = new WH(0.3f, false, new VH(-1, 0, 0, 0));
+            disapperance = new WH(0.3f, false, new WipeOffset(-1, 0, 0, 0));
             this.RE(disapperance);
 
             this.CB<WF>(FBB.A(8340), this.WhenKeyDowned);
@@ -584,7 +584,7 @@ namespace A {
             this.GC().A(this.MakeLabel(open));
 
             this.CB<NH>(FBB.A(6043), this.WhenClicked);
-            this.CB<MH>(FBB.A(6022), this.WhenKeyPressed);
+            this.CB<KeyEvent>(FBB.A(6022), this.WhenKeyPressed);
 
             this.QE<WF>(new WF(FBB.A(8340)));
             return this;
@@ -618,7 +618,7 @@ namespace A {
         /// <summary>
         /// Any key goes back, unlike ResumeZone, which only reacts to Confirm.
         /// </summary>
-        public void WhenKeyPressed(object sender, MH aParams) {
+        public void WhenKeyPressed(object sender, KeyEvent aParams) {
             this.main().GoBack();
         }
     }
@@ -819,7 +819,7 @@ namespace A {
 
             // The template row and the key given here must match the key used in GetScoreHeight,
             // or the list never gets its rows.
-            NG scoreListScaler = new NG(new RankingScoreLine(interfacePageContent).NC(open), FBB.A(12569), OG.C, 0);
+            NG scoreListScaler = new NG(new RankingScoreLine(interfacePageContent).NC(open), FBB.A(12569), ListLayout.C, 0);
             this.HC(scoreListScaler);
             // Build runs after the list is attached to this element.
             scoreListScaler.M(open);
@@ -862,7 +862,7 @@ namespace A {
                 // while Makeup keeps doing so.
                 NG scoreListScaler = (NG) this.GC();
                 CG rankingLine = scoreListScaler.M();
-                JI rankingLineSize = ((BG) rankingLine).Size();
+                VisualSize rankingLineSize = ((BG) rankingLine).Size();
                 // Each row counts the template's height plus the list's line height. For example,
                 // 10 entries of height 30 with 5 between give 10 × 35 = 350.
                 pinjemczich = (aAxis.lineListEntries().Count) * (rankingLineSize.B + scoreListScaler.kz);

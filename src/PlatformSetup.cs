@@ -11,7 +11,7 @@ namespace A
 
 		private QF clock = new FrameClock();
 
-		private YZ resources;
+		private GameResources resources;
 
 		private H device;
 
@@ -28,7 +28,7 @@ namespace A
 		public PlatformSetup(string configuration, ScreenSize deviceSize, string assetPath)
 		{
 			this.screenSize = deviceSize;
-			this.resources = new YZ(configuration, new BE(assetPath));
+			this.resources = new GameResources(configuration, new BE(assetPath));
 			this.device = new DeviceInfo(deviceSize);
 		}
 
@@ -71,7 +71,7 @@ namespace A
 		{
 			if (this.host == null)
 			{
-				this.host = new PH(new InterfaceLibrary(this.resources.UB()), this.screenSize, VF.B(this.screenSize), this.renderer);
+				this.host = new PH(new InterfaceLibrary(this.resources.UB()), this.screenSize, LayoutResolutions.B(this.screenSize), this.renderer);
 				this.host.touchpad = this.touchpad;
 				this.host.keys = this.keys;
 			}

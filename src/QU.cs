@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// HUD controller that owns the current display state and swaps between states.
   /// </summary>
-  public sealed class QU:MC, OU {
+  public sealed class QU:EventDispatcher, OU {
     RU state;
     BV game;
     SU hud;
@@ -14,7 +14,7 @@ namespace A {
     {
       this.game=game;
       this.hud=hud;
-      level=ME.A<ZW>().currentLevel;
+      level=ME.A<LevelCatalogue>().currentLevel;
       agf=new UU(hud.Main.countDown);
       agg=new TU(hud.Main.bonusGlow);
       ranking=new LV(level,game.Resources);
@@ -60,7 +60,7 @@ namespace A {
     void UpdateScore() 
     {
       float distance=game.World.JD();
-      QQ record=ME.A<VQ>().GD(level);
+      LevelRecord record=ME.A<VQ>().GD(level);
       // Passes the level value from the distance and the record, the ranking, and whether the
       // best-score sheet is visible.
       hud.A(level.QE(QW.QE(QW.QE(distance),record.A())),ranking.A(distance),hud.Main.bestScoreSheet.visible);

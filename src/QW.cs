@@ -4,7 +4,7 @@ namespace A {
     /// <summary>
     /// A score rounded to one decimal; null counts as lower than any score in the comparisons.
     /// </summary>
-    public sealed class QW : MC {
+    public sealed class QW : EventDispatcher {
         /// <summary>
         /// Shared zero score.
         /// </summary>

@@ -62,7 +62,7 @@ namespace A
 			return null;
 		}
 
-		public void I(float time, KG layout, ZF frame, XF style)
+		public void I(float time, DrawState layout, LayoutFrame frame, Bindings style)
 		{
 			page.A().OC(time, layout, frame, page.kc);
 		}

@@ -41,7 +41,7 @@ namespace A
             // Two handlers are registered for the same event. QE runs the page action and RE sets
             // a flag on the YE service to false.
             this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.QE));
-            this.CB<MH>(FBB.A(6022), new EventHandler<MH>(this.QE));
+            this.CB<KeyEvent>(FBB.A(6022), new EventHandler<KeyEvent>(this.QE));
             this.CB<NH>(FBB.A(6043), new EventHandler<NH>(this.RE));
 
             this.QE<WF>(new WF(FBB.A(8340)));
@@ -60,10 +60,10 @@ namespace A
         {
             this.GetPage().pp.SD();
         }
-        public void QE(object sender, MH e)
+        public void QE(object sender, KeyEvent e)
         {
-            // Only the MH value SD.B triggers the action; all other values are ignored.
-            if (e.mx == MH.MZ.B)
+            // Only the KeyEvent value SD.B triggers the action; all other values are ignored.
+            if (e.mx == KeyEvent.MZ.B)
                 this.GetPage().pp.SD();
         }
         public void RE(object sender, NH e)

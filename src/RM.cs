@@ -10,7 +10,7 @@ namespace A
 			public VW sa;
 			private XX currentPack;
 			private SM mainElement;
-			private static LR sharedInstance = ME.A<LR>();
+			private static LevelLocks sharedInstance = ME.A<LevelLocks>();
 			private QM(string a, long b) : base(a, b)
 			{
 				main = (SM)base.A();
@@ -52,7 +52,7 @@ namespace A
 				currentPack = a;
 				// The pack gets a back reference to this page before its data is read.
 				currentPack.A(this);
-				WW packData = a.B();
+				PackEntry packData = a.B();
 				main.group.loadingBG.QE(packData.RE());
 				main.group.levelSelectionPanel.A.A(packData);
 			}

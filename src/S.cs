@@ -5,9 +5,9 @@ namespace A{
 /// </summary>
 public static class S {
 	
-	private static XC tracker = new XC();
+	private static InstanceTracker tracker = new InstanceTracker();
 	
-	public static XC A() {
+	public static InstanceTracker A() {
 		return tracker;
 	}
 }

@@ -8,7 +8,7 @@ namespace A
 		public TH ni;
 		public TH nj;
 		private EI visual;
-		private ZF frame;
+		private LayoutFrame frame;
 
 		public SH(TH first, TH second)
 		{
@@ -21,15 +21,15 @@ namespace A
 			this.visual = visual;
 		}
 
-		public void A(float time, ZF frame, AG library)
+		public void A(float time, LayoutFrame frame, AG library)
 		{
-			JI size = visual.C(library);
+			VisualSize size = visual.C(library);
 			float x = frame.jb.at + ni.A * frame.jc.A + ni.nl - (nj.A * size.A + nj.nl);
 			float y = frame.jb.au + ni.B * frame.jc.B + ni.nm - (nj.B * size.B + nj.nm);
-			this.frame = new ZF(new D(x, y), new JI(size.A, size.B));
+			this.frame = new LayoutFrame(new D(x, y), new VisualSize(size.A, size.B));
 		}
 
-		public ZF B()
+		public LayoutFrame B()
 		{
 			return frame;
 		}

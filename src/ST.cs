@@ -17,7 +17,7 @@ namespace A
 		{
 			NT nt = new NT(this.assetManager, this.tintColor);
 			PT pt = new PT(this.assetManager);
-			LI.A(reader, 1380076880, ST.Version, FBB.A(17269));
+			FileHeader.A(reader, 1380076880, ST.Version, FBB.A(17269));
 			KT atlas = this.ReadAtlas(reader, nt);
 			int modelCount = reader.ReadInt32();
 			GT[] models = new GT[modelCount];
@@ -40,8 +40,8 @@ namespace A
 			int[] grid = this.ReadGrid(reader, out xr);
 			CS cs;
 			System.Collections.Generic.List<YR> objects = this.ReadObjects(reader, specialIndex, out cs, xr.yh);
-			PR[] points = this.ReadPoints(reader, xr.yi);
-			PR[] repeatedPoints = OT.A(points, xr.yi);
+			Checkpoint[] points = this.ReadPoints(reader, xr.yi);
+			Checkpoint[] repeatedPoints = OT.A(points, xr.yi);
 			WR world = new WR(xr, objects.ToArray(), collisions, repeatedPoints, cs);
 			HU hu = new HU(this.display, atlas, grid, xr, models);
 			KU ku = null;
@@ -52,10 +52,10 @@ namespace A
 			return new QT(world, hu, ku);
 		}
 
-		private PR[] ReadPoints(System.IO.BinaryReader binaryReader, int length)
+		private Checkpoint[] ReadPoints(System.IO.BinaryReader binaryReader, int length)
 		{
 			int count = binaryReader.ReadInt32();
-			PR[] array = new PR[count];
+			Checkpoint[] array = new Checkpoint[count];
 			for (int i = 0; i < count; i++)
 			{
 				// X and y are stored in hundredths and integer-divided, so the fraction is
@@ -63,7 +63,7 @@ namespace A
 				int x = binaryReader.ReadInt32() / 100;
 				int y = binaryReader.ReadInt32() / 100;
 				float position = (float)binaryReader.ReadInt32();
-				array[i] = new PR(x, y, position, length);
+				array[i] = new Checkpoint(x, y, position, length);
 			}
 			return array;
 		}
@@ -156,7 +156,7 @@ namespace A
 			return list;
 		}
 
-		public ST(YW assetManager, YP display, II<QT> levelReceiver, QD tintColor)
+		public ST(AssetManager assetManager, YP display, Deferred<QT> levelReceiver, QD tintColor)
 		{
 			this.assetManager = assetManager;
 			this.display = display;
@@ -164,9 +164,9 @@ namespace A
 			this.tintColor = tintColor;
 		}
 
-		private YW assetManager;
+		private AssetManager assetManager;
 
-		private II<QT> levelReceiver;
+		private Deferred<QT> levelReceiver;
 
 		private QD tintColor;
 

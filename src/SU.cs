@@ -20,7 +20,7 @@ namespace A {
     {
       get{return screen.QE().main;}
     }
-    public XF Bindings
+    public Bindings Bindings
     {
       get{return screen.KC();}
     }

@@ -62,14 +62,14 @@ namespace A
 		/// Draws what a walk of the interface laid out, in order: images through E, texts through F,
 		/// each frame taken from layout units to screen pixels by the factors across and down.
 		/// </summary>
-		public void G(KG layout, float across, float down)
+		public void G(DrawState layout, float across, float down)
 		{
-			foreach (KG.Draw draw in layout.draws)
+			foreach (DrawState.Draw draw in layout.draws)
 			{
 				GI image = draw.visual as GI;
 				DI label = draw.visual as DI;
 				D corner = draw.frame.jb;
-				JI size = draw.frame.jc;
+				VisualSize size = draw.frame.jc;
 				if (label != null)
 				{
 					this.F(draw.text, layout.library.B(label.font), label.size, corner.at * across, corner.au * down, size.A * across, size.B * down, draw.color);
@@ -84,7 +84,7 @@ namespace A
 		/// <summary>
 		/// A text in the font at the size, within the rectangle.
 		/// </summary>
-		public void F(string text, HH font, int size, float x, float y, float width, float height, QD color)
+		public void F(string text, Font font, int size, float x, float y, float width, float height, QD color)
 		{
 			UnityEngine.Graphics.DrawText(new UnityEngine.Rect(x, y, width, height), text, font.name + " " + size, new UnityEngine.Color(color.gw, color.C, color.D, color.E));
 		}

@@ -13,18 +13,18 @@ namespace A {
 
         private readonly QE storage;
 
-        private readonly List<QQ> records = new List<QQ>();
+        private readonly List<LevelRecord> records = new List<LevelRecord>();
 
-        private EventHandler<SQ> handler;
+        private EventHandler<RecordChange> handler;
 
         public ScoreStorage(QE storage, AppState appState) {
             this.storage = storage;
         }
 
-        public void ED(ICollection<QQ> subscribers, EventHandler<SQ> handler) {
+        public void ED(ICollection<LevelRecord> subscribers, EventHandler<RecordChange> handler) {
             this.records.AddRange(subscribers);
             this.handler = handler;
-            foreach(QQ record in subscribers) {
+            foreach(LevelRecord record in subscribers) {
                 QW stored = this.Stored(record);
                 if(stored != null) {
                     record.A(stored);
@@ -32,20 +32,20 @@ namespace A {
             }
         }
 
-        public void FD(QQ subscription) {
+        public void FD(LevelRecord subscription) {
             QW best = subscription.A();
             if(best.QE(this.Stored(subscription))) {
                 this.storage.WB(this.KeyOf(subscription), best.QE().ToString(CultureInfo.InvariantCulture));
-                this.handler(this, new SQ(LevelRecords.A));
+                this.handler(this, new RecordChange(LevelRecords.A));
             }
         }
 
-        private QW Stored(QQ record) {
+        private QW Stored(LevelRecord record) {
             string text = this.storage.XB(this.KeyOf(record));
             return text == null ? null : QW.QE(float.Parse(text, CultureInfo.InvariantCulture));
         }
 
-        private string KeyOf(QQ record) {
+        private string KeyOf(LevelRecord record) {
             return ScoreStorage.KeyPrefix + this.records.IndexOf(record);
         }
     }

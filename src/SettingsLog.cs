@@ -17,7 +17,7 @@ public sealed class SettingsLog : MonoBehaviour {
 		this.settings = settings;
 	}
 
-	public void A(YZ strings) {
+	public void A(GameResources strings) {
 		foreach(FieldInfo field in this.settings.GetFields(BindingFlags.Public | BindingFlags.Static)){
 			this.log.B(field.Name + " = " + field.GetValue(null));
 		}

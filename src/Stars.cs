@@ -228,7 +228,7 @@ public sealed class EL : BG
         this.QE               = new UH(new float[] {0.14f, 0, 0.86f, 0}, new float[] {0, 77, 0, 77});
         // The horizontal anchors span 0.14 to 0.86, a centred 72% band. The fixed 77 offsets on
         // the vertical edges set the row height, since both vertical anchors are 0.
-        NG              container = new NG(new FL(this.interfacePageContent).NC(a), FBB.A(10181), OG.lf, 0);
+        NG              container = new NG(new FL(this.interfacePageContent).NC(a), FBB.A(10181), ListLayout.lf, 0);
         this.HC(container);
         container.M(a);
         this.QE<WF>(new WF(FBB.A(8340)));
@@ -303,7 +303,7 @@ public sealed class GL : BG
         label.clipChildren = false;
         label.color       = new QD(1, 1, 1, 1);
         // This label uses a font size of 30, white, with an outline in the same dark red-brown.
-        label.elementVisual         = new DI(FBB.A(10775), new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.VCENTER), FBB.A(8416), 30, new CI(new QD(0.4627451f, 0.08235294f, 0, 1)));
+        label.elementVisual         = new DI(FBB.A(10775), new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.VCENTER), FBB.A(8416), 30, new TextOutline(new QD(0.4627451f, 0.08235294f, 0, 1)));
         label.QE               = new UH(new float[] {0, 0, 1, 1}, new float[] {0, 0, 0, 0});
         return label;
     }
@@ -459,7 +459,7 @@ public sealed class LL : BG
         base.QE               = new SH(elementVisual, new TH(0.5f, 0.0f, 0, 4), new TH(0.5f, 0, 0, 0));
         // The disappearance effect lasts 0.3 s and moves by −1.2 on the second axis. It is built
         // here and registered right away, so QE can play it later without setting it up again.
-        this.disapperance     = new WH(0.3f, false, new VH(0, -1.2f, 0, 0));
+        this.disapperance     = new WH(0.3f, false, new WipeOffset(0, -1.2f, 0, 0));
         this.RE(this.disapperance);
         this.QE<WF>(new WF(FBB.A(8340)));
         return this;
@@ -568,7 +568,7 @@ public sealed class PL : BG
     /// These are static, so they are looked up once per type and shared by every level button, not
     /// fetched per instance.
     /// </summary>
-    private static LR levelStates = ME.A<LR>();
+    private static LevelLocks levelStates = ME.A<LevelLocks>();
     private static VQ levelInfos = ME.A<VQ>();
     private System.Action<VW>       onSelected;
     private VW                      level;
@@ -622,12 +622,12 @@ public sealed class PL : BG
         this.onSelected = b;
         // The level's info is passed to the level to get the star count, so the same level info
         // drives both the star display and the choice between the big and small look.
-        QQ             info = PL.levelInfos.GD(a);
-        LR.KR state = PL.levelStates.QE(a);
+        LevelRecord             info = PL.levelInfos.GD(a);
+        LevelLocks.KR state = PL.levelStates.QE(a);
         System.Int32 stars = a.QE(info.A());
         // Both conditions must hold for the big look: a default state with even one star, or a
         // non-default state with zero stars, still falls to the small look.
-        System.Boolean showBig = state == default(LR.KR) && stars == 0;
+        System.Boolean showBig = state == default(LevelLocks.KR) && stars == 0;
 
         if (showBig) {
             this.smallButton.visible        = false;
@@ -681,7 +681,7 @@ public sealed class QL : BG
         return this;
     }
 
-    public void QE (System.Int32 a, LR.KR b, System.String w, System.Action x)
+    public void QE (System.Int32 a, LevelLocks.KR b, System.String w, System.Action x)
     {
         this.background.A = x;
         // The click action is stored first, so the background has a callback even if the label or
@@ -896,7 +896,7 @@ public sealed class WL : BG
         clipChildren = false;
         color       = new QD(1, 1, 1, 1);
         // The label starts empty. QL.QE fills it in when the level is assigned.
-        elementVisual         = new DI(System.String.Empty, new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.VCENTER), FBB.A(8416), 50, new CI(new QD(0.4627451f, 0.08235294f, 0, 1)));
+        elementVisual         = new DI(System.String.Empty, new BI(BI.HorizontalAlign.HCENTER, BI.VerticalAlign.VCENTER), FBB.A(8416), 50, new TextOutline(new QD(0.4627451f, 0.08235294f, 0, 1)));
         this.QE               = new UH(new float[] {0, 0, 1, 1}, new float[] {0, 0, 0, 0});
         this.QE<WF>(new WF(FBB.A(8340)));
         return this;
@@ -934,14 +934,14 @@ public sealed class XL : BG
         return this;
     }
 
-    public void QE (System.Int32 a, LR.KR b, System.String w, System.Action x)
+    public void QE (System.Int32 a, LevelLocks.KR b, System.String w, System.Action x)
     {
         ZL             stars = this.background.stars;
 
-        // A button in state LR.KR.B hides its stars and returns without storing the click action,
+        // A button in state LevelLocks.KR.B hides its stars and returns without storing the click action,
         // setting the texture or writing the label. Its background handler then finds a null
         // action and does nothing, so such a button ignores clicks apart from the sound.
-        if (b == LR.KR.B) {
+        if (b == LevelLocks.KR.B) {
             stars.visible = false;
         } else {
             this.background.A = x;
@@ -1017,7 +1017,7 @@ public sealed class YL : BG
     public void QE (System.Object a, NH b)
     {
         // The null check is needed because the small look leaves this action unset for state
-        // LR.KR.B. The big look's handler in RL has no such check and invokes its action directly.
+        // LevelLocks.KR.B. The big look's handler in RL has no such check and invokes its action directly.
         if ((this.A != null)) {
             this.A.Invoke();
         }

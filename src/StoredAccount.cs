@@ -41,8 +41,8 @@ namespace A {
             return this.storage.XB(StoredAccount.NameKey) != null;
         }
 
-        public GX DD(LX.KX type, LX.JX status) {
-            return new GX(type, status, this.ZC(), this.Z());
+        public AccountReport DD(AccountReportKinds.KX type, AccountReportKinds.JX status) {
+            return new AccountReport(type, status, this.ZC(), this.Z());
         }
     }
 }

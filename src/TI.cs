@@ -948,12 +948,12 @@ namespace A {
     /// items 28 to 33 is placed second, ahead of items 16 to 21.
     /// </summary>
     public sealed class VI {
-        public static readonly List<XW> A = new List<XW>();
+        public static readonly List<LevelGroup> A = new List<LevelGroup>();
 
         static VI() {
-            XW page = new XW();
+            LevelGroup page = new LevelGroup();
             page . A = FBB . A(8004);
-            // The ama object is assigned into, not replaced, so XW has to create it before this
+            // The ama object is assigned into, not replaced, so LevelGroup has to create it before this
             // line runs. Otherwise this line throws NullReferenceException.
             page . ama . A = FBB . A(8039);
             page . ama . B = FBB . A(8052);
@@ -971,7 +971,7 @@ namespace A {
             page . amb = UI . A[15];
             VI . A . Add(page);
 
-            page = new XW();
+            page = new LevelGroup();
             page . A = FBB . A(8073);
             page . ama . A = FBB . A(8102);
             page . ama . B = FBB . A(8117);
@@ -985,7 +985,7 @@ namespace A {
             page . amb = UI . A[33];
             VI . A . Add(page);
 
-            page = new XW();
+            page = new LevelGroup();
             page . A = FBB . A(8144);
             page . ama . A = FBB . A(8169);
             page . ama . B = FBB . A(8184);
@@ -999,7 +999,7 @@ namespace A {
             page . amb = UI . A[21];
             VI . A . Add(page);
 
-            page = new XW();
+            page = new LevelGroup();
             page . A = FBB . A(8207);
             page . ama . A = FBB . A(8232);
             page . ama . B = FBB . A(8247);
@@ -1021,20 +1021,20 @@ namespace A {
         /// (4:3), 480x320 (3:2), 533x320 (about 5:3) and 568x320 (about 16:9), all at a height of
         /// 320 or more.
         /// </summary>
-        public static readonly TF pe = new TF(FBB . A(8278), 480, 360);
-        public static readonly TF B = new TF(FBB . A(8285), 480, 320);
-        public static readonly TF C = new TF(FBB . A(8292), 533, 320);
-        public static readonly TF D = new TF(FBB . A(8299), 568, 320);
+        public static readonly LayoutResolution pe = new LayoutResolution(FBB . A(8278), 480, 360);
+        public static readonly LayoutResolution B = new LayoutResolution(FBB . A(8285), 480, 320);
+        public static readonly LayoutResolution C = new LayoutResolution(FBB . A(8292), 533, 320);
+        public static readonly LayoutResolution D = new LayoutResolution(FBB . A(8299), 568, 320);
 
         /// <summary>
-        /// Each of the four resolutions is passed to VF.A in the order they are declared. Calling
+        /// Each of the four resolutions is passed to LayoutResolutions.A in the order they are declared. Calling
         /// this more than once passes them all again.
         /// </summary>
         public static void A() {
-            VF . A(pe);
-            VF . A(B);
-            VF . A(C);
-            VF . A(D);
+            LayoutResolutions . A(pe);
+            LayoutResolutions . A(B);
+            LayoutResolutions . A(C);
+            LayoutResolutions . A(D);
         }
     }
 

@@ -46,7 +46,7 @@ namespace A
                 ((SK)this).main = (UK)((GG)this).A();
             }
 
-            private static LR phaseService = ME.A<LR>();
+            private static LevelLocks phaseService = ME.A<LevelLocks>();
 
             public SX qo;
             private VW currentLevel;
@@ -76,7 +76,7 @@ namespace A
             }
 
             /// <summary>
-            /// Uses the level stored by A(WW). qo must already be set through A(SX), or this throws
+            /// Uses the level stored by A(PackEntry). qo must already be set through A(SX), or this throws
             /// a NullReferenceException.
             /// </summary>
             public void A()
@@ -94,7 +94,7 @@ namespace A
                 qo.A(a);
             }
 
-            public void A(WW a)
+            public void A(PackEntry a)
             {
                 this.kc.A(FBB.A(10181), a.B);
                 this.kc.A(FBB.A(10216), new Action<VW>(this.A));
@@ -107,11 +107,11 @@ namespace A
                 string kingUid = (string)this.kc.A(FBB.A(10268) + a.LB());
                 this.kc.A(FBB.A(10289), kingUid);
 
-                QQ levelProgress = ME.A<VQ>().GD(this.currentLevel);
+                LevelRecord levelProgress = ME.A<VQ>().GD(this.currentLevel);
                 var tournamentPhase = SK.phaseService.QE(currentLevel);
 
                 // The final level unlocks only in phase B; every other phase keeps the lock shown.
-                bool finishAtLeastOnce = tournamentPhase == LR.KR.B;
+                bool finishAtLeastOnce = tournamentPhase == LevelLocks.KR.B;
                 this.main.sheetPanel.finalButton.QE(this.currentLevel.QE(levelProgress.A()), finishAtLeastOnce);
                 this.main.sheetPanel.tournamentBackground.QE(a.Background);
             }

@@ -7,7 +7,7 @@ namespace A {
     const float HideDuration=0.4f;
     CG glow;
     bool shown;
-    ID tween=new ID(ID.HD.A);
+    Tween tween=new Tween(Tween.HD.A);
     public TU(CG glow) 
     {
       this.glow=glow;
@@ -17,7 +17,7 @@ namespace A {
       glow.MC=0;
       tween.F(0,0,0);
     }
-    public void BB(RF time, NR player) 
+    public void BB(RF time, PlayerMotion player) 
     {
       if(!player.awh()&&shown)
       {

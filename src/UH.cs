@@ -8,7 +8,7 @@ namespace A
 	{
 		public float[] no;
 		public float[] np;
-		private ZF frame;
+		private LayoutFrame frame;
 
 		public UH(float[] anchors, float[] offsets)
 		{
@@ -16,16 +16,16 @@ namespace A
 			np = offsets;
 		}
 
-		public void A(float time, ZF frame, AG library)
+		public void A(float time, LayoutFrame frame, AG library)
 		{
 			float left = frame.jb.at + no[0] * frame.jc.A + np[0];
 			float top = frame.jb.au + no[1] * frame.jc.B + np[1];
 			float right = frame.jb.at + no[2] * frame.jc.A + np[2];
 			float bottom = frame.jb.au + no[3] * frame.jc.B + np[3];
-			this.frame = new ZF(new D(left, top), new JI((int)(right - left), (int)(bottom - top)));
+			this.frame = new LayoutFrame(new D(left, top), new VisualSize((int)(right - left), (int)(bottom - top)));
 		}
 
-		public ZF B()
+		public LayoutFrame B()
 		{
 			return frame;
 		}

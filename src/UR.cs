@@ -3,18 +3,18 @@ namespace A
 	/// <summary>
 	/// Ship Module
 	/// </summary>
-	public sealed class UR : MC
+	public sealed class UR : EventDispatcher
 	{
 		private const float StartBoost = 2.6666667f;
 		private VS state;
-		private NR motion;
+		private PlayerMotion motion;
 		private WR world;
 		private VR settings;
 
 		public UR(WR world, RF time, VR settings)
 		{
 			this.world = world;
-			this.motion = new NR(new OR(this.world.ye), settings);
+			this.motion = new PlayerMotion(new GridPosition(this.world.ye), settings);
 			this.settings = settings;
 		}
 
@@ -63,7 +63,7 @@ namespace A
 			return this.world;
 		}
 
-		public NR awq()
+		public PlayerMotion awq()
 		{
 			return this.motion;
 		}

@@ -23,7 +23,7 @@ namespace A
 
 		private UR ship;
 
-		private OR lastPosition;
+		private GridPosition lastPosition;
 
 		private bool resetPending;
 
@@ -64,13 +64,13 @@ namespace A
 
 		public void BB(RF clock, RF gameClock, PS turnInput)
 		{
-			NR motion = this.ship.awq();
+			PlayerMotion motion = this.ship.awq();
 			WR world = this.ship.awp();
 			float before = motion.awj();
 			motion.D(clock.B());
 			float turn = turnInput.ND();
 			motion.A(turn, gameClock);
-			OR position = motion.awf();
+			GridPosition position = motion.awf();
 			// A reset requested by a collision is applied on the next update, after this frame's
 			// movement.
 			if (this.resetPending)
@@ -111,7 +111,7 @@ namespace A
 			this.lastPosition = null;
 		}
 
-		private void ApplyReset(NR motion)
+		private void ApplyReset(PlayerMotion motion)
 		{
 			this.resetPending = false;
 			motion.D();
@@ -127,7 +127,7 @@ namespace A
 			this.ship.QE(new TR("EVENT_SHIP_INVINCIBILITY_END"));
 		}
 
-		private void Stop(NR motion)
+		private void Stop(PlayerMotion motion)
 		{
 			motion.B(0f);
 			motion.C();
@@ -136,7 +136,7 @@ namespace A
 
 		public void KD(string objectName, string sendType)
 		{
-			NR motion = this.ship.awq();
+			PlayerMotion motion = this.ship.awq();
 			fe.A(string.Concat(new object[]
 			{
 				"entered ",

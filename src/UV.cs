@@ -24,8 +24,8 @@ namespace A {
             // throws.
             this.context.Session.C();
             QW result = QW.QE(this.context.World.JD());
-            VW level = ME.A<ZW>().currentLevel;
-            QQ record = ME.A<VQ>().GD(level);
+            VW level = ME.A<LevelCatalogue>().currentLevel;
+            LevelRecord record = ME.A<VQ>().GD(level);
             // Updates the record before reading the best back, so best already includes this run.
             record.A(result);
             QW best = record.A();
@@ -35,10 +35,10 @@ namespace A {
             if(suspicious) {
                 fe.A(FBB.A(18253));
             }
-            TW scores = TW.A();
+            RunCounters scores = RunCounters.A();
             VQ records = ME.A<VQ>();
             records.FD(record);
-            bool online = JR.awa().awc();
+            bool online = WarpPermission.awa().awc();
             this.context.Collisions.QE(result.QE(), online);
             // Switching last means every save and submission above finishes before the result
             // screen appears.

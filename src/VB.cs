@@ -46,7 +46,7 @@ public sealed class VB : AD {
 		typesByName.Add(FBB.A(2510), typeof(GI));
 		typesByName.Add(FBB.A(2537), typeof(DI));
 		typesByName.Add(FBB.A(2558), typeof(BG));
-		typesByName.Add(FBB.A(2595), typeof(CI));
+		typesByName.Add(FBB.A(2595), typeof(TextOutline));
 	}
 
 	/// <summary>

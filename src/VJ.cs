@@ -35,7 +35,7 @@ namespace A {
             0f});
             // One star template per list item, bound by key, with entries spaced 33 apart; M then
             // builds the entries.
-            NG starList = new NG(new WJ(this.interfacePageContent).NC(context), FBB.A(9007), OG.B, 33);
+            NG starList = new NG(new WJ(this.interfacePageContent).NC(context), FBB.A(9007), ListLayout.B, 33);
             this.HC(starList);
             starList.M(context);
             this.QE<WF>(new WF(FBB.A(8340)));

@@ -72,13 +72,13 @@ namespace A
             this.apperance =
                 new A.WH(
                     0.3f, true,
-                    new A.VH(1.0f, 0.0f, 50, 0));
+                    new A.WipeOffset(1.0f, 0.0f, 50, 0));
             this.RE(this.apperance);
 
             this.disapperance =
                 new A.WH(
                     0.3f, false,
-                    new A.VH(-1.0f, 0.0f, -50, 0));
+                    new A.WipeOffset(-1.0f, 0.0f, -50, 0));
             this.RE(this.disapperance);
 
             this.QE<WF>(new WF(FBB.A(8340)));

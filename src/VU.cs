@@ -8,7 +8,7 @@ namespace A {
     const float CriticalFuel=0.15f;
     const float FastBlinkPeriod=0.6f;
     const float BlinkDuration=0.3f;
-    static RD gradient;
+    static Gradient gradient;
     HK meter;
     float fuel;
     float period;
@@ -20,7 +20,7 @@ namespace A {
     }
     static VU() 
     {
-      gradient=new RD();
+      gradient=new Gradient();
       // Gradient stops run from red at 0.25 to green at 1.
       gradient.A(new QD(0.99f,0.16f,0.09f),0.25f);
       gradient.A(new QD(1.0f,0.62f,0.14f),0.5f);
@@ -36,7 +36,7 @@ namespace A {
     {
       meter.QE(meter.hide);
     }
-    public void A(RF time, NR player) 
+    public void A(RF time, PlayerMotion player) 
     {
       SetFuel(player.awg());
       UpdatePeriod();

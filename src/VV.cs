@@ -27,7 +27,7 @@ namespace A {
         }
 
         private VW CurrentLevel() {
-            return ME.A<ZW>().currentLevel;
+            return ME.A<LevelCatalogue>().currentLevel;
         }
 
 

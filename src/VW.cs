@@ -7,9 +7,9 @@ namespace A {
 
         internal VW next;
 
-        public XW alu;
+        public LevelGroup alu;
 
-        public VW(VR info, XW group) {
+        public VW(VR info, LevelGroup group) {
             this.info = info;
             this.alu = group;
         }
@@ -38,7 +38,7 @@ namespace A {
         /// True when a following level exists and is still locked.
         /// </summary>
         public bool RE() {
-            return next != null && ME.A<LR>().QE(next) == LR.KR.B;
+            return next != null && ME.A<LevelLocks>().QE(next) == LevelLocks.KR.B;
         }
 
         public VR Info {

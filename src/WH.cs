@@ -1,7 +1,7 @@
 namespace A
 {
 	/// <summary>
-	/// Wipe: over nt seconds the element slides by the offset nv (a VH), in (nu) or out.
+	/// Wipe: over nt seconds the element slides by the offset nv (a WipeOffset), in (nu) or out.
 	/// </summary>
 	public sealed class WH
 	{
@@ -9,7 +9,7 @@ namespace A
 		public bool nu;
 		public object nv;
 
-		public WH(float duration, bool flag, VH offset)
+		public WH(float duration, bool flag, WipeOffset offset)
 		{
 			nt = duration;
 			nu = flag;

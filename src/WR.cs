@@ -14,7 +14,7 @@ namespace A
 
 		private ZR objects;
 
-		private RR checkpoints;
+		private CheckpointList checkpoints;
 
 		public ZR objectList
 		{
@@ -28,7 +28,7 @@ namespace A
 			}
 		}
 
-		public RR checkpointList
+		public CheckpointList checkpointList
 		{
 			get
 			{
@@ -40,18 +40,18 @@ namespace A
 			}
 		}
 
-		public WR(XR dimensions, YR[] levelObjects, HS[] shapes, PR[] checkpointData, CS gate)
+		public WR(XR dimensions, YR[] levelObjects, HS[] shapes, Checkpoint[] checkpointData, CS gate)
 		{
 			this.ye = dimensions;
 			this.objectList = new ZR(levelObjects, shapes);
 			this.starGate = gate;
-			this.checkpointList = new RR(checkpointData);
+			this.checkpointList = new CheckpointList(checkpointData);
 		}
 
 		/// <summary>
 		/// Forwards a path test to the object list; hits are reported to the listener.
 		/// </summary>
-		public void A(OR from, OR to, float radius, GS listener)
+		public void A(GridPosition from, GridPosition to, float radius, GS listener)
 		{
 			this.objectList.A(from, to, radius, listener);
 		}

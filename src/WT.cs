@@ -15,7 +15,7 @@ namespace A
 			{
 				return;
 			}
-			LI.A(binaryReader, 1380074272, 65537, FBB.A(17285));
+			FileHeader.A(binaryReader, 1380074272, 65537, FBB.A(17285));
 			// Lengths are multiplied by 0.006666667, roughly 1/150, so 300 becomes 2.
 			float scale = binaryReader.ReadSingle() * 0.006666667f;
 			System.Collections.Generic.List<KS> list = this.ReadShapes(binaryReader);

@@ -6,10 +6,10 @@ namespace A
         {
         }
 
-        public YW YC()
+        public AssetManager YC()
         {
-            // Each call builds a new YW pairing B().UB() with this instance.
-            return new YW(B().UB(), this);
+            // Each call builds a new AssetManager pairing B().UB() with this instance.
+            return new AssetManager(B().UB(), this);
         }
     }
 }

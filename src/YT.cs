@@ -5,7 +5,7 @@ namespace A
 		/// <summary>
 		/// Must run before the per-frame methods; model, sprite and overlay stay null until then.
 		/// </summary>
-		public void A(XD meshBuilder, YW assetManager)
+		public void A(XD meshBuilder, AssetManager assetManager)
 		{
 			this.model = assetManager.ayf(FBB.A(17382), this.tintColor);
 			this.modelInstance = this.model.D();
@@ -68,7 +68,7 @@ namespace A
 		/// </summary>
 		public void A(RF a, OD b)
 		{
-			NR nr = this.game.awq();
+			PlayerMotion nr = this.game.awq();
 			float num = nr.awj();
 			if (nr.awh())
 			{
@@ -119,7 +119,7 @@ namespace A
 		{
 		}
 
-		private void UpdateSmoothers(NR nr, RF time)
+		private void UpdateSmoothers(PlayerMotion nr, RF time)
 		{
 			if (this.game.aws())
 			{
@@ -140,13 +140,13 @@ namespace A
 			}
 		}
 
-		private E GetModelPosition(NR nr)
+		private E GetModelPosition(PlayerMotion nr)
 		{
 			// Z is awj() * 15 + 10: 0 gives 10, and 1 gives 25.
 			return new E(0f, this.heightSmoother.QE(), nr.awj() * 15f + YT.HeightOffset);
 		}
 
-		private B CreateModelTransformation(NR nr)
+		private B CreateModelTransformation(PlayerMotion nr)
 		{
 			// Blends from BaseTilt at awj() 0 to the smoothed tilt at 1. With a smoothed tilt of
 			// 0.25 and awj() of 0.5: 0.5 * 0.55 - 0.3 = -0.025.
@@ -161,7 +161,7 @@ namespace A
 			return b;
 		}
 
-		private B CreateSpriteTransformation(NR nr, OD camera, B modelTransformation)
+		private B CreateSpriteTransformation(PlayerMotion nr, OD camera, B modelTransformation)
 		{
 			float turn = -nr.awe();
 			float halfTurn = turn / 2f;
@@ -173,7 +173,7 @@ namespace A
 			return b2;
 		}
 
-		private B CreateOverlayTransformation(NR nr)
+		private B CreateOverlayTransformation(PlayerMotion nr)
 		{
 			return global::A.B.asy(this.GetModelPosition(nr));
 		}

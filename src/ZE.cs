@@ -3,7 +3,7 @@ namespace A {
   /// State machine with events: AC leaves the current state before the next one is entered, so a
   /// state may switch again from inside its R.
   /// </summary>
-  public class ZE<T> : MC, BF<T> where T : AF {
+  public class ZE<T> : EventDispatcher, BF<T> where T : AF {
     T state;
     public void AC(T next) 
     {

@@ -84,7 +84,7 @@ namespace A
 		/// scan starts at the lower bound and stops once PositionY minus maxRadius passes the upper
 		/// bound.
 		/// </summary>
-		public void A(OR from, OR to, float radius, GS listener)
+		public void A(GridPosition from, GridPosition to, float radius, GS listener)
 		{
 			if (this.maxRadius == -1f)
 			{
@@ -122,7 +122,7 @@ namespace A
 			int count = path.awx();
 			while (i < count)
 			{
-				OR point = path.A(i);
+				GridPosition point = path.A(i);
 				// Each path sample is moved into the object's local frame: translated by its
 				// position, then rotated by its rotation.
 				LD local = new LD(point.C(), point.D());
@@ -145,8 +145,8 @@ namespace A
 		private bool IsInRange(IS path, YR levelObject, HS shape)
 		{
 			float radius = shape.LD();
-			OR start = path.A();
-			OR end = path.B();
+			GridPosition start = path.A();
+			GridPosition end = path.B();
 			float startX = start.C();
 			float endX = end.C();
 			if (startX < endX)

@@ -481,7 +481,7 @@ namespace A
             0.0f,0.0f});
             // The star template is built first and then bound, so M runs with the child already
             // attached to this element.
-            NG binding=new NG(new DP(interfacePageContent).NC(context),FBB.A(8990),OG.
+            NG binding=new NG(new DP(interfacePageContent).NC(context),FBB.A(8990),ListLayout.
             lf,0);
             this.HC(binding);
             binding.M(context);
@@ -1038,7 +1038,7 @@ namespace A
             QE=new UH(new float[]{0.0f,0.0f,1.0f,1.0f},new float[4]);
             // The cloud drifts along the x direction in a repeating motion. The meaning of each
             // argument is defined by WH.
-            move=new WH(0.3f,true,new VH(1.0f,0.0f,0,0));
+            move=new WH(0.3f,true,new WipeOffset(1.0f,0.0f,0,0));
             RE(move);
             this.QE<WF>(new WF(FBB.A(8340)));
             return this;
@@ -1126,7 +1126,7 @@ namespace A
             // on pages[0].
             if(WP.uw)
             {
-                System.Collections.ObjectModel.ReadOnlyCollection<VW> pages=ME.A<ZW>
+                System.Collections.ObjectModel.ReadOnlyCollection<VW> pages=ME.A<LevelCatalogue>
                 ().QE();
                 VW selected=pages[0];
                 foreach(VW candidate in pages)

@@ -35,7 +35,7 @@ public class DebugTests {
                 Time.Step(1f / 30f);
                 Send(main, "Update");
             }
-            Assert.Equal(12, ME.A<ZW>().currentLevel.Id);
+            Assert.Equal(12, ME.A<LevelCatalogue>().currentLevel.Id);
             Assert.True(WP.uv);
             Assert.Equal("x", WP.C);
             Assert.Equal(3, WP.ur);

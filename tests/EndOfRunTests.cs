@@ -18,7 +18,7 @@ public class EndOfRunTests {
     UP Page() => ((VP)Field(main, "executor")).BC();
     BV Game() => (BV)Field(Field(Page(), "game"), "game");
     EV Step() => ((FV)Field(Field(Page(), "game"), "flow")).BC();
-    QW Record(int index) => ME.A<VQ>().GD(ME.A<ZW>().QE()[index]).A();
+    QW Record(int index) => ME.A<VQ>().GD(ME.A<LevelCatalogue>().QE()[index]).A();
     void Start() {
         var dir = new DirectoryInfo(AppContext.BaseDirectory);
         while (!Directory.Exists(Path.Combine(dir.FullName, "Resources"))) dir = dir.Parent;
@@ -172,13 +172,13 @@ public class EndOfRunTests {
         Assert.True(Shown(FBB.A(8593)).Single().screenRect.y < 0);
         Tap(Shown("special_button_box")[2], 30);
         Assert.IsType<LevelPage>(Page());
-        Assert.Equal(11, ME.A<ZW>().currentLevel.Id);
+        Assert.Equal(11, ME.A<LevelCatalogue>().currentLevel.Id);
     }
 
     [Fact]
     public void NameFieldPromptsStoresAndShowsTheNameAndTheRankingListsIt() {
         Start();
-        foreach (QQ record in ME.A<ZW>().QE().Take(5).Select(ME.A<VQ>().GD)) {
+        foreach (LevelRecord record in ME.A<LevelCatalogue>().QE().Take(5).Select(ME.A<VQ>().GD)) {
             record.A(QW.QE(250f));
             ME.A<VQ>().FD(record);
         }
@@ -203,8 +203,8 @@ public class EndOfRunTests {
         float best = Record(0).QE();
         Start();
         Assert.Equal(best, Record(0).QE());
-        Assert.Equal(1, ME.A<ZW>().QE()[0].QE(Record(0)));
-        Assert.Equal(LR.KR.A, ME.A<LR>().QE(ME.A<ZW>().QE()[1]));
+        Assert.Equal(1, ME.A<LevelCatalogue>().QE()[0].QE(Record(0)));
+        Assert.Equal(LevelLocks.KR.A, ME.A<LevelLocks>().QE(ME.A<LevelCatalogue>().QE()[1]));
         Assert.Equal("Ann", ME.A<MQ>().Z());
         Assert.Single(Shown(FBB.A(11153)));
     }

@@ -9,7 +9,7 @@ using Xunit;
 public class FoundationTests {
     [Fact]
     public void EventsReachTheListenersOfTheirNameAndKindUntilRemoved() {
-        var hub = new MC();
+        var hub = new EventDispatcher();
         int gates = 0, pauses = 0;
         object seenSender = null;
         EventHandler<AS> onGate = (sender, e) => { gates++; seenSender = sender; };

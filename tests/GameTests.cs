@@ -18,8 +18,8 @@ public class GameTests {
 
     sealed class Host : QH {
         public SD A(string name) { return null; }
-        public HH B(string name) { return null; }
-        public TF C() { return null; }
+        public Font B(string name) { return null; }
+        public LayoutResolution C() { return null; }
         public void D(GG content) { }
     }
 
@@ -27,7 +27,7 @@ public class GameTests {
 
     // A world rolling in US, with checkpoints at 100 and 300 on a world 1000 rows long.
     static UR Rolling(List<string> heard) {
-        PR[] checkpoints = { new PR(3, 100, 100, 1000), new PR(7, 300, 300, 1000) };
+        Checkpoint[] checkpoints = { new Checkpoint(3, 100, 100, 1000), new Checkpoint(7, 300, 300, 1000) };
         UR world = new UR(new WR(new XR(10, 1000), new YR[0], new HS[0], checkpoints, null), null, new VR());
         foreach (string name in new[] { "EVENT_SHIP_TAKES_DAMAGE", "EVENT_SHIP_ALIVE", "EVENT_SHIP_DEATH", FBB.A(16458), FBB.A(16888) })
             world.CB<TR>(name, (s, e) => heard.Add(name));
@@ -71,7 +71,7 @@ public class GameTests {
     public void KillingPlaneFallsAndEndsTheRunAfterTheSlowDown() {
         var heard = new List<string>();
         UR world = Rolling(heard);
-        new SF(world);
+        new RunClock(world);
         Ship(world).KD("killing_plane", "killing");
         Assert.False(world.awq().awd());
         Assert.Contains(FBB.A(16458), heard);
@@ -112,7 +112,7 @@ public class GameTests {
     public void FuelMeterBlinks(float fuel, int steps, bool visible) {
         HK meter = (HK)new HK().NC(new Host());
         VU blink = new VU(meter);
-        NR player = new NR(new OR(new XR(10, 10)), new VR());
+        PlayerMotion player = new PlayerMotion(new GridPosition(new XR(10, 10)), new VR());
         player.C(fuel);
         for (int i = 0; i < steps; i++)
             blink.A(new Step { dt = 0.05f }, player);

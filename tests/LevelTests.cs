@@ -3,23 +3,23 @@ using A;
 using Xunit;
 
 public class LevelTests {
-	sealed class Records : MC, VQ {
-		readonly Dictionary<VW, QQ> all = new Dictionary<VW, QQ>();
-		public QQ GD(VW level) {
-			QQ record;
+	sealed class Records : EventDispatcher, VQ {
+		readonly Dictionary<VW, LevelRecord> all = new Dictionary<VW, LevelRecord>();
+		public LevelRecord GD(VW level) {
+			LevelRecord record;
 			if (!all.TryGetValue(level, out record))
-				all[level] = record = new QQ();
+				all[level] = record = new LevelRecord();
 			return record;
 		}
-		public void FD(QQ record) {}
+		public void FD(LevelRecord record) {}
 	}
 
 	[Fact]
 	public void CatalogueHoldsFourPacksOfSixInPackOrder() {
-		ZW catalogue = new ZW(VI.A);
+		LevelCatalogue catalogue = new LevelCatalogue(VI.A);
 		Assert.Equal(24, catalogue.QE().Count);
 		Assert.Equal(4, catalogue.Packs.Count);
-		foreach (WW pack in catalogue.Packs) {
+		foreach (PackEntry pack in catalogue.Packs) {
 			Assert.Equal(5, pack.B.Count);
 			Assert.Same(pack.alx, pack.B[4].QE());
 			Assert.True(pack.alx.IsFinal && !pack.B[4].IsFinal);
@@ -32,7 +32,7 @@ public class LevelTests {
 
 	[Fact]
 	public void StarsCountTheThresholdsReached() {
-		VW first = new ZW(VI.A).QE()[0];
+		VW first = new LevelCatalogue(VI.A).QE()[0];
 		Assert.Equal(0, first.QE(QW.QE(99.9f)));
 		Assert.Equal(1, first.QE(QW.QE(100f)));
 		Assert.Equal(3, first.QE(QW.QE(1000f)));
@@ -40,23 +40,23 @@ public class LevelTests {
 
 	[Fact]
 	public void LevelStaysLockedUntilThePreviousHasAStar() {
-		ZW catalogue = new ZW(VI.A);
-		ME.A<ZW>(catalogue);
+		LevelCatalogue catalogue = new LevelCatalogue(VI.A);
+		ME.A<LevelCatalogue>(catalogue);
 		ME.A<VQ>(new Records());
-		LR locks = new LR();
-		ME.A<LR>(locks);
+		LevelLocks locks = new LevelLocks();
+		ME.A<LevelLocks>(locks);
 		VW first = catalogue.QE()[0], second = first.QE();
-		Assert.Equal(LR.KR.A, locks.QE(first));
-		Assert.Equal(LR.KR.B, locks.QE(second));
+		Assert.Equal(LevelLocks.KR.A, locks.QE(first));
+		Assert.Equal(LevelLocks.KR.B, locks.QE(second));
 		ME.A<VQ>().GD(first).A(QW.QE(99f));
 		locks.QE();
-		Assert.Equal(LR.KR.B, locks.QE(second));
+		Assert.Equal(LevelLocks.KR.B, locks.QE(second));
 		Assert.True(first.RE());
 		ME.A<VQ>().GD(first).A(QW.QE(150f));
-		Assert.Equal(LR.KR.B, locks.QE(second));
+		Assert.Equal(LevelLocks.KR.B, locks.QE(second));
 		locks.QE();
-		Assert.Equal(LR.KR.A, locks.QE(second));
-		Assert.Equal(LR.KR.B, locks.QE(second.QE()));
+		Assert.Equal(LevelLocks.KR.A, locks.QE(second));
+		Assert.Equal(LevelLocks.KR.B, locks.QE(second.QE()));
 		Assert.False(first.RE());
 	}
 }

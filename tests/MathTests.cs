@@ -47,8 +47,8 @@ public class MathTests {
 	[Fact]
 	public void AnimationSlerpsBetweenKeysAndLoopsByItsDuration() {
 		float s = (float)System.Math.Sqrt(0.5);
-		MD turn = new MD(new[] { 0f, 1f }, new[] { new C(0f, 0f, 0f, 1f), new C(0f, 0f, s, s) });
-		ND place = new ND(new[] { 0f }, new[] { new E(5f, 0f, 0f) });
+		RotationKeys turn = new RotationKeys(new[] { 0f, 1f }, new[] { new C(0f, 0f, 0f, 1f), new C(0f, 0f, s, s) });
+		PositionKeys place = new PositionKeys(new[] { 0f }, new[] { new E(5f, 0f, 0f) });
 		AT animation = new AT(2f, turn, place);
 		E x = new E(1f, 0f, 0f);
 		Near(new E(5f + s, s, 0f), Apply(animation.A(0.5f), x));

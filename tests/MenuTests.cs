@@ -96,7 +96,7 @@ public class MenuTests {
     public void LevelSheetShowsTheSavedStarsAndOnlyAnOpenLevelStartsTheGamePage() {
         string data = Directory.CreateTempSubdirectory().FullName;
         Start(data);
-        QQ record = ME.A<VQ>().GD(ME.A<ZW>().QE()[0]);
+        LevelRecord record = ME.A<VQ>().GD(ME.A<LevelCatalogue>().QE()[0]);
         record.A(QW.QE(250f));
         ME.A<VQ>().FD(record);
 
@@ -123,7 +123,7 @@ public class MenuTests {
     public void RankingOfTheLevelPageListsThePlayersRecordAndItsBackButtonClosesIt() {
         Main main = Start(Directory.CreateTempSubdirectory().FullName);
         ME.A<MQ>().BD("ann");
-        QQ record = ME.A<VQ>().GD(ME.A<ZW>().Packs[0].alx);
+        LevelRecord record = ME.A<VQ>().GD(ME.A<LevelCatalogue>().Packs[0].alx);
         record.A(QW.QE(420f));
         ME.A<VQ>().FD(record);
 

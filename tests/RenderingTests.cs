@@ -12,8 +12,8 @@ public class RenderingTests {
             global::A.G.bw = 2;
         }
 
-        public YW YC() {
-            return new YW(B().UB(), this);
+        public AssetManager YC() {
+            return new AssetManager(B().UB(), this);
         }
     }
 
@@ -92,10 +92,10 @@ public class RenderingTests {
         }));
         ME.A<WorkerQueue>(new WorkerQueue());
         Setup setup = new Setup();
-        YW assets = setup.YC();
+        AssetManager assets = setup.YC();
         OI<QT> loader = assets.A("levels/level1", new QD(1f, 1f, 1f));
         bool stopped = false;
-        assets.A().CB<MF>("stop", (sender, e) => stopped = true);
+        assets.A().CB<LoaderEvent>("stop", (sender, e) => stopped = true);
         Assert.False(stopped);
         ME.A<WorkerQueue>().BB();
         Assert.True(stopped);
@@ -121,7 +121,7 @@ public class RenderingTests {
     [Fact]
     public void PageChangeSwapsPagesUnderTheCoverOnce() {
         Pages pages = new Pages();
-        DQ display = new DQ(new Setup().H());
+        DisplayQueue display = new DisplayQueue(new Setup().H());
         display.A(pages);
         QF clock = new FrameClock();
         display.B(FQ.A, true);

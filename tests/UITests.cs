@@ -11,7 +11,7 @@ public class UITests {
             texture.material.mainTexture = new UnityEngine.Texture2D(200, 300) { name = name };
             return texture;
         }
-        public HH B(string name) { return new HH(name); }
+        public Font B(string name) { return new Font(name); }
     }
 
     sealed class Game : KW, HY, YE, XE {
@@ -31,7 +31,7 @@ public class UITests {
 
     static PH Screen() {
         G.bw = 1;
-        return new PH(new Art(), new ScreenSize(960, 640), new TF("", 960, 640), new SceneRenderer());
+        return new PH(new Art(), new ScreenSize(960, 640), new LayoutResolution("", 960, 640), new SceneRenderer());
     }
 
     [Fact]
@@ -70,7 +70,7 @@ public class UITests {
         Assert.Equal(3, scores.GC().D());
         Assert.Contains(UnityEngine.Graphics.draws, d => d.text == "2 b 5");
 
-        screen.Key(MH.MZ.NZ);
+        screen.Key(KeyEvent.MZ.NZ);
         screen.ava();
         Assert.Equal("back", game.log);
     }

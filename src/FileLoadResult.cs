@@ -1,0 +1,9 @@
+namespace A {
+  /// <summary>
+  /// File load result, raised by the loader under the outcome's name.
+  /// </summary>
+  public class FileLoadResult : OC {
+    public FileLoadResult(string type, DF source) : base(type) 
+    {}
+  }
+}
