@@ -5,7 +5,7 @@ namespace A{
 /// <summary>
 /// Sends a keep-alive message at most once every 60000 ms, and only when the polling loop calls it.
 /// </summary>
-public sealed class AC : AD {
+public sealed class AC : LoggingObject {
 	
 	private const int KeepAliveInterval = 60000;
 	private const string KeepAliveMessage = "keepAlive";

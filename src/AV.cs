@@ -25,8 +25,8 @@ namespace A {
       hud.Main.distanceText.visible=false;
       hud.Main.fuelMeter.visible=false;
       hud.Main.bestScoreSheet.visible=true;
-      VW level=ME.A<LevelCatalogue>().currentLevel;
-      LevelRecord record=ME.A<VQ>().GD(level);
+      VW level=Services.A<LevelCatalogue>().currentLevel;
+      LevelRecord record=Services.A<VQ>().GD(level);
       hud.A(level.QE(record.A()));
       ShowBestScore();
     }
@@ -47,8 +47,8 @@ namespace A {
     }
     void ShowBestScore() 
     {
-      VW level=ME.A<LevelCatalogue>().currentLevel;
-      LevelRecord record=ME.A<VQ>().GD(level);
+      VW level=Services.A<LevelCatalogue>().currentLevel;
+      LevelRecord record=Services.A<VQ>().GD(level);
       hud.Bindings.A(FBB.A(9189),scoreFormatter.A(record.A().RE()));
     }
   }

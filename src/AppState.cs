@@ -2,7 +2,7 @@ namespace A {
     /// <summary>
     /// App state over the app root: HD and ID note a state change with the app's time.
     /// </summary>
-    public sealed class AppState : AD, BR {
+    public sealed class AppState : LoggingObject, BR {
         private readonly QF app;
 
         public AppState(QF app) {

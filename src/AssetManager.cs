@@ -40,7 +40,7 @@ namespace A
 			Deferred<QT> level = new Deferred<QT>();
 			this.A(System.IO.Path.GetFileName(path), new ST(this, this.setup, level, tint));
 			this.events.QE<LoaderEvent>(new LoaderEvent("start"));
-			ME.A<WorkerQueue>().QE(new Loading(this, path));
+			Services.A<WorkerQueue>().QE(new Loading(this, path));
 			return level;
 		}
 

@@ -9,7 +9,7 @@ namespace A{
 /// The live connection state. One background thread reads incoming frames, writes queued messages
 /// and sends keep-alives.
 /// </summary>
-internal sealed class BC : AD, FC {
+internal sealed class BC : LoggingObject, FC {
 	
 	private static readonly byte[] Magic = new byte[]{83, 77, 83, 71};
 	private EC client;

@@ -5,7 +5,7 @@ namespace A {
   /// controller.
   /// </summary>
   public sealed class BV : EventDispatcher {
-    QP context;
+    PageContext context;
     CU level;
     SU hud;
     PS input;
@@ -20,7 +20,7 @@ namespace A {
     List<GV> achievements;
     JV session;
     OI<QT> loader;
-    public BV(QP context) 
+    public BV(PageContext context) 
     {
       this.context=context;
     }

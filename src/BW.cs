@@ -48,7 +48,7 @@ namespace A {
             this.ShowStars();
             this.SetupPlayerName();
             // Progress is refreshed before UpdateNextButton reads unlock state.
-            ME.A<LevelLocks>().QE();
+            Services.A<LevelLocks>().QE();
             string key;
             string suffix = string.Empty;
             // With no following level there is no next button to gate; the button is always
@@ -90,13 +90,13 @@ namespace A {
         }
 
         private void RefreshPlayerName() {
-            MQ profile = ME.A<MQ>();
+            MQ profile = Services.A<MQ>();
             string name = profile.Z();
             this.view.LatestUnlockedGateChange(name);
         }
 
         private void UpdateNextButton() {
-            LevelLocks progress = ME.A<LevelLocks>();
+            LevelLocks progress = Services.A<LevelLocks>();
             bool unlocked = false;
             if(this.level.QE() != null) {
                 LevelLocks.KR state = progress.QE(this.level.QE());
@@ -132,8 +132,8 @@ namespace A {
         }
 
         private static LevelRecord CurrentRecord() {
-            VW current = ME.A<LevelCatalogue>().currentLevel;
-            LevelRecord record = ME.A<VQ>().GD(current);
+            VW current = Services.A<LevelCatalogue>().currentLevel;
+            LevelRecord record = Services.A<VQ>().GD(current);
             return record;
         }
 
@@ -180,7 +180,7 @@ namespace A {
         }
 
         public void E(string name) {
-            MQ profile = ME.A<MQ>();
+            MQ profile = Services.A<MQ>();
             profile.BD(name);
             // Reads the name back from the profile so the panel shows what was actually stored.
             this.RefreshPlayerName();

@@ -1,9 +1,9 @@
 namespace A {
     /// <summary>
-    /// Blank page that VP holds until the first real page has taken over; it shows nothing.
+    /// Blank page that PageNavigator holds until the first real page has taken over; it shows nothing.
     /// </summary>
     public sealed class BlankPage : UP {
-        public BlankPage(QP root) {
+        public BlankPage(PageContext root) {
         }
 
         public void R() {

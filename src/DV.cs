@@ -36,8 +36,8 @@ namespace A {
     }
     static LevelRecord axg() 
     {
-      VW level=ME.A<LevelCatalogue>().currentLevel;
-      LevelRecord record=ME.A<VQ>().GD(level);
+      VW level=Services.A<LevelCatalogue>().currentLevel;
+      LevelRecord record=Services.A<VQ>().GD(level);
       return record;
     }
     public void axh() 

@@ -20,8 +20,8 @@ public static class DesignToolLink {
 		dispatcher.QE(DB.A, new AB(new DB(), registry));
 		dispatcher.QE(EB.A, new AB(new EB(), registry));
 		dispatcher.QE(FB.A, new AB(new FB(), registry));
-		R.ec = link;
-		R.DEBUG_MODE_ACTIVE = true;
+		DebugHooks.ec = link;
+		DebugHooks.DEBUG_MODE_ACTIVE = true;
 		link.S();
 	}
 	

@@ -6,7 +6,7 @@ namespace A{
 /// Holds the host, the port, the outgoing queue and the current state object; each state change
 /// starts the new state at once.
 /// </summary>
-public sealed class EC : AD, KB {
+public sealed class EC : LoggingObject, KB {
 	
 	internal HB A;
 	internal Queue<GB> eh = new Queue<GB>();

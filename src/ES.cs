@@ -9,7 +9,7 @@ namespace A
 	/// <summary>
 	/// A history of spaceship's speed. To make us practise stochastic filtering.
 	/// </summary>
-	public sealed class ES : AD
+	public sealed class ES : LoggingObject
 	{
 		private const int Capacity = 128;
 

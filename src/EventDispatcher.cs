@@ -7,7 +7,7 @@ namespace A {
   /// the listeners of its name that take its kind, QE&lt;T&gt;(sender, e) raises it on behalf of
   /// another sender, QE() drops every listener.
   /// </summary>
-  public class EventDispatcher : AD, NC {
+  public class EventDispatcher : LoggingObject, NC {
     readonly Dictionary<string, List<Delegate>> listeners=new Dictionary<string, List<Delegate>>();
     public void CB<T>(string name, EventHandler<T> listener) where T : OC 
     {

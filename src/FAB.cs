@@ -6,7 +6,7 @@ namespace A {
     /// through the registrar reaches, on the frame (EventThread), the handlers added for its name with NE.
     /// OE removes a handler.
     /// </summary>
-    public sealed class FAB : AD, MAB, GAB {
+    public sealed class FAB : LoggingObject, MAB, GAB {
         private readonly LAB caller;
 
         private readonly Dictionary<string, List<HAB>> handlers = new Dictionary<string, List<HAB>>();
@@ -43,7 +43,7 @@ namespace A {
             lock(this.calls) {
                 this.calls.Enqueue(new KeyValuePair<string, string[]>(name, args));
             }
-            global::A.ME.A<EventThread>().A(new System.Action(this.Deliver));
+            global::A.Services.A<EventThread>().A(new System.Action(this.Deliver));
         }
 
         private void Deliver() {

@@ -81,7 +81,7 @@ namespace A
 			{
 				System.Timers.Timer timer = (System.Timers.Timer)a;
 				timer.Stop();
-				ME.A<EventThread>().A(new System.Action(AutoScroll));
+				Services.A<EventThread>().A(new System.Action(AutoScroll));
 			}
 			
 			private void AutoScroll()

@@ -4,8 +4,8 @@ namespace A {
   /// </summary>
   public class FV : ZE<EV> {
     BV game;
-    VP owner;
-    public FV(VP owner, BV game) 
+    PageNavigator owner;
+    public FV(PageNavigator owner, BV game) 
     {
       this.owner=owner;
       this.game=game;
@@ -17,7 +17,7 @@ namespace A {
     {
       get{return game;}
     }
-    public VP Owner
+    public PageNavigator Owner
     {
       get{return owner;}
     }

@@ -39,7 +39,7 @@ namespace A
 			{
 				return new VisualSize(0, 0);
 			}
-			return new VisualSize((int)(texture.JB() * (uv.B.at - uv.hc.at) / G.bw), (int)(texture.KB() * (uv.B.au - uv.hc.au) / G.bw));
+			return new VisualSize((int)(texture.JB() * (uv.B.at - uv.hc.at) / Scaling.bw), (int)(texture.KB() * (uv.B.au - uv.hc.au) / Scaling.bw));
 		}
 
 		public EI D()

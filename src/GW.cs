@@ -37,8 +37,8 @@ namespace A {
         }
 
         private static QW BestScore() {
-            VW level = ME.A<LevelCatalogue>().currentLevel;
-            LevelRecord record = ME.A<VQ>().GD(level);
+            VW level = Services.A<LevelCatalogue>().currentLevel;
+            LevelRecord record = Services.A<VQ>().GD(level);
             return record.A();
         }
 

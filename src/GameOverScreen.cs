@@ -196,7 +196,7 @@ public void GoalUnlocked(String latestUnlockedGoal) {
                 this.IsTouchEvent = true;
 
                 UC tracker = new Tracker(this);
-                VC transaction = ME.A<VC>();
+                VC transaction = Services.A<VC>();
                 transaction.EB(tracker, this.latestUnlockedGoal, (String) kc.A("lastUnlockedGate"));
             }
 		  
@@ -495,7 +495,7 @@ public void OnUnlockComplete(Object sender, KeyEvent evtArgs) {
 	
 		public void HideCanvas(Object sender, NH evtArgs)
 		{
-			YE miniGameOverlay = ME.A<YE>();
+			YE miniGameOverlay = Services.A<YE>();
 			miniGameOverlay.ZB(@"canvas").A(false);
 		}
 
@@ -598,7 +598,7 @@ public void OnCompleted(Object sender, NH evtArgs) {
 	
 		public void HideCanvas(Object sender, NH evtArgs)
 		{
-			YE miniGameOverlay = ME.A<YE>();
+			YE miniGameOverlay = Services.A<YE>();
 			miniGameOverlay.ZB(@"canvas").A(false);
 		}
 }
@@ -664,7 +664,7 @@ public void OnCompleted(Object sender, NH evtArgs) {
 	
 		public void HideCanvas(Object sender, NH evtArgs)
 		{
-			YE miniGameOverlay = ME.A<YE>();
+			YE miniGameOverlay = Services.A<YE>();
 			miniGameOverlay.ZB(@"canvas").A(false);
 		}
 }

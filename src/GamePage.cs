@@ -5,14 +5,14 @@ namespace A {
   /// (FV) from PW, and leaves for the menu or the next level when the flow says so.
   /// </summary>
   public sealed class GamePage : UP {
-    VP navigator;
-    QP root;
+    PageNavigator navigator;
+    PageContext root;
     VW level;
     VR info;
     BV game;
     FV flow;
     bool waiting;
-    public GamePage(VP navigator, QP root, VW level, VR info) 
+    public GamePage(PageNavigator navigator, PageContext root, VW level, VR info) 
     {
       this.navigator=navigator;
       this.root=root;
@@ -21,7 +21,7 @@ namespace A {
     }
     public void R() 
     {
-      ME.A<LevelCatalogue>().currentLevel=level;
+      Services.A<LevelCatalogue>().currentLevel=level;
       game=new BV(root);
       flow=new FV(navigator,game);
       flow.CB<CV>(FBB.A(18766),OnWait);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace A{
 
-public sealed class IB : AD, HB, LB {
+public sealed class IB : LoggingObject, HB, LB {
 	
 	public KB QE() {return connection;}
 	internal void QE(KB value) {this.connection = value;}

@@ -27,9 +27,9 @@ namespace A {
         /// Reads the record again into the view; the list is filled when shown and emptied otherwise.
         /// </summary>
         public void QE(bool shown) {
-            QW best = ME.A<VQ>().GD(level).A();
+            QW best = Services.A<VQ>().GD(level).A();
             List<DatasetUnit> entries = new List<DatasetUnit>();
-            entries.Add(new DatasetUnit(ME.A<MQ>().Z(), best.RE()));
+            entries.Add(new DatasetUnit(Services.A<MQ>().Z(), best.RE()));
             view.main.rankingScreen.sheet.scoreListClipper.scoreListScroller.WhenChangedValue(formatter.A(best.RE()), shown ? new TimeDisplacementAxis(entries) : null);
         }
     }

@@ -8,7 +8,7 @@ namespace A{
 /// Loads resources through the desktop tool. Answers are queued by N and handled only when BB runs,
 /// so handling happens on the caller of BB.
 /// </summary>
-internal sealed class KC : AD, JB, CE, NE {
+internal sealed class KC : LoggingObject, JB, CE, NE {
 	
 	public const string A = "fileLoaderAnswer";
 	private HE readerFactory;

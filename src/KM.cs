@@ -42,7 +42,7 @@ namespace A
 		
 		public void RE(object a, NH b)
 		{
-			YE sound = ME.A<YE>();
+			YE sound = Services.A<YE>();
 			sound.ZB(FBB.A(11752)).A(false);
 		}
 	}

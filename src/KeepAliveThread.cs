@@ -15,7 +15,7 @@ namespace A {
             // As in AC, the difference taken unsigned stays right when TickCount wraps around or is
             // negative.
             if((uint)(now - this.lastSent) > KeepAliveThread.KeepAliveInterval) {
-                ME.A<MAB>().Q(KeepAliveThread.KeepAliveCall, new string[0]);
+                Services.A<MAB>().Q(KeepAliveThread.KeepAliveCall, new string[0]);
                 this.lastSent = now;
             }
         }

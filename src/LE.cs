@@ -1,6 +1,6 @@
 namespace A {
   /// <summary>
-  /// Marker of the services registered with ME.
+  /// Marker of the services that Services holds.
   /// </summary>
   public interface LE {
   }

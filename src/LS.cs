@@ -10,7 +10,7 @@ namespace A
 	/// <summary>
 	/// A collidable level object
 	/// </summary>
-	public sealed class LS : AD, HS
+	public sealed class LS : LoggingObject, HS
 	{
 		private string name;
 

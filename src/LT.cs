@@ -3,7 +3,7 @@ namespace A
 	/**
 	 * [QB]Loads a model from a binary package entry.[/QB]
 	 */
-	public sealed class LT : AD, DE
+	public sealed class LT : LoggingObject, DE
 	{
 		/// <summary>
 		/// The header is checked against the Magic and Version values below. The scale and the

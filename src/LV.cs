@@ -37,8 +37,8 @@ namespace A {
         }
 
         private static LevelRecord CurrentRecord() {
-            VW current = ME.A<LevelCatalogue>().currentLevel;
-            return ME.A<VQ>().GD(current);
+            VW current = Services.A<LevelCatalogue>().currentLevel;
+            return Services.A<VQ>().GD(current);
         }
 
         private bool HasNextThreshold(QW score) {

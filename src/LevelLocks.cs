@@ -22,9 +22,9 @@ namespace A {
         }
 
         public void QE() {
-            VQ records = ME.A<VQ>();
+            VQ records = Services.A<VQ>();
             bool open = true;
-            foreach(VW level in ME.A<LevelCatalogue>().QE()) {
+            foreach(VW level in Services.A<LevelCatalogue>().QE()) {
                 states[level] = open ? KR.A : KR.B;
                 open = level.QE(records.GD(level).A()) > 0;
             }

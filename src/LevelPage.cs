@@ -3,22 +3,22 @@ namespace A {
     /// Page of one level: on start it makes the level current, then runs the game page on it.
     /// </summary>
     public sealed class LevelPage : UP {
-        private VP navigator;
+        private PageNavigator navigator;
 
-        private QP root;
+        private PageContext root;
 
         private VW level;
 
         private UP game;
 
-        public LevelPage(VP navigator, QP root, VW level) {
+        public LevelPage(PageNavigator navigator, PageContext root, VW level) {
             this.navigator = navigator;
             this.root = root;
             this.level = level;
         }
 
         public void R() {
-            ME.A<LevelCatalogue>().currentLevel = level;
+            Services.A<LevelCatalogue>().currentLevel = level;
             game = new GamePage(navigator, root, level, level.Info);
             game.R();
         }

@@ -13,7 +13,7 @@ namespace A {
 
         public MW(UR events) {
             this.events = events;
-            this.sounds = ME.A<GameSounds>();
+            this.sounds = Services.A<GameSounds>();
         }
 
         public void A() {

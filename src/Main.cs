@@ -16,7 +16,7 @@ public sealed class Main : MonoBehaviour {
     const bool ask = false;
 
     QF app;
-    VP executor;
+    PageNavigator executor;
     IAB systemToAppAdapter;
     BD logger;
     SettingsLog unityLog;
@@ -44,7 +44,7 @@ public sealed class Main : MonoBehaviour {
             Application.runInBackground = true;
 
             WP.avs();
-            R.A(WP.A());
+            DebugHooks.A(WP.A());
 
             DesignToolLink.SE();
 
@@ -81,16 +81,16 @@ public sealed class Main : MonoBehaviour {
         logger.B("initialising...");
 
         try {
-            // The services object is registered first so Update can fetch it with ME.A<WorkerQueue>() every
+            // The services object is registered first so Update can fetch it with Services.A<WorkerQueue>() every
             // frame; both worker objects are registered and also queued on it.
             var services = new WorkerQueue();
-            ME.A<WorkerQueue>(services);
+            Services.A<WorkerQueue>(services);
             var keepAliveThread = new KeepAliveThread();
-            ME.A<KeepAliveThread>(keepAliveThread);
+            Services.A<KeepAliveThread>(keepAliveThread);
             services.QE(keepAliveThread);
 
             var eventThread = new EventThread();
-            ME.A<EventThread>(eventThread);
+            Services.A<EventThread>(eventThread);
             services.QE(eventThread);
 
             WI.A();
@@ -110,18 +110,18 @@ public sealed class Main : MonoBehaviour {
             // Screens whose B value is under 480 get scale 1 and the low texture set; for example
             // 320 gives 1 and textures_low, 640 gives 2 and textures.
             float scaleFactor = deviceDimensioning.B < 480 ? 1 : 2;
-            global::A.G.bw = scaleFactor;
+            global::A.Scaling.bw = scaleFactor;
 
             var assetPath = deviceDimensioning.B < 480 ? "Textures/textures_low" : "Textures/textures";
             logger.B("loading resources from: " + assetPath);
 
             // setup.A() must run before InitialiseServices, which wraps this.app in AppState.
-            YP setup = new XAB(configuration, deviceDimensioning, assetPath);
+            YP setup = new GameSetup(configuration, deviceDimensioning, assetPath);
             app = setup.A();
             InitialiseServices(setup);
 
             var display = new DisplayQueue(setup.H());
-            executor = new VP(new QP(setup), display);
+            executor = new PageNavigator(new PageContext(setup), display);
 
             logger.A("Initialised at ");
 
@@ -140,20 +140,20 @@ public sealed class Main : MonoBehaviour {
         // objects that take it (targeting, account).
         var messageHub = new LevelCatalogue(VI.A);
 
-        ME.A<LevelCatalogue>(messageHub);
-        ME.A<L>(new BannerSlots());
+        Services.A<LevelCatalogue>(messageHub);
+        Services.A<L>(new BannerSlots());
         var externalCaller = CreateExternalCaller();
-        ME.A<MAB>(new FAB(externalCaller.A(), externalCaller.B()));
+        Services.A<MAB>(new FAB(externalCaller.A(), externalCaller.B()));
         QE storage = new FileStorage();
         // The base storage is wrapped, and only the wrapper is registered and shared.
         storage = new CachedStorage(storage);
-        ME.A<QE>(storage);
+        Services.A<QE>(storage);
 
         var appState = new AppState(this.app);
         TQ targeting = new ScoreStorage(storage, appState);
-        ME.A<BR>(appState);
-        ME.A<VQ>(new LevelRecords(targeting, messageHub.QE()));
-        ME.A<LevelLocks>(new LevelLocks());
+        Services.A<BR>(appState);
+        Services.A<VQ>(new LevelRecords(targeting, messageHub.QE()));
+        Services.A<LevelLocks>(new LevelLocks());
 
         WE sounds;
         YE music;
@@ -168,14 +168,14 @@ public sealed class Main : MonoBehaviour {
             music = new UnityMusic();
         }
 
-        ME.A<WE>(sounds);
-        ME.A<YE>(music);
-        ME.A<SoundEffects>(new SoundEffects(sounds));
-        ME.A<GameSounds>(new GameSounds(music));
+        Services.A<WE>(sounds);
+        Services.A<YE>(music);
+        Services.A<SoundEffects>(new SoundEffects(sounds));
+        Services.A<GameSounds>(new GameSounds(music));
         MQ account = new StoredAccount(storage);
-        ME.A<MQ>(account);
-        ME.A<HX>(new AccountReports(account, setup.C()));
-        ME.A<VC>(new PromptService(CreateAlertProvider()));
+        Services.A<MQ>(account);
+        Services.A<HX>(new AccountReports(account, setup.C()));
+        Services.A<VC>(new PromptService(CreateAlertProvider()));
     }
 
     /// <summary>
@@ -184,9 +184,9 @@ public sealed class Main : MonoBehaviour {
     /// </summary>
     EZ CreateAlertProvider() {
         if (Application.isEditor) {
-            var editorAlerts = new EditorPrompt(R.A());
-            R.A("ui.alert", editorAlerts);
-            R.A("ui.confirm", editorAlerts);
+            var editorAlerts = new EditorPrompt(DebugHooks.A());
+            DebugHooks.A("ui.alert", editorAlerts);
+            DebugHooks.A("ui.confirm", editorAlerts);
             return editorAlerts;
         }
 
@@ -215,8 +215,8 @@ public sealed class Main : MonoBehaviour {
             return ios;
         }
         else if (Debug.isDebugBuild) {
-            var testCaller = new DebugBridge(R.A());
-            R.A("external_call.test_hook", testCaller.C());
+            var testCaller = new DebugBridge(DebugHooks.A());
+            DebugHooks.A("external_call.test_hook", testCaller.C());
             return testCaller;
         }
 
@@ -247,7 +247,7 @@ public sealed class Main : MonoBehaviour {
 
         try {
             // An event step failure is only logged, and the next frame tries again.
-            ME.A<WorkerQueue>().BB();
+            Services.A<WorkerQueue>().BB();
         }
         catch (Exception problem) {
             logger.D("problem in event_thread", problem);
@@ -271,7 +271,7 @@ public sealed class Main : MonoBehaviour {
             }
             else {
                 logger.C("application resume");
-                ME.A<HX>().GE();
+                Services.A<HX>().GE();
             }
         }
     }
@@ -286,8 +286,8 @@ public sealed class Main : MonoBehaviour {
     }
 
     void OnApplicationQuit() {
-        if (R.DEBUG_MODE_ACTIVE)
-            R.atv();
+        if (DebugHooks.DEBUG_MODE_ACTIVE)
+            DebugHooks.atv();
     }
 
     /// <summary>

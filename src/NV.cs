@@ -16,7 +16,7 @@ namespace A {
             // two reached of three gives true, true, false.
             List<bool> flags = new List<bool>();
             VW current = this.level;
-            LevelRecord record = ME.A<VQ>().GD(current);
+            LevelRecord record = Services.A<VQ>().GD(current);
             int reached = current.QE(record.A());
             for(int i = 0; i < level.Thresholds.Length; i++) {
                 flags.Add(i < reached);

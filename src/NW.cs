@@ -65,12 +65,12 @@ namespace A {
         }
 
         private void ReadLevel() {
-            VW level = ME.A<LevelCatalogue>().currentLevel;
+            VW level = Services.A<LevelCatalogue>().currentLevel;
         }
 
         private float BestDistance() {
-            VW level = ME.A<LevelCatalogue>().currentLevel;
-            LevelRecord record = ME.A<VQ>().GD(level);
+            VW level = Services.A<LevelCatalogue>().currentLevel;
+            LevelRecord record = Services.A<VQ>().GD(level);
             QW best = record.A();
             QW current = this.context.World.Score;
             // Either score may be null; with both null the distance is zero.

@@ -4,25 +4,25 @@ using UnityEngine;
 namespace A {
     /// <summary>
     /// Start page: the pack menu FM with one entry per pack, opened at the pack of the current
-    /// level. A chosen level starts through VP; Back leaves the app.
+    /// level. A chosen level starts through PageNavigator; Back leaves the app.
     /// </summary>
     public sealed class PackMenuPage : UP, VX {
-        private VP navigator;
+        private PageNavigator navigator;
 
-        private QP root;
+        private PageContext root;
 
         private bool slide;
 
         private FM menu;
 
-        public PackMenuPage(VP navigator, QP root, bool slide) {
+        public PackMenuPage(PageNavigator navigator, PageContext root, bool slide) {
             this.navigator = navigator;
             this.root = root;
             this.slide = slide;
         }
 
         public void R() {
-            LevelCatalogue catalogue = ME.A<LevelCatalogue>();
+            LevelCatalogue catalogue = Services.A<LevelCatalogue>();
             menu = FM.QE(root.uk.H(), FG.DG.A);
             FM.EM page = menu.QE();
             List<XX> packs = new List<XX>();

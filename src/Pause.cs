@@ -179,7 +179,7 @@ namespace A {
         }
 
         public void WhenReleased(object sender, NH aParams) {
-            YE board = ME.A<YE>();
+            YE board = Services.A<YE>();
             board.ZB(FBB.A(10103)).A(false);
         }
     }
@@ -248,7 +248,7 @@ namespace A {
         }
 
         public void WhenReleased(object sender, NH aParams) {
-            YE board = ME.A<YE>();
+            YE board = Services.A<YE>();
             board.ZB(FBB.A(10103)).A(false);
         }
     }
@@ -349,7 +349,7 @@ namespace A {
         /// every resume click.
         /// </summary>
         public void WhenReleased(object sender, NH aParams) {
-            YE board = ME.A<YE>();
+            YE board = Services.A<YE>();
             board.ZB(FBB.A(10103)).A(false);
         }
     }

@@ -10,7 +10,7 @@ namespace A {
     }
     public bool A() 
     {
-      return !string.IsNullOrEmpty(ME.A<MQ>().Z());
+      return !string.IsNullOrEmpty(Services.A<MQ>().Z());
     }
   }
 }

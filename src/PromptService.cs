@@ -15,12 +15,12 @@ namespace A {
         public void EB(UC listener, string name, string text) {
             this.provider.DC(name, text);
             this.listener = listener;
-            ME.A<EventThread>().A(new System.Action(this.Await));
+            Services.A<EventThread>().A(new System.Action(this.Await));
         }
 
         private void Await() {
             if(!this.provider.LE()) {
-                ME.A<EventThread>().A(new System.Action(this.Await));
+                Services.A<EventThread>().A(new System.Action(this.Await));
                 return;
             }
             string entered = this.provider.KE();

@@ -9,7 +9,7 @@ namespace A
 	/// A more complex algorithm for turn direction determination.
 	/// Combines two algorithms. The one governing the moment, and a secondary one for small turns.
 	/// </summary>
-	public sealed class QS : AD, PS
+	public sealed class QS : LoggingObject, PS
 	{
 		private IList<PS> filters = new List<PS>();
 

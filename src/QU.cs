@@ -14,7 +14,7 @@ namespace A {
     {
       this.game=game;
       this.hud=hud;
-      level=ME.A<LevelCatalogue>().currentLevel;
+      level=Services.A<LevelCatalogue>().currentLevel;
       agf=new UU(hud.Main.countDown);
       agg=new TU(hud.Main.bonusGlow);
       ranking=new LV(level,game.Resources);
@@ -60,7 +60,7 @@ namespace A {
     void UpdateScore() 
     {
       float distance=game.World.JD();
-      LevelRecord record=ME.A<VQ>().GD(level);
+      LevelRecord record=Services.A<VQ>().GD(level);
       // Passes the level value from the distance and the record, the ranking, and whether the
       // best-score sheet is visible.
       hud.A(level.QE(QW.QE(QW.QE(distance),record.A())),ranking.A(distance),hud.Main.bestScoreSheet.visible);

@@ -68,7 +68,7 @@ namespace A
         }
         public void RE(object sender, NH e)
         {
-            YE ye = ME.A<YE>();
+            YE ye = Services.A<YE>();
 
             ye.ZB(FBB.A(10103)).A(false);
         }

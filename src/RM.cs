@@ -10,7 +10,7 @@ namespace A
 			public VW sa;
 			private XX currentPack;
 			private SM mainElement;
-			private static LevelLocks sharedInstance = ME.A<LevelLocks>();
+			private static LevelLocks sharedInstance = Services.A<LevelLocks>();
 			private QM(string a, long b) : base(a, b)
 			{
 				main = (SM)base.A();

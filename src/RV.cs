@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 namespace A {
-    public sealed class RV : AD {
+    public sealed class RV : LoggingObject {
         private Queue<QV> samples;
 
         private int lastTime = 0;

@@ -154,7 +154,7 @@ public sealed class CL : BG
 
     public void RE (System.Object a, NH b)
     {
-        YE sound = ME.A<YE>();
+        YE sound = Services.A<YE>();
         sound.ZB(FBB.A(10103)).A(false);
     }
 }
@@ -568,8 +568,8 @@ public sealed class PL : BG
     /// These are static, so they are looked up once per type and shared by every level button, not
     /// fetched per instance.
     /// </summary>
-    private static LevelLocks levelStates = ME.A<LevelLocks>();
-    private static VQ levelInfos = ME.A<VQ>();
+    private static LevelLocks levelStates = Services.A<LevelLocks>();
+    private static VQ levelInfos = Services.A<VQ>();
     private System.Action<VW>       onSelected;
     private VW                      level;
     private XL _smallButton;
@@ -767,7 +767,7 @@ public sealed class RL : BG
 
     public void RE (System.Object a, NH b)
     {
-        YE sound = ME.A<YE>();
+        YE sound = Services.A<YE>();
         sound.ZB(FBB.A(10103)).A(false);
     }
 }
@@ -1025,7 +1025,7 @@ public sealed class YL : BG
 
     public void RE (System.Object a, NH b)
     {
-        YE sound = ME.A<YE>();
+        YE sound = Services.A<YE>();
         sound.ZB(FBB.A(10103)).A(false);
     }
 }

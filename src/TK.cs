@@ -46,7 +46,7 @@ namespace A
                 ((SK)this).main = (UK)((GG)this).A();
             }
 
-            private static LevelLocks phaseService = ME.A<LevelLocks>();
+            private static LevelLocks phaseService = Services.A<LevelLocks>();
 
             public SX qo;
             private VW currentLevel;
@@ -107,7 +107,7 @@ namespace A
                 string kingUid = (string)this.kc.A(FBB.A(10268) + a.LB());
                 this.kc.A(FBB.A(10289), kingUid);
 
-                LevelRecord levelProgress = ME.A<VQ>().GD(this.currentLevel);
+                LevelRecord levelProgress = Services.A<VQ>().GD(this.currentLevel);
                 var tournamentPhase = SK.phaseService.QE(currentLevel);
 
                 // The final level unlocks only in phase B; every other phase keeps the lock shown.

@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// Bonus glow that fades in when shown and fades out once the player condition goes false.
   /// </summary>
-  public sealed class TU : AD {
+  public sealed class TU : LoggingObject {
     const float ShowDuration=0.6f;
     const float HideDuration=0.4f;
     CG glow;

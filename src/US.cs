@@ -8,7 +8,7 @@ namespace A
 	/// <summary>
 	/// Ship state: ship has crashed an obstacle. Looping in slow speed.
 	/// </summary>
-	public sealed class US : AD, GS, VS
+	public sealed class US : LoggingObject, GS, VS
 	{
 		/// <summary>
 		/// Path radius used when testing the movement against obstacles.

@@ -5,7 +5,7 @@ namespace A {
     /// Ends a run: stops timing, rounds and stores the score, flags suspicious runs, submits, and
     /// moves to the result screen.
     /// </summary>
-    public sealed class UV : AD, AF, EV {
+    public sealed class UV : LoggingObject, AF, EV {
         private FV flow;
 
         private BV context;
@@ -24,8 +24,8 @@ namespace A {
             // throws.
             this.context.Session.C();
             QW result = QW.QE(this.context.World.JD());
-            VW level = ME.A<LevelCatalogue>().currentLevel;
-            LevelRecord record = ME.A<VQ>().GD(level);
+            VW level = Services.A<LevelCatalogue>().currentLevel;
+            LevelRecord record = Services.A<VQ>().GD(level);
             // Updates the record before reading the best back, so best already includes this run.
             record.A(result);
             QW best = record.A();
@@ -36,7 +36,7 @@ namespace A {
                 fe.A(FBB.A(18253));
             }
             RunCounters scores = RunCounters.A();
-            VQ records = ME.A<VQ>();
+            VQ records = Services.A<VQ>();
             records.FD(record);
             bool online = WarpPermission.awa().awc();
             this.context.Collisions.QE(result.QE(), online);

@@ -10,7 +10,7 @@ namespace A{
 /// Tagged binary serializer. Every value is a type-name string followed by its payload: a
 /// registered simple serializer, or a member count followed by name and value pairs.
 /// </summary>
-public sealed class VB : AD {
+public sealed class VB : LoggingObject {
 	
 	private static Dictionary<string, UB> readersByName = new Dictionary<string, UB>();
 	private static Dictionary<Type, UB> writersByType = new Dictionary<Type, UB>();

@@ -12,7 +12,7 @@ namespace A
 	 * - 4 bytes - entry size (integer)
 	 * - entry_size bytes - entry content[/QB]
 	 */
-	public sealed class VT : AD
+	public sealed class VT : LoggingObject
 	{
 		public VT(UT entryReader)
 		{

@@ -27,7 +27,7 @@ namespace A {
         }
 
         private VW CurrentLevel() {
-            return ME.A<LevelCatalogue>().currentLevel;
+            return Services.A<LevelCatalogue>().currentLevel;
         }
 
 

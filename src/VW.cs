@@ -38,7 +38,7 @@ namespace A {
         /// True when a following level exists and is still locked.
         /// </summary>
         public bool RE() {
-            return next != null && ME.A<LevelLocks>().QE(next) == LevelLocks.KR.B;
+            return next != null && Services.A<LevelLocks>().QE(next) == LevelLocks.KR.B;
         }
 
         public VR Info {

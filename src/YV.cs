@@ -25,7 +25,7 @@ namespace A {
             ScreenSize size = this.context.Platform.C().A();
             // The banner height scales with screen height: 56 pixels per 320, e.g. 640 high gives
             // 112.
-            ME.A<L>().K(this, new PI(D.A(), new VisualSize(size.A, (int) (56f * size.B / 320f))));
+            Services.A<L>().K(this, new PI(D.A(), new VisualSize(size.A, (int) (56f * size.B / 320f))));
         }
 
         public void I() {

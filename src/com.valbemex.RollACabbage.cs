@@ -1070,16 +1070,16 @@ namespace A
         }
     }
 
-    public sealed class QP
+    public sealed class PageContext
     {
         public readonly YP uk;
         public readonly QF ul;
 
-        public QP(YP page)
+        public PageContext(YP setup)
         {
-            uk=page;
-            // ul is captured once at construction and is not refreshed if the page changes later.
-            ul=page.A();
+            uk=setup;
+            // ul is captured once at construction and is not refreshed if the setup changes later.
+            ul=setup.A();
         }
 
         public JE A()
@@ -1102,31 +1102,31 @@ namespace A
 
 namespace A
 {
-    public sealed class VP:AD, BF<UP>, EQ
+    public sealed class PageNavigator:LoggingObject, BF<UP>, EQ
     {
-        private QP rootPageItem;
+        private PageContext pageContext;
         private UP currentPage;
         private UP queuedPage;
-        private GQ gestureQueue;
+        private GQ displayQueue;
         private System.Collections.Generic.List<SP> afterUpdateActions =
         new System.Collections.Generic.List<SP>();
 
-        public VP(QP root, GQ gestures)
+        public PageNavigator(PageContext root, GQ display)
         {
             // This temporary page is only a placeholder so that the AC call below takes the
             // queued-transition path rather than starting immediately.
             currentPage=new BlankPage(root);
-            rootPageItem=root;
-            gestureQueue=gestures;
-            // Registers this navigator with the gesture queue before any page change, so the
+            pageContext=root;
+            displayQueue=display;
+            // Registers this navigator with the display queue before any page change, so the
             // transition requested by AC below can be reported back.
-            gestureQueue.A(this);
+            displayQueue.A(this);
             // When the debug flag uw is set, the start page is the entry whose QE() equals ux. It
             // falls back to the first entry when none matches, and an empty collection would throw
             // on pages[0].
             if(WP.uw)
             {
-                System.Collections.ObjectModel.ReadOnlyCollection<VW> pages=ME.A<LevelCatalogue>
+                System.Collections.ObjectModel.ReadOnlyCollection<VW> pages=Services.A<LevelCatalogue>
                 ().QE();
                 VW selected=pages[0];
                 foreach(VW candidate in pages)
@@ -1183,7 +1183,7 @@ namespace A
                 // The flag passed with the transition is true when either side of the switch is
                 // kind TP.B.
                 bool eitherKindB=nextKind==TP.B||currentKind==TP.B;
-                gestureQueue.B(transition,eitherKindB);
+                displayQueue.B(transition,eitherKindB);
             }
         }
 
@@ -1198,12 +1198,12 @@ namespace A
         }
 
         /// <summary>
-        /// Updates the current page first, then hands the root item's ul to the gesture queue.
+        /// Updates the current page first, then hands the page context's ul to the display queue.
         /// </summary>
         public void BB()
         {
             currentPage.BB();
-            gestureQueue.C(rootPageItem.ul);
+            displayQueue.C(pageContext.ul);
         }
 
         /// <summary>
@@ -1267,7 +1267,7 @@ namespace A
         public static void A(string value)
         {
             currentLanguageCode = value;
-            R.B(value);
+            DebugHooks.B(value);
         }
 
         /// <summary>

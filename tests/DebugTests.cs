@@ -35,7 +35,7 @@ public class DebugTests {
                 Time.Step(1f / 30f);
                 Send(main, "Update");
             }
-            Assert.Equal(12, ME.A<LevelCatalogue>().currentLevel.Id);
+            Assert.Equal(12, Services.A<LevelCatalogue>().currentLevel.Id);
             Assert.True(WP.uv);
             Assert.Equal("x", WP.C);
             Assert.Equal(3, WP.ur);
@@ -71,7 +71,7 @@ public class DebugTests {
         Assert.Contains("\nerror ", Run(tool, "tree 99"));
 
         Send(new GameObject().AddComponent<Main>(), "OnApplicationQuit");
-        Assert.False(R.DEBUG_MODE_ACTIVE);
+        Assert.False(DebugHooks.DEBUG_MODE_ACTIVE);
         Assert.Contains("no answer", Run(tool, "list"));
 
         // A host that names an IPv6 address is reached too.

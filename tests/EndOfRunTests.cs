@@ -15,10 +15,10 @@ public class EndOfRunTests {
 
     static object Field(object owner, string name) => owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     static List<Draw> Shown(string texture) => Graphics.draws.Where(d => d.texture != null && d.texture.EndsWith("/" + texture)).ToList();
-    UP Page() => ((VP)Field(main, "executor")).BC();
+    UP Page() => ((PageNavigator)Field(main, "executor")).BC();
     BV Game() => (BV)Field(Field(Page(), "game"), "game");
     EV Step() => ((FV)Field(Field(Page(), "game"), "flow")).BC();
-    QW Record(int index) => ME.A<VQ>().GD(ME.A<LevelCatalogue>().QE()[index]).A();
+    QW Record(int index) => Services.A<VQ>().GD(Services.A<LevelCatalogue>().QE()[index]).A();
     void Start() {
         var dir = new DirectoryInfo(AppContext.BaseDirectory);
         while (!Directory.Exists(Path.Combine(dir.FullName, "Resources"))) dir = dir.Parent;
@@ -172,15 +172,15 @@ public class EndOfRunTests {
         Assert.True(Shown(FBB.A(8593)).Single().screenRect.y < 0);
         Tap(Shown("special_button_box")[2], 30);
         Assert.IsType<LevelPage>(Page());
-        Assert.Equal(11, ME.A<LevelCatalogue>().currentLevel.Id);
+        Assert.Equal(11, Services.A<LevelCatalogue>().currentLevel.Id);
     }
 
     [Fact]
     public void NameFieldPromptsStoresAndShowsTheNameAndTheRankingListsIt() {
         Start();
-        foreach (LevelRecord record in ME.A<LevelCatalogue>().QE().Take(5).Select(ME.A<VQ>().GD)) {
+        foreach (LevelRecord record in Services.A<LevelCatalogue>().QE().Take(5).Select(Services.A<VQ>().GD)) {
             record.A(QW.QE(250f));
-            ME.A<VQ>().FD(record);
+            Services.A<VQ>().FD(record);
         }
         Play(FBB.A(10523));
         Finish(500);
@@ -189,7 +189,7 @@ public class EndOfRunTests {
         Assert.StartsWith(FBB.A(18375), Native.TextPrompt.text);
         Native.TextPrompt.Type("Ann");
         Frames(3);
-        Assert.Equal("Ann", ME.A<MQ>().Z());
+        Assert.Equal("Ann", Services.A<MQ>().Z());
         Assert.Contains(Graphics.draws, d => d.text == "Ann");
         Tap(Shown(FBB.A(13656)).Single(), 15);
         Assert.Contains(Graphics.draws, d => d.text == "1 Ann " + (int)Record(5).QE());
@@ -199,13 +199,13 @@ public class EndOfRunTests {
     public void RecordStarsOpenedLevelAndNameSurviveARestart() {
         Play(FBB.A(10964));
         Finish(500);
-        ME.A<MQ>().BD("Ann");
+        Services.A<MQ>().BD("Ann");
         float best = Record(0).QE();
         Start();
         Assert.Equal(best, Record(0).QE());
-        Assert.Equal(1, ME.A<LevelCatalogue>().QE()[0].QE(Record(0)));
-        Assert.Equal(LevelLocks.KR.A, ME.A<LevelLocks>().QE(ME.A<LevelCatalogue>().QE()[1]));
-        Assert.Equal("Ann", ME.A<MQ>().Z());
+        Assert.Equal(1, Services.A<LevelCatalogue>().QE()[0].QE(Record(0)));
+        Assert.Equal(LevelLocks.KR.A, Services.A<LevelLocks>().QE(Services.A<LevelCatalogue>().QE()[1]));
+        Assert.Equal("Ann", Services.A<MQ>().Z());
         Assert.Single(Shown(FBB.A(11153)));
     }
 }

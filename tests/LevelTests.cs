@@ -41,18 +41,18 @@ public class LevelTests {
 	[Fact]
 	public void LevelStaysLockedUntilThePreviousHasAStar() {
 		LevelCatalogue catalogue = new LevelCatalogue(VI.A);
-		ME.A<LevelCatalogue>(catalogue);
-		ME.A<VQ>(new Records());
+		Services.A<LevelCatalogue>(catalogue);
+		Services.A<VQ>(new Records());
 		LevelLocks locks = new LevelLocks();
-		ME.A<LevelLocks>(locks);
+		Services.A<LevelLocks>(locks);
 		VW first = catalogue.QE()[0], second = first.QE();
 		Assert.Equal(LevelLocks.KR.A, locks.QE(first));
 		Assert.Equal(LevelLocks.KR.B, locks.QE(second));
-		ME.A<VQ>().GD(first).A(QW.QE(99f));
+		Services.A<VQ>().GD(first).A(QW.QE(99f));
 		locks.QE();
 		Assert.Equal(LevelLocks.KR.B, locks.QE(second));
 		Assert.True(first.RE());
-		ME.A<VQ>().GD(first).A(QW.QE(150f));
+		Services.A<VQ>().GD(first).A(QW.QE(150f));
 		Assert.Equal(LevelLocks.KR.B, locks.QE(second));
 		locks.QE();
 		Assert.Equal(LevelLocks.KR.A, locks.QE(second));

@@ -16,7 +16,7 @@ public class MainTests {
         Main main = new GameObject().AddComponent<Main>();
         Send(main, "Start");
         foreach (var (type, name) in new[] { (typeof(PL), "levelStates"), (typeof(PL), "levelInfos"), (typeof(TK.SK), "phaseService"), (typeof(RM.QM), "sharedInstance") })
-            type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, name == "levelInfos" ? (object)ME.A<VQ>() : ME.A<LevelLocks>());
+            type.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, name == "levelInfos" ? (object)Services.A<VQ>() : Services.A<LevelLocks>());
         return main;
     }
 
@@ -32,8 +32,8 @@ public class MainTests {
             Time.Step(1f / 30f);
             Send(main, "Update");
         }
-        Assert.All(new object[] { ME.A<WorkerQueue>(), ME.A<LevelCatalogue>(), ME.A<L>(), ME.A<MAB>(), ME.A<QE>(), ME.A<BR>(), ME.A<VQ>(),
-            ME.A<LevelLocks>(), ME.A<WE>(), ME.A<YE>(), ME.A<SoundEffects>(), ME.A<GameSounds>(), ME.A<MQ>(), ME.A<HX>(), ME.A<VC>() }, Assert.NotNull);
+        Assert.All(new object[] { Services.A<WorkerQueue>(), Services.A<LevelCatalogue>(), Services.A<L>(), Services.A<MAB>(), Services.A<QE>(), Services.A<BR>(), Services.A<VQ>(),
+            Services.A<LevelLocks>(), Services.A<WE>(), Services.A<YE>(), Services.A<SoundEffects>(), Services.A<GameSounds>(), Services.A<MQ>(), Services.A<HX>(), Services.A<VC>() }, Assert.NotNull);
         Assert.Contains(Graphics.draws, d => d.texture != null && d.texture.EndsWith("/" + FBB.A(8593)));
         Assert.Contains("application start", File.ReadAllText(Path.Combine(data, "hAppyNation.log")));
     }

@@ -51,7 +51,7 @@ public class MenuTests {
     }
 
     static UP Page(Main main) {
-        return ((VP)typeof(Main).GetField("executor", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).BC();
+        return ((PageNavigator)typeof(Main).GetField("executor", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).BC();
     }
 
     [Fact]
@@ -96,9 +96,9 @@ public class MenuTests {
     public void LevelSheetShowsTheSavedStarsAndOnlyAnOpenLevelStartsTheGamePage() {
         string data = Directory.CreateTempSubdirectory().FullName;
         Start(data);
-        LevelRecord record = ME.A<VQ>().GD(ME.A<LevelCatalogue>().QE()[0]);
+        LevelRecord record = Services.A<VQ>().GD(Services.A<LevelCatalogue>().QE()[0]);
         record.A(QW.QE(250f));
-        ME.A<VQ>().FD(record);
+        Services.A<VQ>().FD(record);
 
         Main main = Start(data);
         Assert.Single(Shown(FBB.A(11100)));
@@ -122,10 +122,10 @@ public class MenuTests {
     [Fact]
     public void RankingOfTheLevelPageListsThePlayersRecordAndItsBackButtonClosesIt() {
         Main main = Start(Directory.CreateTempSubdirectory().FullName);
-        ME.A<MQ>().BD("ann");
-        LevelRecord record = ME.A<VQ>().GD(ME.A<LevelCatalogue>().Packs[0].alx);
+        Services.A<MQ>().BD("ann");
+        LevelRecord record = Services.A<VQ>().GD(Services.A<LevelCatalogue>().Packs[0].alx);
         record.A(QW.QE(420f));
-        ME.A<VQ>().FD(record);
+        Services.A<VQ>().FD(record);
 
         Tap(main, Shown(FBB.A(8695)).Single());
         Frames(main, 12);

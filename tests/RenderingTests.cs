@@ -9,7 +9,7 @@ public class RenderingTests {
     sealed class Setup : PlatformSetup, YP {
         public Setup() : base("", new ScreenSize(960, 640), "Textures/textures") {
             WI.A();
-            global::A.G.bw = 2;
+            global::A.Scaling.bw = 2;
         }
 
         public AssetManager YC() {
@@ -90,14 +90,14 @@ public class RenderingTests {
                 w.Write(entry.Key); w.Write(entry.Value.Length); w.Write(entry.Value);
             }
         }));
-        ME.A<WorkerQueue>(new WorkerQueue());
+        Services.A<WorkerQueue>(new WorkerQueue());
         Setup setup = new Setup();
         AssetManager assets = setup.YC();
         OI<QT> loader = assets.A("levels/level1", new QD(1f, 1f, 1f));
         bool stopped = false;
         assets.A().CB<LoaderEvent>("stop", (sender, e) => stopped = true);
         Assert.False(stopped);
-        ME.A<WorkerQueue>().BB();
+        Services.A<WorkerQueue>().BB();
         Assert.True(stopped);
         Time.Step(0.1f);
         loader.B().B().A(setup.D());

@@ -30,14 +30,14 @@ public class UITests {
     }
 
     static PH Screen() {
-        G.bw = 1;
+        Scaling.bw = 1;
         return new PH(new Art(), new ScreenSize(960, 640), new LayoutResolution("", 960, 640), new SceneRenderer());
     }
 
     [Fact]
     public void PauseScreenTakesClicksInItsZonesAndWipesAwayBeforeResuming() {
         Game game = new Game();
-        ME.A<YE>(game);
+        Services.A<YE>(game);
         YM screen = YM.QE(Screen(), FG.DG.B);
         screen.QE().sg = game;
         screen.OC(0.3f);

@@ -3,7 +3,7 @@ namespace A{
 /// <summary>
 /// Hook hub of a debug build. DEBUG_MODE_ACTIVE is set while the design tool link runs; atv ends it.
 /// </summary>
-public static class R {
+public static class DebugHooks {
 	
 	public static bool DEBUG_MODE_ACTIVE;
 	private static JC hooks = new JC();

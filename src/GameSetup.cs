@@ -1,8 +1,8 @@
 namespace A
 {
-    sealed class XAB : PlatformSetup, I, YP
+    sealed class GameSetup : PlatformSetup, I, YP
     {
-        public XAB(string name, ScreenSize owner, string value) : base(name, owner, value)
+        public GameSetup(string configuration, ScreenSize deviceSize, string assetPath) : base(configuration, deviceSize, assetPath)
         {
         }
 

@@ -2,9 +2,9 @@ namespace A {
   /// <summary>
   /// Base object that carries its own logger, named after its type.
   /// </summary>
-  public abstract class AD {
+  public abstract class LoggingObject {
     protected BD fe;
-    protected AD() 
+    protected LoggingObject() 
     {
       fe=LogFactory.A(GetType());
     }

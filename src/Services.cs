@@ -5,7 +5,7 @@ namespace A {
   /// <summary>
   /// Service locator keyed by type: A&lt;T&gt;(service) registers, A&lt;T&gt;() fetches.
   /// </summary>
-  public static class ME {
+  public static class Services {
     static readonly Dictionary<Type, object> services=new Dictionary<Type, object>();
     public static void A<T>(T service) 
     {
