@@ -1,4 +1,4 @@
-// Stand-in for Unity's audio (AudioClip, AudioSource), used by SE and UE when the native audio
+// Stand-in for Unity's audio (AudioClip, AudioSource), used by UnitySounds and UnityMusic when the native audio
 // object is off. A source records each clip it starts, so the host can print what was played.
 using System.Collections.Generic;
 
