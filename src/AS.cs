@@ -1,6 +1,6 @@
 namespace A
 {
-	public sealed class AS : OC
+	public sealed class AS : NamedEvent
 	{
 		/// <summary>
 		/// Event name sent when a checkpoint gate is passed.

@@ -67,8 +67,8 @@ namespace A
 		}
 
 		public bool clipChildren { get; set; }
-		[NI] public int id { get; set; }
-		[NI] public string name { get; set; }
+		[ToolSerialized] public int id { get; set; }
+		[ToolSerialized] public string name { get; set; }
 		public bool visible { get; set; }
 		public QD color { get; set; }
 		/// <summary>Opacity, multiplied into the alpha of the element and its children.</summary>
@@ -164,7 +164,7 @@ namespace A
 		/// <summary>
 		/// Whether the point in bounds lies on this element as it was last drawn.
 		/// </summary>
-		public bool PC(JH bounds)
+		public bool PC(HitPoint bounds)
 		{
 			return visible && laidOut != null
 				&& bounds.A >= laidOut.jb.at && bounds.A < laidOut.jb.at + laidOut.jc.A

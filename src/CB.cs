@@ -13,12 +13,12 @@ internal sealed class CB : Y {
 	public const string A = "interfaceList";
 	private const string AnswerName = "interfaceListAnswer";
 	
-	public void M(BinaryReader reader, KB connection, U registry) {
-		MB answer = Z.A(connection, FBB.A(1610));
-		List<U.T> entries = this.CollectEntries(FBB.A(1649), registry);
+	public void M(BinaryReader reader, KB connection, ToolRegistry registry) {
+		MB answer = ToolAnswers.A(connection, FBB.A(1610));
+		List<ToolRegistry.T> entries = this.CollectEntries(FBB.A(1649), registry);
 		answer.A(entries.Count);
 		
-		foreach(U.T entry in entries){
+		foreach(ToolRegistry.T entry in entries){
 			answer.A(entry.cm);
 			answer.A(entry.cn);
 		}
@@ -30,17 +30,17 @@ internal sealed class CB : Y {
 	/// Only references still alive when checked are listed, so the count can be lower than the
 	/// number of references returned.
 	/// </summary>
-	private List<U.T> CollectEntries(string typeName, U registry){
+	private List<ToolRegistry.T> CollectEntries(string typeName, ToolRegistry registry){
 		Type type = Type.GetType(typeName);
-		List<System.WeakReference> references = S.A().ats(type);
-		List<U.T> entries = new List<U.T>();
+		List<System.WeakReference> references = TrackedInstances.A().ats(type);
+		List<ToolRegistry.T> entries = new List<ToolRegistry.T>();
 
 		foreach(System.WeakReference reference in references){
 			object target = reference.Target;
 			if(target != null){
 				// The registry entry is looked up or made from the reference, keyed with the
 				// target's runtime type name.
-				U.T entry = registry.A(reference, target.GetType().Name);
+				ToolRegistry.T entry = registry.A(reference, target.GetType().Name);
 				entries.Add(entry);
 			}
 		}

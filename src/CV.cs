@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// Level lifecycle event names.
   /// </summary>
-  public sealed class CV : OC {
+  public sealed class CV : NamedEvent {
     public const string A="levelStart";
     public const string B="levelRestart";
     public const string C="levelPause";

@@ -13,23 +13,23 @@ public sealed class DB : Y {
 	/// Reads six Int32 values in a fixed order: page, tree, source, element, target, index. The
 	/// sender must match this order.
 	/// </summary>
-	public void M(BinaryReader reader, KB connection, U registry){
+	public void M(BinaryReader reader, KB connection, ToolRegistry registry){
 		int pageId = reader.ReadInt32();
 		int treeId = reader.ReadInt32();
 		int sourceId = reader.ReadInt32();
 		int elementId = reader.ReadInt32();
 		int targetId = reader.ReadInt32();
 		int index = reader.ReadInt32();
-		U.T entry;
+		ToolRegistry.T entry;
 		if(!registry.A(pageId, out entry)){
-			Z.atw(connection, FBB.A(523) + pageId + FBB.A(586));
+			ToolAnswers.atw(connection, FBB.A(523) + pageId + FBB.A(586));
 		}else if(!entry.A()){
-			Z.atw(connection, FBB.A(599) + pageId + FBB.A(654));
+			ToolAnswers.atw(connection, FBB.A(599) + pageId + FBB.A(654));
 		}else{
 			// Reached only after the entry check passed, so the weak target is expected to be live
 			// here.
 			FG page = (FG)entry.co.Target;
-			List<GG> trees = Z.A(page, treeId);
+			List<GG> trees = ToolAnswers.A(page, treeId);
 
 			// The move runs once per tree returned, and each run sends its own answer, so the tool
 			// may get several answers or none.
@@ -47,7 +47,7 @@ public sealed class DB : Y {
 		// is taken after the removal.
 		source.GC().B(element);
 		target.GC().C(element, index);
-		MB answer = Z.A(connection, FBB.A(1658));
+		MB answer = ToolAnswers.A(connection, FBB.A(1658));
 		answer.A();
 	}
 }

@@ -15,11 +15,11 @@ public static class DesignToolLink {
 		IB dispatcher = new IB();
 		EC link = new EC(ei, ej, dispatcher);
 		dispatcher.QE(link);
-		U registry = new U();
-		dispatcher.QE(CB.A, new AB(new CB(), registry));
-		dispatcher.QE(DB.A, new AB(new DB(), registry));
-		dispatcher.QE(EB.A, new AB(new EB(), registry));
-		dispatcher.QE(FB.A, new AB(new FB(), registry));
+		ToolRegistry registry = new ToolRegistry();
+		dispatcher.QE(CB.A, new ToolMessageRouter(new CB(), registry));
+		dispatcher.QE(DB.A, new ToolMessageRouter(new DB(), registry));
+		dispatcher.QE(EB.A, new ToolMessageRouter(new EB(), registry));
+		dispatcher.QE(FB.A, new ToolMessageRouter(new FB(), registry));
 		DebugHooks.ec = link;
 		DebugHooks.DEBUG_MODE_ACTIVE = true;
 		link.S();

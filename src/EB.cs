@@ -13,9 +13,9 @@ internal sealed class EB : Y {
 	public const string A = "interfacePageTree";
 	private const string AnswerName = "interfacePageTreeAnswer";
 	
-	public void M(BinaryReader reader, KB connection, U registry){
+	public void M(BinaryReader reader, KB connection, ToolRegistry registry){
 		// A null entry means the lookup did not succeed and nothing is sent from here.
-		U.T entry = Z.A(connection, reader, registry);
+		ToolRegistry.T entry = ToolAnswers.A(connection, reader, registry);
 		if(entry == null){
 			return;
 		}
@@ -23,8 +23,8 @@ internal sealed class EB : Y {
 		this.SendTrees(connection, entry);
 	}
 
-	private void SendTrees(KB connection, U.T entry){
-		MB answer = Z.A(connection, FBB.A(1693));
+	private void SendTrees(KB connection, ToolRegistry.T entry){
+		MB answer = ToolAnswers.A(connection, FBB.A(1693));
 		FG page = (FG)entry.co.Target;
 		
 		this.WriteTree(answer, page.jp);

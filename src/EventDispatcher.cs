@@ -9,7 +9,7 @@ namespace A {
   /// </summary>
   public class EventDispatcher : LoggingObject, NC {
     readonly Dictionary<string, List<Delegate>> listeners=new Dictionary<string, List<Delegate>>();
-    public void CB<T>(string name, EventHandler<T> listener) where T : OC 
+    public void CB<T>(string name, EventHandler<T> listener) where T : NamedEvent 
     {
       lock (listeners) {
         List<Delegate> named;
@@ -18,7 +18,7 @@ namespace A {
         named.Add(listener);
       }
     }
-    public void DB<T>(string name, EventHandler<T> listener) where T : OC 
+    public void DB<T>(string name, EventHandler<T> listener) where T : NamedEvent 
     {
       lock (listeners) {
         List<Delegate> named;
@@ -26,11 +26,11 @@ namespace A {
           named.Remove(listener);
       }
     }
-    public void QE<T>(T e) where T : OC 
+    public void QE<T>(T e) where T : NamedEvent 
     {
       QE<T>(this, e);
     }
-    public void QE<T>(object sender, T e) where T : OC 
+    public void QE<T>(object sender, T e) where T : NamedEvent 
     {
       Delegate[] named;
       lock (listeners) {

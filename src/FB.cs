@@ -12,19 +12,19 @@ public sealed class FB : Y {
 	/// <summary>
 	/// Reads four Int32 values in order: page, tree, parent, child index.
 	/// </summary>
-	public void M(BinaryReader reader, KB connection, U registry){
+	public void M(BinaryReader reader, KB connection, ToolRegistry registry){
 		int pageId = reader.ReadInt32();
 		int treeId = reader.ReadInt32();
 		int parentId = reader.ReadInt32();
 		int childIndex = reader.ReadInt32();
-		U.T entry;
+		ToolRegistry.T entry;
 		if(!registry.A(pageId, out entry)){
-			Z.atw(connection, FBB.A(523) + pageId + FBB.A(586));
+			ToolAnswers.atw(connection, FBB.A(523) + pageId + FBB.A(586));
 		}else if(!entry.A()){
-			Z.atw(connection, FBB.A(599) + pageId + FBB.A(654));
+			ToolAnswers.atw(connection, FBB.A(599) + pageId + FBB.A(654));
 		}else{
 			FG page = (FG)entry.co.Target;
-			List<GG> trees = Z.A(page, treeId);
+			List<GG> trees = ToolAnswers.A(page, treeId);
 
 			foreach(GG tree in trees){
 				this.RemoveChild(tree, parentId, childIndex, connection);
@@ -38,7 +38,7 @@ public sealed class FB : Y {
 		// sent per matching tree.
 		CG child = parent.RC(childIndex);
 		parent.GC().B(child);
-		MB answer = Z.A(connection, FBB.A(1853));
+		MB answer = ToolAnswers.A(connection, FBB.A(1853));
 		answer.A();
 	}
 }

@@ -25,7 +25,7 @@ namespace A
 		{
 			ju = context;
 			context.building = this;
-			S.A().A(this);
+			TrackedInstances.A().A(this);
 		}
 
 		public void QE(GG page)
@@ -107,7 +107,7 @@ namespace A
 				return;
 			}
 			bool down = ju.touchpad.C();
-			LD at = ju.touchpad.B();
+			Point at = ju.touchpad.B();
 			ScreenSize size = ju.auy();
 			if (down && !touching)
 			{
@@ -136,7 +136,7 @@ namespace A
 			}
 		}
 
-		private static BG Target(CG element, JH point, string eventName)
+		private static BG Target(CG element, HitPoint point, string eventName)
 		{
 			BG shown = (BG)element;
 			if (shown == null || !shown.visible)
@@ -178,7 +178,7 @@ namespace A
 
 			public void Press()
 			{
-				JH point = new JH(x, y);
+				HitPoint point = new HitPoint(x, y);
 				BG clicked = Target(screen.jp.A(), point, FBB.A(6043));
 				screen.dragged = Target(screen.jp.A(), point, FBB.A(6068));
 				screen.pressedAt = y;

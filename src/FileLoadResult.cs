@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// File load result, raised by the loader under the outcome's name.
   /// </summary>
-  public class FileLoadResult : OC {
+  public class FileLoadResult : NamedEvent {
     public FileLoadResult(string type, DF source) : base(type) 
     {}
   }

@@ -1,7 +1,7 @@
 namespace A
 {
 
-    public sealed class FormEvent : OC
+    public sealed class FormEvent : NamedEvent
     {
         public const string Submit = "submit";
         public const string Cancel = "cancel";

@@ -123,7 +123,7 @@ namespace A {
 
 		void OC(float time, global::A.DrawState layout, global::A.LayoutFrame frame, global::A.Bindings style);
 
-		bool PC(global::A.JH bounds);
+		bool PC(global::A.HitPoint bounds);
 
 		void QC(global::A.AG resolver);
 
@@ -513,9 +513,9 @@ namespace A {
 	/// removed with the name it was added under.
 	/// </summary>
 	public interface NC {
-		void CB<A>(string name, System.EventHandler<A> listener) where A : OC;
+		void CB<A>(string name, System.EventHandler<A> listener) where A : NamedEvent;
 
-		void DB<A>(string name, System.EventHandler<A> listener) where A : OC;
+		void DB<A>(string name, System.EventHandler<A> listener) where A : NamedEvent;
 	}
 
 	public interface NE {
@@ -633,7 +633,7 @@ namespace A {
 
 		global::A.CG E(int index);
 
-		bool F(JH bounds);
+		bool F(HitPoint bounds);
 
 		void G(AG library);
 
@@ -730,9 +730,9 @@ namespace A {
 	}
 
 	public interface TC {
-		global::A.LD A();
+		global::A.Point A();
 
-		global::A.LD B();
+		global::A.Point B();
 
 		bool C();
 	}
@@ -928,7 +928,7 @@ namespace A {
 
 
 	interface Y {
-		void M(System.IO.BinaryReader reader, global::A.KB writer, U context);
+		void M(System.IO.BinaryReader reader, global::A.KB writer, ToolRegistry context);
 	}
 
 	/// <summary>

@@ -3,7 +3,7 @@ namespace A {
   /// Rotates a point about the origin in place, counter-clockwise by an angle in radians.
   /// </summary>
   public static class JD {
-    public static void A(LD point, float angle) 
+    public static void A(Point point, float angle) 
     {
       float cos=GD.A(angle);
       float sin=GD.B(angle);

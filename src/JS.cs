@@ -59,7 +59,7 @@ namespace A
 		/// </summary>
 		public bool B(float x, float y, float margin)
 		{
-			LD local = new LD(x - this.centerX, y - this.centerY);
+			Point local = new Point(x - this.centerX, y - this.centerY);
 			JD.A(local, this.angle);
 			return this.IntersectsLocal(local.A, local.B, margin);
 		}

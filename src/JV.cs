@@ -17,7 +17,7 @@ namespace A {
 
         private int gameElapsed = -1;
 
-        private P counter;
+        private Number counter;
 
         private RF clock;
 
@@ -25,7 +25,7 @@ namespace A {
 
         public JV(RF clock) {
             this.clock = clock;
-            this.counter = new P();
+            this.counter = new Number();
             this.counter.B(0f);
         }
 

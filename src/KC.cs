@@ -15,7 +15,7 @@ internal sealed class KC : LoggingObject, JB, CE, NE {
 	private LB sender;
 	private CE defaultLoader;
 	private CE extraLoader;
-	private Dictionary<string, LC> pending = new Dictionary<string, LC>();
+	private Dictionary<string, ToolFileRequest> pending = new Dictionary<string, ToolFileRequest>();
 	private Queue<GB> answers = new Queue<GB>();
 	
 	public KC(HE readerFactory, LB sender, CE defaultLoader, CE extraLoader) {
@@ -36,7 +36,7 @@ internal sealed class KC : LoggingObject, JB, CE, NE {
 	}
 
 	private DF Register(string path, GE reader) {
-		LC load = new LC(this.sender, path, reader);
+		ToolFileRequest load = new ToolFileRequest(this.sender, path, reader);
 		// A second request for a path that is still pending gets an empty load that reports
 		// success without data.
 		if(this.pending.ContainsKey(path)){
@@ -69,7 +69,7 @@ internal sealed class KC : LoggingObject, JB, CE, NE {
 		BinaryReader reader = message.atx();
 		string path = reader.ReadString();
 		bool succeeded = reader.ReadBoolean();
-		LC load;
+		ToolFileRequest load;
 		if(!this.pending.TryGetValue(path, out load)){
 			fe.D(FBB.A(3373) + path);
 			return;

@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// Key event on an element; mx is the key (NZ back, B confirm).
   /// </summary>
-  public class KeyEvent : OC {
+  public class KeyEvent : NamedEvent {
     public enum MZ {
       NZ,
       B

@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// Loader event (start, stop).
   /// </summary>
-  public class LoaderEvent : OC {
+  public class LoaderEvent : NamedEvent {
     public LoaderEvent(string type) : base(type) 
     {}
   }

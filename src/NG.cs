@@ -65,7 +65,7 @@ namespace A
 			return clones.E(index);
 		}
 
-		public bool F(JH bounds)
+		public bool F(HitPoint bounds)
 		{
 			return clones.F(bounds);
 		}

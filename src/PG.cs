@@ -37,7 +37,7 @@ namespace A
 			return children[index];
 		}
 
-		public bool F(JH bounds)
+		public bool F(HitPoint bounds)
 		{
 			foreach (CG child in children)
 			{

@@ -44,7 +44,7 @@ namespace A
 			return page.A();
 		}
 
-		public bool F(JH bounds)
+		public bool F(HitPoint bounds)
 		{
 			return page.A() != null && page.A().PC(bounds);
 		}

@@ -9,7 +9,7 @@ namespace A
 
 		private TC touchpad;
 
-		private LD lastPosition;
+		private Point lastPosition;
 
 		private float sensibilityValue;
 
@@ -36,7 +36,7 @@ namespace A
 		/// </summary>
 		public bool OD()
 		{
-			LD previous = this.lastPosition;
+			Point previous = this.lastPosition;
 			this.lastPosition = this.touchpad.A();
 			return previous.A != this.lastPosition.A || !(previous.B == this.lastPosition.B);
 		}

@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// Record change event.
   /// </summary>
-  public class RecordChange : OC {
+  public class RecordChange : NamedEvent {
     public RecordChange(string type) : base(type) 
     {}
   }

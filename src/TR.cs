@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// Game world event.
   /// </summary>
-  public class TR : OC {
+  public class TR : NamedEvent {
     public TR(string type) : base(type) 
     {}
   }

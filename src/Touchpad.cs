@@ -6,20 +6,20 @@ namespace A
 	/// </summary>
 	public sealed class Touchpad : TC
 	{
-		public LD A()
+		public Point A()
 		{
 			if (!this.C())
 			{
-				return new LD(UnityEngine.Screen.width / 2f, UnityEngine.Screen.height / 2f);
+				return new Point(UnityEngine.Screen.width / 2f, UnityEngine.Screen.height / 2f);
 			}
 			UnityEngine.Vector2 position = UnityEngine.Input.GetTouch(0).position;
-			return new LD(position.x, position.y);
+			return new Point(position.x, position.y);
 		}
 
-		public LD B()
+		public Point B()
 		{
-			LD position = this.A();
-			return new LD(position.A / UnityEngine.Screen.width, position.B / UnityEngine.Screen.height);
+			Point position = this.A();
+			return new Point(position.A / UnityEngine.Screen.width, position.B / UnityEngine.Screen.height);
 		}
 
 		public bool C()

@@ -160,7 +160,7 @@ public sealed class VB : LoggingObject {
 	}
 
 	/// <summary>
-	/// Only members marked with NI are written, properties before fields. A field and a property
+	/// Only members marked with ToolSerialized are written, properties before fields. A field and a property
 	/// with the same name would make Add throw.
 	/// </summary>
 	public void RE(System.IO.BinaryWriter writer, object instance) {
@@ -188,11 +188,11 @@ public sealed class VB : LoggingObject {
 	}
 
 	private bool IsNotMarked(PropertyInfo property){
-		return property.GetCustomAttributes(typeof(NI), false).Length == 0;
+		return property.GetCustomAttributes(typeof(ToolSerialized), false).Length == 0;
 	}
 
 	private bool IsNotMarked(FieldInfo field){
-		return field.GetCustomAttributes(typeof(NI), false).Length == 0;
+		return field.GetCustomAttributes(typeof(ToolSerialized), false).Length == 0;
 	}
 }
 

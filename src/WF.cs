@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// UI element event (ready, end, update).
   /// </summary>
-  public class WF : OC {
+  public class WF : NamedEvent {
     public WF(string type) : base(type) 
     {}
   }

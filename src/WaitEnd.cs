@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// Event that ends a wait.
   /// </summary>
-  public sealed class WaitEnd : OC {
+  public sealed class WaitEnd : NamedEvent {
     public WaitEnd(string type) : base(type) 
     {}
   }

@@ -60,7 +60,7 @@ namespace A {
     void ShowDistance(float distance) 
     {
       // The value is bound under the distance text of GK; the suffix is a Cyrillic metre sign.
-      hud.Bindings.A(FBB.A(9709),distance.ToString(Un.XA,CultureInfo.InvariantCulture)+"м");
+      hud.Bindings.A(FBB.A(9709),distance.ToString(NumberFormats.XA,CultureInfo.InvariantCulture)+"м");
     }
   }
 }

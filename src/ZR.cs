@@ -125,7 +125,7 @@ namespace A
 				GridPosition point = path.A(i);
 				// Each path sample is moved into the object's local frame: translated by its
 				// position, then rotated by its rotation.
-				LD local = new LD(point.C(), point.D());
+				Point local = new Point(point.C(), point.D());
 				local.A -= levelObject.PositionX;
 				local.B -= levelObject.PositionY;
 				JD.A(local, levelObject.Rotation);

@@ -1088,7 +1088,7 @@ namespace A
         }
     }
 
-    public sealed class RP:OC
+    public sealed class RP:NamedEvent
     {
         public const string A="levelLoaded";
         public const string B="applicationPaused";

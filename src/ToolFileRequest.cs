@@ -3,21 +3,21 @@ namespace A{
 /// <summary>
 /// A file asked of the design tool; KC completes it when the tool's answer is handled.
 /// </summary>
-public sealed class LC : EventDispatcher, DF {
+public sealed class ToolFileRequest : EventDispatcher, DF {
 	
 	private const string RequestName = "fileLoader";
 	private LB sender;
 	private string path;
 	private GE reader;
 	
-	public LC(LB sender, string path, GE reader) {
+	public ToolFileRequest(LB sender, string path, GE reader) {
 		this.sender = sender;
 		this.path = path;
 		this.reader = reader;
 	}
 
 	public void Y() {
-		MB request = this.sender.P(LC.RequestName);
+		MB request = this.sender.P(ToolFileRequest.RequestName);
 		request.A(this.path);
 		request.A();
 	}

@@ -3,12 +3,12 @@ namespace A{
 /// <summary>
 /// Hands a message from the design tool to one handler with the page registry.
 /// </summary>
-internal sealed class AB : JB {
+internal sealed class ToolMessageRouter : JB {
 	
 	private Y handler;
-	private U registry;
+	private ToolRegistry registry;
 	
-	public AB(Y handler, U registry) {
+	public ToolMessageRouter(Y handler, ToolRegistry registry) {
 		this.handler = handler;
 		this.registry = registry;
 	}

@@ -6,7 +6,7 @@ namespace A{
 /// <summary>
 /// Answer helpers shared by the design tool's handlers.
 /// </summary>
-public static class Z {
+public static class ToolAnswers {
 	
 	private const string ErrorName = "error";
 	
@@ -31,22 +31,22 @@ public static class Z {
 		return new List<GG>();
 	}
 
-	public static U.T A(KB connection, BinaryReader reader, U registry) {
+	public static ToolRegistry.T A(KB connection, BinaryReader reader, ToolRegistry registry) {
 		int pageId = reader.ReadInt32();
-		U.T entry;
+		ToolRegistry.T entry;
 		if(!registry.A(pageId, out entry)){
-			Z.atw(connection, FBB.A(523) + pageId + FBB.A(586));
+			ToolAnswers.atw(connection, FBB.A(523) + pageId + FBB.A(586));
 			return null;
 		}
 		if(!entry.A()){
-			Z.atw(connection, FBB.A(599) + pageId + FBB.A(654));
+			ToolAnswers.atw(connection, FBB.A(599) + pageId + FBB.A(654));
 			return null;
 		}
 		return entry;
 	}
 
 	public static void atw(KB connection, string message) {
-		MB answer = connection.P(Z.ErrorName);
+		MB answer = connection.P(ToolAnswers.ErrorName);
 		answer.A(message);
 		answer.A();
 	}

@@ -3,7 +3,7 @@ namespace A{
 /// <summary>
 /// Holds the live-instance tracker the design tool lists pages from.
 /// </summary>
-public static class S {
+public static class TrackedInstances {
 	
 	private static InstanceTracker tracker = new InstanceTracker();
 	

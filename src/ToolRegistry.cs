@@ -5,7 +5,7 @@ namespace A{
 /// <summary>
 /// Registry of the objects shown to the design tool, each under an id the tool sends back.
 /// </summary>
-public sealed class U {
+public sealed class ToolRegistry {
 	
 	public sealed class T {
 		public System.WeakReference co;

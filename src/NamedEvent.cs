@@ -2,9 +2,9 @@ namespace A {
   /// <summary>
   /// Base event: the name it is raised and listened under.
   /// </summary>
-  public class OC : System.EventArgs {
+  public class NamedEvent : System.EventArgs {
     internal readonly string type;
-    public OC(string type) 
+    public NamedEvent(string type) 
     {
       this.type=type;
     }

@@ -1,13 +1,15 @@
 namespace A
 {
 	/// <summary>
-	/// Point an element is hit-tested against (CG.PC, QG.F).
+	/// 2D point: A is x, B is y.
 	/// </summary>
-	public sealed class JH
+	public sealed class Point
 	{
 		public float A;
+
 		public float B;
-		public JH(float x, float y)
+
+		public Point(float x, float y)
 		{
 			this.A = x;
 			this.B = y;

@@ -2,7 +2,7 @@ namespace A {
   /// <summary>
   /// Number that can be read and set.
   /// </summary>
-  public sealed class P {
+  public sealed class Number {
     float value;
     public float A() 
     {

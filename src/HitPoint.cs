@@ -1,15 +1,13 @@
 namespace A
 {
 	/// <summary>
-	/// 2D point: A is x, B is y.
+	/// Point an element is hit-tested against (CG.PC, QG.F).
 	/// </summary>
-	public sealed class LD
+	public sealed class HitPoint
 	{
 		public float A;
-
 		public float B;
-
-		public LD(float x, float y)
+		public HitPoint(float x, float y)
 		{
 			this.A = x;
 			this.B = y;

@@ -3,6 +3,6 @@ namespace A {
   /// Marks the members the design-tool serialiser writes.
   /// </summary>
   [System.AttributeUsage(System.AttributeTargets.Field | System.AttributeTargets.Property)]
-  public sealed class NI : System.Attribute {
+  public sealed class ToolSerialized : System.Attribute {
   }
 }
