@@ -3,19 +3,19 @@ namespace A {
     /// An account report: its kind and state, the account id and the player name.
     /// </summary>
     public class AccountReport {
-        public readonly AccountReportKinds.KX A;
+        public readonly AccountReportKinds.KX kind;
 
-        public readonly AccountReportKinds.JX B;
+        public readonly AccountReportKinds.JX state;
 
-        public readonly string C;
+        public readonly string accountId;
 
-        public readonly string D;
+        public readonly string playerName;
 
         public AccountReport(AccountReportKinds.KX type, AccountReportKinds.JX status, string id, string name) {
-            this.A = type;
-            this.B = status;
-            this.C = id;
-            this.D = name;
+            this.kind = type;
+            this.state = status;
+            this.accountId = id;
+            this.playerName = name;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace A {
         }
 
         public void FE(AccountReport value) {
-            Services.A<MAB>().Q(AccountReports.ReportCall, new string[] { value.A.ToString(), value.B.ToString(), value.C, value.D, this.info.C(), this.info.D() });
+            Services.A<MAB>().Q(AccountReports.ReportCall, new string[] { value.kind.ToString(), value.state.ToString(), value.accountId, value.playerName, this.info.C(), this.info.D() });
         }
 
         public void GE() {

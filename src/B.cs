@@ -20,7 +20,7 @@ namespace A
 
 		public static B A(C q)
 		{
-			float x = q.ao, y = q.ap, z = q.aq, w = q.ar;
+			float x = q.x, y = q.y, z = q.z, w = q.w;
 			return new B(new float[] {
 				1f - 2f * (y * y + z * z), 2f * (x * y + z * w), 2f * (x * z - y * w), 0f,
 				2f * (x * y - z * w), 1f - 2f * (x * x + z * z), 2f * (y * z + x * w), 0f,

@@ -167,8 +167,8 @@ namespace A
 		public bool PC(HitPoint bounds)
 		{
 			return visible && laidOut != null
-				&& bounds.A >= laidOut.jb.at && bounds.A < laidOut.jb.at + laidOut.jc.A
-				&& bounds.B >= laidOut.jb.au && bounds.B < laidOut.jb.au + laidOut.jc.B;
+				&& bounds.x >= laidOut.jb.at && bounds.x < laidOut.jb.at + laidOut.jc.A
+				&& bounds.y >= laidOut.jb.au && bounds.y < laidOut.jb.au + laidOut.jc.B;
 		}
 
 		public void QC(AG resolver)

@@ -7,7 +7,7 @@ namespace A {
     /// </summary>
     public sealed class BannerSlots : L {
         public void K(K task, PI action) {
-            if(Banner.Show((int) action.A.at, (int) action.A.au, action.B.A, action.B.B)) {
+            if(Banner.Show((int) action.position.at, (int) action.position.au, action.size.A, action.size.B)) {
                 task.J();
             }
         }

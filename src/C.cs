@@ -1,24 +1,24 @@
 namespace A
 {
 	/// <summary>
-	/// Rotation quaternion: ao, ap, aq the vector part (x, y, z), ar the scalar part (w).
+	/// Rotation quaternion: x, y, z the vector part, w the scalar part.
 	/// </summary>
 	public struct C
 	{
-		public float ao;
+		public float x;
 
-		public float ap;
+		public float y;
 
-		public float aq;
+		public float z;
 
-		public float ar;
+		public float w;
 
 		public C(float x, float y, float z, float w)
 		{
-			this.ao = x;
-			this.ap = y;
-			this.aq = z;
-			this.ar = w;
+			this.x = x;
+			this.y = y;
+			this.z = z;
+			this.w = w;
 		}
 	}
 }

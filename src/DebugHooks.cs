@@ -7,27 +7,27 @@ public static class DebugHooks {
 	
 	public static bool DEBUG_MODE_ACTIVE;
 	private static JC hooks = new JC();
-	internal static EC ec;
+	internal static EC link;
 	
 	public static JC A() {
 		return hooks;
 	}
 
 	public static void A(string value) {
-		hooks.B(value);
+		hooks.SetLanguage(value);
 	}
 
 	public static void A(string name, object hook) {
-		hooks.A(name, hook);
+		hooks.LogHook(name, hook);
 	}
 
 	public static void B(string value) {
-		hooks.B(value);
+		hooks.SetLanguage(value);
 	}
 
 	public static void atv() {
 		DEBUG_MODE_ACTIVE = false;
-		ec.T();
+		link.T();
 	}
 }
 

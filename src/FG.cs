@@ -25,7 +25,7 @@ namespace A
 		{
 			ju = context;
 			context.building = this;
-			TrackedInstances.A().A(this);
+			TrackedInstances.A().Track(this);
 		}
 
 		public void QE(GG page)
@@ -48,7 +48,7 @@ namespace A
 			DrawState layout = new DrawState(ju);
 			ScreenSize size = ju.auy();
 			jp.A().OC(time, layout, new LayoutFrame(new D(0f, 0f), new VisualSize(size.A, size.B)), jp.kc);
-			ju.renderer.G(layout, (float)ju.size.A / size.A, (float)ju.size.B / size.B);
+			ju.renderer.DrawLayout(layout, (float)ju.size.A / size.A, (float)ju.size.B / size.B);
 		}
 
 		public void ava()

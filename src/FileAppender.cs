@@ -14,7 +14,7 @@ namespace A {
       if (file.Directory!=null)
         file.Directory.Create();
     }
-    public void A(LogLevel level, string owner, string message, Exception error) 
+    public void Append(LogLevel level, string owner, string message, Exception error) 
     {
       string line=DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")+" "+level+" "+owner+": "+message+Environment.NewLine;
       if (error!=null)

@@ -5,12 +5,12 @@ namespace A
 	/// </summary>
 	public sealed class HitPoint
 	{
-		public float A;
-		public float B;
+		public float x;
+		public float y;
 		public HitPoint(float x, float y)
 		{
-			this.A = x;
-			this.B = y;
+			this.x = x;
+			this.y = y;
 		}
 	}
 }

@@ -11,7 +11,7 @@ public sealed class InstanceTracker {
 	
 	private List<WeakReference> instances = new List<WeakReference>();
 	
-	public void A(object instance) {
+	public void Track(object instance) {
 		lock(this.instances){
 			this.instances.Add(new WeakReference(instance));
 		}

@@ -3,13 +3,13 @@ namespace A {
     /// A layout resolution: width and height in layout pixels.
     /// </summary>
     public sealed class LayoutResolution {
-        public readonly int B;
+        public readonly int width;
 
-        public readonly int C;
+        public readonly int height;
 
         public LayoutResolution(string name, int width, int height) {
-            this.B = width;
-            this.C = height;
+            this.width = width;
+            this.height = height;
         }
     }
 }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace A {
     /// <summary>
-    /// Registry of layout resolutions: A adds one (WI.A), B picks the one whose shape is nearest a
+    /// Registry of layout resolutions: A adds one (WI.A), Nearest picks the one whose shape is nearest a
     /// screen's.
     /// </summary>
     public static class LayoutResolutions {
@@ -12,11 +12,11 @@ namespace A {
             layouts.Add(resolution);
         }
 
-        public static LayoutResolution B(ScreenSize screen) {
+        public static LayoutResolution Nearest(ScreenSize screen) {
             LayoutResolution best = null;
             float aspect = (float) screen.A / screen.B;
             foreach(LayoutResolution layout in layouts) {
-                if(best == null || GD.J((float) layout.B / layout.C - aspect) < GD.J((float) best.B / best.C - aspect)) {
+                if(best == null || GD.J((float) layout.width / layout.height - aspect) < GD.J((float) best.width / best.height - aspect)) {
                     best = layout;
                 }
             }

@@ -24,7 +24,7 @@ namespace A {
       lock (appenders)
         targets=appenders.ToArray();
       foreach (FileAppender appender in targets)
-        appender.A(level, owner, message, error);
+        appender.Append(level, owner, message, error);
     }
     /// <summary>
     /// A for debug notes, B for information, C for warnings, D for errors.

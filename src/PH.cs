@@ -50,7 +50,7 @@ namespace A
 		/// </summary>
 		public ScreenSize auy()
 		{
-			return new ScreenSize(resolution.B, resolution.C);
+			return new ScreenSize(resolution.width, resolution.height);
 		}
 	}
 }

@@ -3,13 +3,13 @@ namespace A {
     /// A screen slot: top-left position and size in pixels.
     /// </summary>
     public sealed class PI {
-        public D A;
+        public D position;
 
-        public VisualSize B;
+        public VisualSize size;
 
         public PI(D position, VisualSize size) {
-            this.A = position;
-            this.B = size;
+            this.position = position;
+            this.size = size;
         }
     }
 }

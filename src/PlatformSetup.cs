@@ -71,7 +71,7 @@ namespace A
 		{
 			if (this.host == null)
 			{
-				this.host = new PH(new InterfaceLibrary(this.resources.UB()), this.screenSize, LayoutResolutions.B(this.screenSize), this.renderer);
+				this.host = new PH(new InterfaceLibrary(this.resources.UB()), this.screenSize, LayoutResolutions.Nearest(this.screenSize), this.renderer);
 				this.host.touchpad = this.touchpad;
 				this.host.keys = this.keys;
 			}

@@ -28,7 +28,7 @@ namespace A
 		/// </summary>
 		private static C Slerp(C a, C b, float t)
 		{
-			float dot = a.ao * b.ao + a.ap * b.ap + a.aq * b.aq + a.ar * b.ar;
+			float dot = a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
 			float sign = dot < 0f ? -1f : 1f;
 			dot *= sign;
 			float wa = 1f - t;
@@ -41,7 +41,7 @@ namespace A
 				wb = (float)(System.Math.Sin(t * angle) / sin);
 			}
 			wb *= sign;
-			return new C(a.ao * wa + b.ao * wb, a.ap * wa + b.ap * wb, a.aq * wa + b.aq * wb, a.ar * wa + b.ar * wb);
+			return new C(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb);
 		}
 	}
 }

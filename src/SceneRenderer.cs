@@ -52,17 +52,17 @@ namespace A
 		/// <summary>
 		/// An image: the texture (null for none) over the rectangle, tinted by color.
 		/// </summary>
-		public void E(SD texture, float x, float y, float width, float height, QD color)
+		public void DrawImage(SD texture, float x, float y, float width, float height, QD color)
 		{
 			UnityEngine.Texture shown = texture == null ? null : ((MaterialTexture)texture).material.mainTexture;
 			UnityEngine.Graphics.DrawTexture(new UnityEngine.Rect(x, y, width, height), shown, new UnityEngine.Color(color.gw, color.C, color.D, color.E));
 		}
 
 		/// <summary>
-		/// Draws what a walk of the interface laid out, in order: images through E, texts through F,
+		/// Draws what a walk of the interface laid out, in order: images through DrawImage, texts through DrawText,
 		/// each frame taken from layout units to screen pixels by the factors across and down.
 		/// </summary>
-		public void G(DrawState layout, float across, float down)
+		public void DrawLayout(DrawState layout, float across, float down)
 		{
 			foreach (DrawState.Draw draw in layout.draws)
 			{
@@ -72,11 +72,11 @@ namespace A
 				VisualSize size = draw.frame.jc;
 				if (label != null)
 				{
-					this.F(draw.text, layout.library.B(label.font), label.size, corner.at * across, corner.au * down, size.A * across, size.B * down, draw.color);
+					this.DrawText(draw.text, layout.library.B(label.font), label.size, corner.at * across, corner.au * down, size.A * across, size.B * down, draw.color);
 				}
 				else if (image != null)
 				{
-					this.E(layout.library.A(image.textureName), corner.at * across, corner.au * down, size.A * across, size.B * down, draw.color);
+					this.DrawImage(layout.library.A(image.textureName), corner.at * across, corner.au * down, size.A * across, size.B * down, draw.color);
 				}
 			}
 		}
@@ -84,7 +84,7 @@ namespace A
 		/// <summary>
 		/// A text in the font at the size, within the rectangle.
 		/// </summary>
-		public void F(string text, Font font, int size, float x, float y, float width, float height, QD color)
+		public void DrawText(string text, Font font, int size, float x, float y, float width, float height, QD color)
 		{
 			UnityEngine.Graphics.DrawText(new UnityEngine.Rect(x, y, width, height), text, font.name + " " + size, new UnityEngine.Color(color.gw, color.C, color.D, color.E));
 		}

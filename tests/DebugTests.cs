@@ -27,7 +27,7 @@ public class DebugTests {
         Application.persistentDataPath = dir;
         Debug.isDebugBuild = true;
         using var tool = new DesignTool(0);
-        DesignToolLink.ej = tool.Port;
+        DesignToolLink.port = tool.Port;
         Main main = new GameObject().AddComponent<Main>();
         try {
             Send(main, "Start");
@@ -53,7 +53,7 @@ public class DebugTests {
     [Fact]
     public void TheToolListsPagesGetsTheTreeMovesAndRemovesElementsUntilQuit() {
         using var tool = new DesignTool(0);
-        DesignToolLink.ej = tool.Port;
+        DesignToolLink.port = tool.Port;
         DesignToolLink.SE();
         tool.Accept(10000);
         FM screen = FM.QE(new PlatformSetup("", new ScreenSize(960, 640), "Textures/textures").H(), FG.DG.A);
@@ -77,15 +77,15 @@ public class DebugTests {
         // A host that names an IPv6 address is reached too.
         var v6 = new System.Net.Sockets.TcpListener(System.Net.IPAddress.IPv6Loopback, 0);
         v6.Start();
-        string host = DesignToolLink.ei;
-        DesignToolLink.ei = "::1";
-        DesignToolLink.ej = ((System.Net.IPEndPoint)v6.LocalEndpoint).Port;
+        string host = DesignToolLink.host;
+        DesignToolLink.host = "::1";
+        DesignToolLink.port = ((System.Net.IPEndPoint)v6.LocalEndpoint).Port;
         try {
             DesignToolLink.SE();
             Assert.True(v6.AcceptSocketAsync().Wait(10000));
         } finally {
             Send(new GameObject().AddComponent<Main>(), "OnApplicationQuit");
-            DesignToolLink.ei = host;
+            DesignToolLink.host = host;
             v6.Stop();
         }
     }
