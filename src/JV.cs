@@ -55,9 +55,9 @@ namespace A {
         }
 
         public bool axq() {
-            // The literal 1000 matches MaxDriftMilliseconds; a gap over one second either way,
-            // reaching the counter limit, or WP.uv set, flags the run.
-            return WP.uv || (GD.K(this.realElapsed - this.gameElapsed) > 1000 || this.counter.A() >= WP.us);
+            // A gap over MaxDriftMilliseconds either way, reaching the counter limit, or WP.uv set,
+            // flags the run.
+            return WP.uv || (GD.K(this.realElapsed - this.gameElapsed) > MaxDriftMilliseconds || this.counter.A() >= WP.us);
         }
     }
 }
