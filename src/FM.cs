@@ -21,7 +21,7 @@ namespace A
 			{
 				EM page = new EM(FBB.A(11282), 1323441705000);
 				BG root = new GM(page);
-				root.NC((QH)b);
+				root.NC(b);
 				page.A(root);
 				return page;
 			}
@@ -40,7 +40,7 @@ namespace A
 			
 			public void A(BG a)
 			{
-				base.A((CG)a);
+				base.A(a);
 				main = (GM)a;
 			}
 			
@@ -172,7 +172,7 @@ namespace A
 		public static FM QE(PH a, FG.DG b)
 		{
 			FM controller = new FM(a, b);
-			controller.QE((GG)EM.A(controller, (QH)a));
+			controller.QE(EM.A(controller, a));
 			controller.QC();
 			return controller;
 		}

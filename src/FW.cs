@@ -44,7 +44,7 @@ namespace A {
 
         public void BB() {
             // False keeps the game clock paused while the menu is open.
-            this.context.Level.A((RF) this.context.Clock, false);
+            this.context.Level.A(this.context.Clock, false);
             this.menu.A(this.context.Clock.B());
         }
 

@@ -58,7 +58,7 @@ namespace A
 				this.CollectRange(mapState, 0f, end);
 				D hlp = mapState.mapOffset;
 				mapState.mapOffset = D.M(hlp, new D(0f, (float)(-(float)wr.ye.yi)));
-				this.CollectRange(mapState, start + (float)wr.ye.yi, (float)wr.ye.yi);
+				this.CollectRange(mapState, start + wr.ye.yi, wr.ye.yi);
 				mapState.mapOffset = hlp;
 			}
 			else

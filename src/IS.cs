@@ -61,7 +61,7 @@ namespace A
 		{
 			// Index 0 is start and index steps is end, so callers iterating below steps never
 			// sample end.
-			return GridPosition.A((float)index / (float)this.steps, this.start, this.end);
+			return GridPosition.A(index / (float)this.steps, this.start, this.end);
 		}
 
 		private int CountSteps(GridPosition from, GridPosition to, float stepLength)

@@ -41,7 +41,7 @@ namespace A {
         }
 
         public void BB() {
-            this.context.Level.A((RF) this.context.Clock, false);
+            this.context.Level.A(this.context.Clock, false);
             this.menu.A(this.context.Clock.B());
         }
 

@@ -86,7 +86,7 @@ internal sealed class KC : LoggingObject, JB, CE, NE {
 		long available = reader.BaseStream.Length - reader.BaseStream.Position;
 		// The length is clamped to the bytes left, so a short payload gives fewer bytes instead of
 		// an error.
-		byte[] data = reader.ReadBytes((int)Math.Min((long)length, available));
+		byte[] data = reader.ReadBytes((int)Math.Min(length, available));
 		load.QE(data);
 		this.pending.Remove(path);
 	}

@@ -54,7 +54,7 @@ namespace A
 			for (int k = 0; k < triangleCount * 3; k++)
 			{
 				// Indices are stored as 16-bit values and widened to int here.
-				indices[k] = (int)reader.ReadInt16();
+				indices[k] = reader.ReadInt16();
 			}
 			WD mesh = this.meshBuilder.B(vertices, uvs, indices, material, name);
 			YS ys = new YS(mesh);

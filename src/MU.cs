@@ -15,10 +15,10 @@ namespace A {
     {
       VisualSize size=visual.C(context);
       region.np[1]=offset;
-      region.np[2]=(int)frame.jc.A;
+      region.np[2]=frame.jc.A;
       // For example, an 800-wide frame and a 400x200 image with an offset of 50 gives a bottom
       // edge at 450.
-      region.np[3]=(int)(frame.jc.A*size.B/size.A)+offset;
+      region.np[3]=frame.jc.A*size.B/size.A+offset;
       region.A(deltaTime,frame,context);
     }
     public LayoutFrame B() 

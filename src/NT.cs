@@ -31,7 +31,7 @@ namespace A
 		/// </summary>
 		public void RB(System.IO.BinaryReader binaryReader)
 		{
-			int count = (int)binaryReader.ReadInt16();
+			int count = binaryReader.ReadInt16();
 			for (int i = 0; i < count; i++)
 			{
 				string text = binaryReader.ReadString();

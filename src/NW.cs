@@ -175,7 +175,7 @@ namespace A {
             this.context.Statistics.BB(enabled);
             // The tracker reads the simulation after it steps, so the order inside BB matters.
             this.context.World.BB(this.tracker, this.simulation, this.context.Input);
-            this.context.Level.A((RF) this.context.Clock, true);
+            this.context.Level.A(this.context.Clock, true);
             this.context.Controller.BB(this.context.Clock);
             if(this.gameOver) {
                 // The step is switched before its references are dropped; nothing must run on this

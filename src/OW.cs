@@ -63,11 +63,11 @@ namespace A {
 
         public void BB() {
             this.context.Clock.A();
-            this.context.Level.A((RF) this.context.Clock, false);
+            this.context.Level.A(this.context.Clock, false);
             this.context.Controller.BB(this.context.Clock);
             this.display.A(this.timer.A());
             // The timer runs on the context clock, advanced just above with the paused flag.
-            if(this.timer.A((RF) this.context.Clock)) {
+            if(this.timer.A(this.context.Clock)) {
                 this.flow.AC(this.next);
             }
         }

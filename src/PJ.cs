@@ -11,7 +11,7 @@ namespace A {
 
         public static PJ QE(PH context, FG.DG settings) {
             PJ screen = new PJ(context, settings);
-            screen.QE((GG)PJ.OJ.A((FG)screen, (QH)context));
+            screen.QE(PJ.OJ.A(screen, context));
             screen.QC();
             return screen;
         }
@@ -38,14 +38,14 @@ namespace A {
 
             public static PJ.OJ A(FG owner, QH context) {
                 PJ.OJ page = new PJ.OJ(FBB.A(8971), 1323441705000L);
-                BG root = new QJ((GG)page);
+                BG root = new QJ(page);
                 root.NC(context);
                 page.A(root);
                 return page;
             }
 
             public void A(BG element) {
-                base.A((CG)element);
+                base.A(element);
                 this.main = ((QJ)(element));
             }
 

@@ -20,7 +20,7 @@ namespace A
 			{
 				QM page = new QM(FBB.A(11983), 1323441705000);
 				BG root = new SM(page);
-				root.NC((QH)b);
+				root.NC(b);
 				page.A(root);
 				return page;
 			}
@@ -39,7 +39,7 @@ namespace A
 			
 			public void A(BG a)
 			{
-				base.A((CG)a);
+				base.A(a);
 				main = (SM)a;
 			}
 			
@@ -75,7 +75,7 @@ namespace A
 		public static RM QE(PH a, FG.DG b)
 		{
 			RM controller = new RM(a, b);
-			controller.QE((GG)QM.A(controller, (QH)a));
+			controller.QE(QM.A(controller, a));
 			controller.QC();
 			return controller;
 		}

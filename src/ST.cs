@@ -62,7 +62,7 @@ namespace A
 				// dropped: 250 becomes 2.
 				int x = binaryReader.ReadInt32() / 100;
 				int y = binaryReader.ReadInt32() / 100;
-				float position = (float)binaryReader.ReadInt32();
+				float position = binaryReader.ReadInt32();
 				array[i] = new Checkpoint(x, y, position, length);
 			}
 			return array;
@@ -78,10 +78,10 @@ namespace A
 				int type = reader.ReadInt32();
 				// Coordinates and size are in hundredths: 150 becomes 1.5. Rotation is stored in
 				// whole degrees and converted to radians: 90 becomes about 1.5708.
-				float x = (float)reader.ReadInt32() / 100f;
-				float y = (float)reader.ReadInt32() / 100f;
-				float size = (float)reader.ReadInt32() / 100f;
-				float rotation = (float)reader.ReadInt32() * 3.1415927f / 180f;
+				float x = reader.ReadInt32() / 100f;
+				float y = reader.ReadInt32() / 100f;
+				float size = reader.ReadInt32() / 100f;
+				float rotation = reader.ReadInt32() * 3.1415927f / 180f;
 				YR yr;
 				if (type == specialIndex)
 				{
@@ -96,7 +96,7 @@ namespace A
 			}
 			// Every object is added twice, the copy shifted by width toward the other side. With
 			// width 40, a B() of 5 also appears at 45, and 30 also appears at -10.
-			list = ST.WrapObjects(list, (float)width);
+			list = ST.WrapObjects(list, width);
 			// Sorting by C() lets CollectRange stop at the first object past its end.
 			list.Sort(new ST.RT());
 			return list;

@@ -1050,7 +1050,7 @@ namespace A {
             YI window = new YI(host, data);
 
             // XI.A returns XI, which derives from GG, so the cast always succeeds.
-            window.QE((GG)XI.A(window, host));
+            window.QE(XI.A(window, host));
             window.QC();
             return window;
         }

@@ -43,7 +43,7 @@ namespace A
             private SK(string a, long b)
                 : base(a, b)
             {
-                ((SK)this).main = (UK)((GG)this).A();
+                this.main = (UK)((GG)this).A();
             }
 
             private static LevelLocks phaseService = Services.A<LevelLocks>();

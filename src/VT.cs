@@ -36,7 +36,7 @@ namespace A
 				long start = binaryReader.BaseStream.Position;
 				this.entryReader.A(entryName, binaryReader);
 				long end = binaryReader.BaseStream.Position;
-				long remaining = (long)entrySize - (end - start);
+				long remaining = entrySize - (end - start);
 				if (remaining > 0L)
 				{
 					binaryReader.BaseStream.Seek(remaining, System.IO.SeekOrigin.Current);

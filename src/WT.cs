@@ -42,7 +42,7 @@ namespace A
 		private KS ReadShape(System.IO.BinaryReader binaryReader)
 		{
 			string text = binaryReader.ReadString();
-			int kind = (int)binaryReader.ReadByte();
+			int kind = binaryReader.ReadByte();
 			int num2 = kind;
 			if (num2 == 0)
 			{

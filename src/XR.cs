@@ -20,12 +20,12 @@ namespace A
 		/// </summary>
 		public float A(float value)
 		{
-			value %= (float)this.yh;
+			value %= this.yh;
 			if (value >= 0f)
 			{
 				return value;
 			}
-			return value + (float)this.yh;
+			return value + this.yh;
 		}
 
 		/// <summary>
@@ -33,12 +33,12 @@ namespace A
 		/// </summary>
 		public float B(float value)
 		{
-			value %= (float)this.yi;
+			value %= this.yi;
 			if (value >= 0f)
 			{
 				return value;
 			}
-			return value + (float)this.yi;
+			return value + this.yi;
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace A
 			{
 				XM page = new XM(FBB.A(12034), 1323441705000);
 				BG root = new ZM(page);
-				root.NC((QH)b);
+				root.NC(b);
 				page.A(root);
 				return page;
 			}
@@ -37,7 +37,7 @@ namespace A
 			
 			public void A(BG a)
 			{
-				base.A((CG)a);
+				base.A(a);
 				main = (ZM)a;
 			}
 			
@@ -57,7 +57,7 @@ namespace A
 		public static YM QE(PH a, FG.DG b)
 		{
 			YM controller = new YM(a, b);
-			controller.QE((GG)XM.A(controller, (QH)a));
+			controller.QE(XM.A(controller, a));
 			controller.QC();
 			return controller;
 		}

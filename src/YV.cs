@@ -41,7 +41,7 @@ namespace A {
         public void BB() {
             // The true flag here matches the running game step; pause and countdown steps pass
             // false.
-            this.context.Level.A((RF) this.context.Clock, true);
+            this.context.Level.A(this.context.Clock, true);
             this.screen.D(this.context.Clock.B());
         }
 

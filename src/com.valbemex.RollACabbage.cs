@@ -765,7 +765,7 @@ namespace A
         public static JP QE(PH owner,FG.DG kind)
         {
             JP screen=new JP(owner,kind);
-            screen.QE((GG)JP.IP.A(screen,owner));
+            screen.QE(JP.IP.A(screen,owner));
             screen.QC();
             return screen;
         }
