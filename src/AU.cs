@@ -23,7 +23,7 @@ namespace A
 		{
 			// Scaled by 80 and turned a quarter turn (pi/2) before the overlay transformation is
 			// applied.
-			B b = global::A.B.asw(E.N(new E(80f), new E(this.sprite.size, 1f)));
+			B b = global::A.B.asw(E.N(new E(Scale), new E(this.sprite.size, 1f)));
 			b = global::A.B.M(b, global::A.B.ag(1.5707964f));
 			this.sprite.A(zd, global::A.B.M(b, this.transformation));
 		}

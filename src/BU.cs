@@ -28,8 +28,8 @@ namespace A
 		{
 			// Scale is 60.952385 times the factor. The sprite is moved down by half its scaled
 			// height: a height of 1 with factor 1 shifts by about -30.48.
-			B b = global::A.B.E(60.952385f * this.scale);
-			b.F(new E(0f, -this.sprite.size.au * this.scale * 60.952385f / 2f, 0f));
+			B b = global::A.B.E(PixelScale * this.scale);
+			b.F(new E(0f, -this.sprite.size.au * this.scale * PixelScale / 2f, 0f));
 			this.sprite.A(zd, global::A.B.M(b, this.transformation));
 		}
 

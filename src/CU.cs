@@ -9,10 +9,10 @@ namespace A
 		{
 			this.game = ur;
 			this.map = hu;
-			this.map.A(new D(0f, -350f));
+			this.map.A(new D(0f, MapY));
 			this.map.A(this.game);
-			this.player.A(new E(0f, -550f, 0f));
-			this.player.B(new E(0f, -350f, 0f));
+			this.player.A(new E(0f, PlayerY, 0f));
+			this.player.B(new E(0f, MapY, 0f));
 			this.player.A(this.game);
 			this.cameraController.A(this.game);
 		}

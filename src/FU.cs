@@ -25,9 +25,9 @@ namespace A
 			this.rightNormal.bi = -GD.B(halfAngle);
 			this.rightNormal.bj = 0f;
 			float sphereRadius = 3000f;
-			float dx = 0f - this.cameraPosition.bh;
-			float dy = 0f - this.cameraPosition.bi;
-			float dz = -3000f - this.cameraPosition.bj;
+			float dx = FU.CenterX - this.cameraPosition.bh;
+			float dy = FU.CenterY - this.cameraPosition.bi;
+			float dz = FU.CenterZ - this.cameraPosition.bj;
 			float squaredDistance = dx * dx + dy * dy + dz * dz;
 			this.tangentLength = GD.G(squaredDistance - sphereRadius * sphereRadius);
 		}
@@ -73,7 +73,7 @@ namespace A
 		{
 			float num = this.objectPosition.bh;
 			float num2 = this.objectPosition.bi;
-			float num3 = this.objectPosition.bj - -3000f;
+			float num3 = this.objectPosition.bj - FU.CenterZ;
 			float num4 = num * num + num2 * num2 + num3 * num3;
 			float objectRadius = gt.C() * yr.Scale;
 			float num6 = 3000f - objectRadius;

@@ -13,7 +13,7 @@ namespace A
 		public void RB(System.IO.BinaryReader binaryReader)
 		{
 			fe.A(FBB.A(16936) + this.model.A());
-			FileHeader.A(binaryReader, 1112819277, 65537, FBB.A(16953));
+			FileHeader.A(binaryReader, LT.Magic, LT.Version, FBB.A(16953));
 			float scale = binaryReader.ReadSingle();
 			System.Collections.Generic.List<SD> materials = this.ReadMaterials(binaryReader);
 			this.model.I(scale);

@@ -31,8 +31,8 @@ namespace A
 			{
 				return 0f;
 			}
-			// Result is negated and scaled by 3, the TurnFactor value.
-			return -GD.E(y / length) * 3f;
+			// Result is negated and scaled by TurnFactor.
+			return -GD.E(y / length) * TurnFactor;
 		}
 
 		/// <summary>

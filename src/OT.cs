@@ -21,12 +21,12 @@ namespace A
 			{
 				return array;
 			}
-			int expectedLength = integer / 100 + 1;
+			int expectedLength = integer / OT.Step + 1;
 			if (expectedLength != array.Length)
 			{
 				return array;
 			}
-			int repeatCount = (int)System.Math.Ceiling(new decimal(10000) / integer);
+			int repeatCount = (int)System.Math.Ceiling(new decimal(OT.MaxPosition) / integer);
 			Checkpoint[] result = new Checkpoint[OT.Capacity];
 			int i = 0;
 			for (int j = 0; j < repeatCount; j++)
@@ -39,7 +39,7 @@ namespace A
 					{
 						continue;
 					}
-					if (position > 10000)
+					if (position > OT.MaxPosition)
 					{
 						continue;
 					}

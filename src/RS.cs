@@ -27,7 +27,7 @@ namespace A
 			float direction = GD.M(-1f, 1f, value);
 			// Full deflection is a quarter turn (pi/2) times sensitivity, then times 1.25.
 			float angle = 1.5707964f * direction * this.sensibility;
-			return angle * 1.25f;
+			return angle * TurnFactor;
 		}
 
 		/// <summary>

@@ -17,7 +17,7 @@ namespace A
 		{
 			NT nt = new NT(this.assetManager, this.tintColor);
 			PT pt = new PT(this.assetManager);
-			FileHeader.A(reader, 1380076880, ST.Version, FBB.A(17269));
+			FileHeader.A(reader, ST.Magic, ST.Version, FBB.A(17269));
 			KT atlas = this.ReadAtlas(reader, nt);
 			int modelCount = reader.ReadInt32();
 			GT[] models = new GT[modelCount];

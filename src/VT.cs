@@ -27,7 +27,7 @@ namespace A
 		public void QE(string text, System.IO.BinaryReader binaryReader)
 		{
 			fe.A(FBB.A(16936) + text);
-			FileHeader.A(binaryReader, 1346454347, VT.Version, FBB.A(17278));
+			FileHeader.A(binaryReader, VT.Magic, VT.Version, FBB.A(17278));
 			int count = binaryReader.ReadInt32();
 			for (int i = 0; i < count; i++)
 			{

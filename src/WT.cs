@@ -15,7 +15,7 @@ namespace A
 			{
 				return;
 			}
-			FileHeader.A(binaryReader, 1380074272, 65537, FBB.A(17285));
+			FileHeader.A(binaryReader, WT.Magic, WT.Version, FBB.A(17285));
 			// Lengths are multiplied by 0.006666667, roughly 1/150, so 300 becomes 2.
 			float scale = binaryReader.ReadSingle() * 0.006666667f;
 			System.Collections.Generic.List<KS> list = this.ReadShapes(binaryReader);
@@ -43,12 +43,11 @@ namespace A
 		{
 			string text = binaryReader.ReadString();
 			int kind = binaryReader.ReadByte();
-			int num2 = kind;
-			if (num2 == 0)
+			if (kind == WT.PlainShape)
 			{
 				return this.ReadPlainShape(binaryReader, text);
 			}
-			if (num2 == 1)
+			if (kind == WT.AngledShape)
 			{
 				return this.ReadAngledShape(binaryReader, text);
 			}

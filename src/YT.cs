@@ -136,7 +136,7 @@ namespace A
 			}
 			else
 			{
-				this.tiltSmoother.QE(0.25f, time);
+				this.tiltSmoother.QE(RaisedTilt, time);
 			}
 		}
 
@@ -182,8 +182,8 @@ namespace A
 		{
 			this.tintColor = tintColor;
 			this.textureName = textureName;
-			this.heightSmoother = new ES(0.5f, this.normalY);
-			this.tiltSmoother = new ES(0.2f, 0.25f);
+			this.heightSmoother = new ES(HeightSmoothing, this.normalY);
+			this.tiltSmoother = new ES(TiltSmoothing, RaisedTilt);
 		}
 
 		private BU sprite;
